@@ -1,0 +1,45 @@
+using System.Web.Services;
+
+namespace Dravodor.eArchiwum.WS
+{
+	/// <summary>
+	/// SOAP endpoint for Automat operations. Credentials come from the SOAP header and the body is
+	/// passed through as operation XML.
+	/// </summary>
+	[WebService(Namespace = "Dravodor.eArchiwum.WS.Automat")]
+	[WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
+	[System.ComponentModel.ToolboxItem(false)]
+	internal class eArchiwum_WS_Automat : Wzor.eArchiwum_WS_Wzor
+	{
+		[WebMethod]
+		[System.Web.Services.Protocols.SoapHeader("_parametryLogowania", Direction = System.Web.Services.Protocols.SoapHeaderDirection.In)]
+		[SoapTraceExtension]
+
+		public string AutomatWykonaj(string metodaXml)
+		{
+			// The field is null when the header is omitted. This check fails before any login
+			// field is copied.
+			if (_parametryLogowania == null)
+				throw new System.Exception("Nie podano parametrów logowania");
+
+			ObslugaEArchiwumWersje.ObslugaEArchiwumCOM tmpObiektCOM = new ObslugaEArchiwumWersje.ObslugaEArchiwumCOM();
+			ObslugaEArchiwumWersje.Units.ObslugaEArchiwum_ParametryLogowania tmpParam = new ObslugaEArchiwumWersje.Units.ObslugaEArchiwum_ParametryLogowania();
+			ObslugaEArchiwumWersje.Units.Metody.MetodaAutomatWykonaj.MetodaAutomatWykonaj tmpMetoda = new ObslugaEArchiwumWersje.Units.Metody.MetodaAutomatWykonaj.MetodaAutomatWykonaj();
+
+			tmpParam.Serwer = _parametryLogowania.Serwer;
+			tmpParam.Baza = _parametryLogowania.Baza;
+			tmpParam.Login = _parametryLogowania.Login;
+			tmpParam.Haslo = _parametryLogowania.Haslo;
+			tmpParam.LoginPrawa = _parametryLogowania.LoginPrawa;
+			tmpParam.FirmaKontekstowaID = _parametryLogowania.FirmaKontekstowaID;
+			tmpParam.AplikacjaID = _parametryLogowania.AplikacjaID;
+			tmpParam.AplikacjaNazwa = _parametryLogowania.AplikacjaNazwa;
+			tmpParam.AplikacjaWersja = _parametryLogowania.AplikacjaWersja;
+			tmpMetoda.MetodaXml = metodaXml;
+
+			// Only WynikXml reaches the caller. Exceptions are not converted into a SoapException
+			// here.
+			return tmpObiektCOM.AutomatWykonaj(tmpParam, tmpMetoda).WynikXml;
+		}
+	}
+}

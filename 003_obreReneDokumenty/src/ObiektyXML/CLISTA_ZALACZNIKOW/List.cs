@@ -1,0 +1,7 @@
+using eDokumentyCOM;
+
+
+
+namespace obreRen.eDokumenty.ObiektyXML.CLISTA_ZALACZNIKOW
+{
+}

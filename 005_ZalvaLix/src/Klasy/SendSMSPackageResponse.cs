@@ -1,0 +1,13 @@
+namespace ZalvaLix.Klasy
+{
+  public class SendSMSPackageResponse
+  {
+    public string IdWysylki { get; set; }
+
+    public SendSMSPackageResponse()
+    {
+
+    }
+
+  }//end of class
+}

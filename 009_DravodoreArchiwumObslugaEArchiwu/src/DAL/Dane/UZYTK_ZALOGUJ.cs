@@ -1,0 +1,23 @@
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dane
+{
+    /// <summary>
+    /// Holds only the user id.
+    /// </summary>
+    public class UZYTK_ZALOGUJ : Dana
+    {
+        private string _ID_str;
+        /********************************************/
+        public int? ID_UZYTK { get; set; }
+        /********************************************/
+        public override string WartoscKlucza()
+        {
+            if (_ID_str == null)
+            {
+                _ID_str = ID_UZYTK.ToString();
+            }
+
+            return _ID_str;
+        }
+    /********************************************/
+    }
+}

@@ -1,0 +1,43 @@
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM {
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    
+    public partial class MPZ
+    {
+        /// <summary>
+        /// Cost centre with both an int key and a Guid key; the parent is referenced in both forms,
+        /// each null for a root.
+        /// </summary>
+        public int ID_MPZ_INT { get; set; }
+        public int ID_FIRMY { get; set; }
+        public Nullable<int> ID_MPZ_INT_PRZODKA { get; set; }
+        public System.Guid ID_MPZ { get; set; }
+        public Nullable<System.Guid> ID_MPZ_PRZODKA { get; set; }
+        public string NAZWA { get; set; }
+        public string KOD { get; set; }
+        public string KONTO { get; set; }
+        public string KOD_FK { get; set; }
+        public string KOD_FK_MPK { get; set; }
+        /// <summary>
+        /// Nullable, so null must be handled separately from false when filtering active centres.
+        /// </summary>
+        public Nullable<bool> CZY_AKTYWNE { get; set; }
+        public string ADRES_KOD_POCZTOWY { get; set; }
+        public string ADRES_MIEJSCOWOSC { get; set; }
+        public string ADRES_ADRES1 { get; set; }
+        public string ZRODLO { get; set; }
+        /// <summary>
+        /// Soft delete flag; deleted rows stay in the table.
+        /// </summary>
+        public bool CZY_USUNIETE { get; set; }
+        public bool CZY_EDYTOWANE_RECZNIE { get; set; }
+        public int ID_UZYTK_UTW { get; set; }
+        public System.DateTime DATA_UTW { get; set; }
+        /// <summary>
+        /// Null until the first modification, like DATA_MOD.
+        /// </summary>
+        public Nullable<int> ID_UZYTK_MOD { get; set; }
+        public Nullable<System.DateTime> DATA_MOD { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.Filtry
+{
+	public struct Declarations
+	{
+		public const string SchemaVersion = "";
+	}
+}

@@ -1,0 +1,7 @@
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
+{
+	public interface IKonwerterDanychDoPodgladu
+	{
+		object KonwertujDane(byte[] daneWejsciowe);
+	}
+}

@@ -1,0 +1,42 @@
+using Dravodor.eArchiwum.ObslugaEArchiwum.PrinorexTools;
+using System.IO;
+
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kompresory
+{
+    /// <summary>
+    /// ta wersja nie wykonuje żadnej kompresji - przesyła całość bez zmiany
+    /// </summary>
+    class KompresorBRAK : IKompresor
+    {
+        public void Kompresuj(Stream inStream, Stream outStream)
+        {
+            inStream.CopyStream(outStream);
+        }
+
+        public void Dekompresuj(Stream inStream, Stream outStream)
+        {
+            inStream.CopyStream(outStream);
+        }
+
+
+        public void Dekompresuj(byte[] inByteArray, Stream outStream)
+        {
+            outStream.Write(inByteArray, 0, inByteArray.Length);
+        }
+
+        public void Kompresuj(byte[] inByteArray, Stream outStream)
+        {
+            outStream.Write(inByteArray, 0, inByteArray.Length);
+        }
+
+        public byte[] Dekompresuj(byte[] inByteArray)
+        {
+            return (byte[])inByteArray.Clone();
+        }
+
+        public byte[] Kompresuj(byte[] inByteArray)
+        {
+            return (byte[])inByteArray.Clone();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Schowek
+{
+    class SchowekRozpoznawacz_Obraz : ISchowekRozpoznawacz
+    {
+        public bool CzySchowekObslugiwany()
+        {
+            return Clipboard.ContainsImage();
+        }
+
+        public ISchowekPobieracz ZwrocPobieracz()
+        {
+            return new SchowekPobieracz_Obraz();
+        }
+    }
+}

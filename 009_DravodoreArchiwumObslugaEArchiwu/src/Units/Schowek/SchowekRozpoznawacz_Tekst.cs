@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Schowek
+{
+    class SchowekRozpoznawacz_Tekst : ISchowekRozpoznawacz
+    {
+        public bool CzySchowekObslugiwany()
+        {
+            return Clipboard.ContainsText();
+        }
+
+        public ISchowekPobieracz ZwrocPobieracz()
+        {
+            return new SchowekPobieracz_Tekst();
+        }
+
+    }
+}

@@ -1,0 +1,96 @@
+using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hashe;
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
+{
+    /// <summary>
+    /// szyfrator wykorzystujący teoretycznie bezpieczny algorytm RIJNDAEL, 
+    /// weryfikacja czy dane zostaą rozszyfrowane poprawnie za pomocą kontroli CRC32
+    /// </summary>
+    class Szyfrator001 : ISzyfrator
+    {
+        const string _wersjaSzyfratora = "001";
+
+        public byte[] Szyfruj(byte[] dane, string klucz)
+        {
+            var klucz1 = klucz.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
+            var iv = klucz1.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
+
+            Rijndael Rijn = Rijndael.Create();
+            Rijn.KeySize = 128;
+            Rijn.FeedbackSize = 8;
+            Rijn.Mode = CipherMode.CFB;
+            Rijn.Padding = PaddingMode.None;
+            Rijn.Key = klucz1.ExtToByteArray(Encoding.UTF8);
+            Rijn.IV = iv.ExtToByteArray(Encoding.UTF8);
+
+            using (MemoryStream ms = new MemoryStream())
+            using (CryptoStream cs = new CryptoStream(ms, Rijn.CreateEncryptor(), CryptoStreamMode.Write))
+            {
+                cs.Write(dane, 0, dane.Length);
+
+                var kolo = Crc32.GetBytesCRC32(dane).ExtToByteArray();
+                cs.Write(kolo, 0, kolo.Length);
+
+                var doZapisania = ms.ToArray();
+                
+                cs.Close();
+
+                _wersjaSzyfratora.ExtToByteArray();
+                return (_wersjaSzyfratora + Convert.ToBase64String(doZapisania, Base64FormattingOptions.None)).ExtToByteArray(Encoding.UTF8);
+            }
+        }
+
+        public byte[] Odszyfruj(byte[] dane, string klucz)
+        {
+            var klucz1 = klucz.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
+            var iv = klucz1.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
+
+            Rijndael Rijn = Rijndael.Create();
+            Rijn.KeySize = 128;
+            Rijn.FeedbackSize = 8;
+            Rijn.Mode = CipherMode.CFB;
+            Rijn.Padding = PaddingMode.None;
+            Rijn.Key = klucz1.ExtToByteArray(Encoding.UTF8);
+            Rijn.IV = iv.ExtToByteArray(Encoding.UTF8);
+
+
+
+            var odczytanaWersja = Encoding.UTF8.GetString(dane, 0, 3);
+
+            if (odczytanaWersja != _wersjaSzyfratora)
+            {
+                throw new Exception("Błąd podczas deszyfracji danych (niezgodna wersja szyfratora " + odczytanaWersja + ")");
+            }
+
+            var base64 = Convert.FromBase64String(Encoding.UTF8.GetString(dane, 3, dane.Length - 3));
+
+            using (MemoryStream ms = new MemoryStream())
+            using (CryptoStream cs = new CryptoStream(ms, Rijn.CreateDecryptor(), CryptoStreamMode.Write))
+            {
+                cs.Write(base64, 0, base64.Length);
+                
+                ms.Position = 0;
+                var doZwrocenia = new byte[ms.Length - 8];
+                
+                ms.Read(doZwrocenia, 0, doZwrocenia.Length);
+
+                var kolo = new byte[8];
+
+                ms.Read(kolo, 0, 8);
+                cs.Close();
+
+
+                if (Crc32.GetBytesCRC32(doZwrocenia) != kolo.ExtToStr())
+                {
+                    throw new Exception("Błąd podczas deszyfracji danych (niezgodne CRC)");
+                }
+
+                return doZwrocenia;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Wyjatki
+{
+	public class ExceptionCichyWyjatek : Exception { }
+}
