@@ -1,23 +1,25 @@
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hashe;
+using static Dravodor.Tools.Kompresor;
+using Dravodor.Tools.Klasy.Hashe;
 using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
+namespace Dravodor.Tools.Klasy.Szyfratory
 {
     /// <summary>
-    /// szyfrator wykorzystujący teoretycznie bezpieczny algorytm RIJNDAEL, 
-    /// weryfikacja czy dane zostaą rozszyfrowane poprawnie za pomocą kontroli CRC32
+    /// szyfrator wykorzystujący teoretycznie bezpieczny algorytm RIJNDAEL
+    /// weryfikacja czy dane zostaną rozszyfrowane prawidłowo za pomocą kontroli CRC32
+    /// ta wersja jest szczególna, bo wykonuje kompresję ZLIB (szybką)
     /// </summary>
-    class Szyfrator001 : ISzyfrator
+    class Szyfrator002 : ISzyfrator
     {
-        const string _wersjaSzyfratora = "001";
+        const string _wersjaSzyfratora = "002";
 
         public byte[] Szyfruj(byte[] dane, string klucz)
         {
-            var klucz1 = klucz.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
-            var iv = klucz1.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
+            var klucz1 = klucz.ExtZwrocHashMD5(Encoding.UTF8).Substring(0, 16);
+            var iv = klucz1.ExtZwrocHashMD5(Encoding.UTF8).Substring(0, 16);
 
             Rijndael Rijn = Rijndael.Create();
             Rijn.KeySize = 128;
@@ -27,16 +29,18 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
             Rijn.Key = klucz1.ExtToByteArray(Encoding.UTF8);
             Rijn.IV = iv.ExtToByteArray(Encoding.UTF8);
 
+            var dane2 = Kompresor.Kompresuj(dane, TypyKompresji.ZLIB);
+
             using (MemoryStream ms = new MemoryStream())
             using (CryptoStream cs = new CryptoStream(ms, Rijn.CreateEncryptor(), CryptoStreamMode.Write))
             {
-                cs.Write(dane, 0, dane.Length);
+                cs.Write(dane2, 0, dane2.Length);
 
-                var kolo = Crc32.GetBytesCRC32(dane).ExtToByteArray();
+                var kolo = Crc32.GetBytesCRC32(dane2).ExtToByteArray();
                 cs.Write(kolo, 0, kolo.Length);
 
                 var doZapisania = ms.ToArray();
-                
+
                 cs.Close();
 
                 _wersjaSzyfratora.ExtToByteArray();
@@ -46,8 +50,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
 
         public byte[] Odszyfruj(byte[] dane, string klucz)
         {
-            var klucz1 = klucz.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
-            var iv = klucz1.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
+            var klucz1 = klucz.ExtZwrocHashMD5(Encoding.UTF8).Substring(0, 16);
+            var iv = klucz1.ExtZwrocHashMD5(Encoding.UTF8).Substring(0, 16);
 
             Rijndael Rijn = Rijndael.Create();
             Rijn.KeySize = 128;
@@ -66,16 +70,16 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
                 throw new Exception("Błąd podczas deszyfracji danych (niezgodna wersja szyfratora " + odczytanaWersja + ")");
             }
 
-            var base64 = Convert.FromBase64String(Encoding.UTF8.GetString(dane, 3, dane.Length - 3));
+            var tempDane = Convert.FromBase64String(Encoding.UTF8.GetString(dane, 3, dane.Length - 3));
 
             using (MemoryStream ms = new MemoryStream())
             using (CryptoStream cs = new CryptoStream(ms, Rijn.CreateDecryptor(), CryptoStreamMode.Write))
             {
-                cs.Write(base64, 0, base64.Length);
-                
+                cs.Write(tempDane, 0, tempDane.Length);
+
                 ms.Position = 0;
                 var doZwrocenia = new byte[ms.Length - 8];
-                
+
                 ms.Read(doZwrocenia, 0, doZwrocenia.Length);
 
                 var kolo = new byte[8];
@@ -89,7 +93,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
                     throw new Exception("Błąd podczas deszyfracji danych (niezgodne CRC)");
                 }
 
-                return doZwrocenia;
+                // dekompresja danych
+                return Kompresor.Dekompresuj(doZwrocenia, TypyKompresji.ZLIB);
             }
         }
     }

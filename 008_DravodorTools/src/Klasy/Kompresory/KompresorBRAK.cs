@@ -1,21 +1,20 @@
-using Dravodor.eArchiwum.ObslugaEArchiwum.PrinorexTools;
 using System.IO;
 
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kompresory
+namespace Dravodor.Tools.Klasy.Kompresory
 {
     /// <summary>
     /// ta wersja nie wykonuje żadnej kompresji - przesyła całość bez zmiany
     /// </summary>
-    class KompresorBRAK : IKompresor
+    public class KompresorBRAK : IKompresor
     {
         public void Kompresuj(Stream inStream, Stream outStream)
         {
-            inStream.CopyStream(outStream);
+            inStream.CopyTo(outStream);
         }
 
         public void Dekompresuj(Stream inStream, Stream outStream)
         {
-            inStream.CopyStream(outStream);
+            inStream.CopyTo(outStream);
         }
 
 

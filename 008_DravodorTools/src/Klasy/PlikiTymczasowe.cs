@@ -3,18 +3,53 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
+namespace Dravodor.Tools.Klasy
 {
     /// <summary>
     /// Collects paths of temporary files and folders for deletion later; one list holds both kinds.
     /// </summary>
-    class PlikiTymczasoweDoUsuniecia
+    public class PlikiTymczasowe
     {
-        List<String> _pliki = new List<string>();
+        public static PlikiTymczasowe Instance { get; } = new PlikiTymczasowe();
 
-        public void DodajPlikTymczasowy(String nazwaZeSciezka)
+        List<String> _pliki = new List<string>();
+        FileTools _fileTools = new FileTools();
+
+        public void DodajPlikLubFolderTymczasowy(String nazwaZeSciezka)
         {
             _pliki.Add(nazwaZeSciezka);
+        }
+
+        public List<String> ListaPlikow()
+        {
+            return new List<string>(_pliki);
+        }
+
+        /// <summary>
+        /// Tworzy nowy folder w %TEMP% i rejestruje go do usunięcia
+        /// </summary>
+        public string UtworzFolderTymczasowy()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            DodajPlikLubFolderTymczasowy(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// Tworzy pusty plik tymczasowy i rejestruje go do usunięcia
+        /// </summary>
+        public string UtworzNazwePlikuTymczasowego()
+        {
+            var plik = Path.GetTempFileName();
+            DodajPlikLubFolderTymczasowy(plik);
+            return plik;
+        }
+
+        public void UsunTymczasowePlikiIFoldery()
+        {
+            UsunPlikiTymczasowe();
+            UsunFolderyTymczasowe();
         }
 
         public void UsunPlikiTymczasowe()
@@ -23,7 +58,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
             for (int i = _pliki.Count - 1; i >= 0; i--)
             {
                 string plik = _pliki[i];
-                if (Uzytki.CzyPlik(plik))
+                if (_fileTools.CzyPlik(plik))
                 {
                     try
                     {
@@ -53,7 +88,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
                 string sciezka = _pliki[i];
                 try
                 {
-                    if (Uzytki.CzyKatalog(sciezka) && Directory.Exists(sciezka) && !Directory.EnumerateFiles(sciezka).Any())
+                    if (_fileTools.CzyFolder(sciezka) && Directory.Exists(sciezka) && !Directory.EnumerateFiles(sciezka).Any())
                     {
                         Directory.Delete(sciezka);
                     }
@@ -68,7 +103,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
         /// Finalizer runs both cleanups and swallows all errors, because an exception thrown here
         /// would end the process.
         /// </summary>
-        ~PlikiTymczasoweDoUsuniecia()
+        ~PlikiTymczasowe()
         {
             try
             {

@@ -1,38 +1,42 @@
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory;
+using Dravodor.Tools.Klasy.Szyfratory;
 using System;
 using System.Text;
 
-namespace Dravodor.eArchiwum.ObslugaEArchiwum
+namespace Dravodor.Tools
 {
-	public class Szyfrator
+	public static class Szyfrator
 	{
 		/// <summary>
 		/// With no version given, always encrypts with Szyfrator001.
 		/// </summary>
 		public static byte[] Szyfruj(byte[] dane, string klucz)
 		{
-			ISzyfrator szyfrator = new Units.Szyfratory.Szyfrator001();
+			ISzyfrator szyfrator = new Klasy.Szyfratory.Szyfrator001();
 			return szyfrator.Szyfruj(dane, klucz);
 		}
 
 		/// <summary>
 		/// The accepted version strings match the ones Odszyfruj reads back; anything else throws.
 		/// </summary>
-		public static byte[] Szyfruj(byte[] dane, string klucz, string wersja_szyfratora)
+		public static byte[] Szyfruj(this byte[] dane, string klucz, string wersja_szyfratora)
 		{
 			ISzyfrator szyfrator;
 			switch (wersja_szyfratora)
 			{
 				case "000": 
-					szyfrator = new Units.Szyfratory.Szyfrator000(); 
+					szyfrator = new Klasy.Szyfratory.Szyfrator000(); 
 					break;
 
 				case "001":
-					szyfrator = new Units.Szyfratory.Szyfrator001();
+					szyfrator = new Klasy.Szyfratory.Szyfrator001();
 					break;
 					
 				case "002":
-					szyfrator = new Units.Szyfratory.Szyfrator002();
+					szyfrator = new Klasy.Szyfratory.Szyfrator002();
+					break;
+
+				case "003":
+					szyfrator = new Klasy.Szyfratory.Szyfrator003();
 					break;
 
 				default:
@@ -41,7 +45,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum
 			return szyfrator.Szyfruj(dane, klucz);
 		}
 
-		public static byte[] Odszyfruj(byte[] dane, string klucz)
+		public static byte[] Odszyfruj(this byte[] dane, string klucz)
 		{
 			// The first three bytes, read as UTF-8 text, name the cipher version, so shorter input
 			// cannot be decoded.
@@ -52,14 +56,18 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum
 			switch (Encoding.UTF8.GetString(dane, 0, 3))
 			{
 				case "000":
-					szyfrator = new Units.Szyfratory.Szyfrator000();
+					szyfrator = new Klasy.Szyfratory.Szyfrator000();
 					break;
 				case "001":
-					szyfrator = new Units.Szyfratory.Szyfrator001();
+					szyfrator = new Klasy.Szyfratory.Szyfrator001();
 					break;
 					
 				case "002":
-					szyfrator = new Units.Szyfratory.Szyfrator002();
+					szyfrator = new Klasy.Szyfratory.Szyfrator002();
+					break;
+
+				case "003":
+					szyfrator = new Klasy.Szyfratory.Szyfrator003();
 					break;
 				default:
 					throw new Exception("Nieobsługiwana wersja szyfratora");

@@ -1,20 +1,19 @@
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
-using Dravodor.eArchiwum.ObslugaEArchiwum.PrinorexTools;
 using System;
 using System.IO;
 
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kompresory
+namespace Dravodor.Tools.Klasy.Kompresory
 {
     /// <summary>
     /// ta wersja wykonuje kompresję ZLIB (szybką)
     /// </summary>
-    class KompresorZLIB : IKompresor
+    public class KompresorZLIB : IKompresor
     {
         public void Dekompresuj(Stream inStream, Stream outStream)
         {
             using (InflaterInputStream iis = new InflaterInputStream(inStream))
             {
-                iis.CopyStream(outStream);
+                iis.CopyTo(outStream);
             }
         }
 
@@ -22,7 +21,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kompresory
         {
             using (var dstream = new DeflaterOutputStream(outStream))
             {
-                inStream.CopyStream(dstream);
+                inStream.CopyTo(dstream);
             }
         }
 
@@ -65,19 +64,4 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kompresory
         }
     }
 
-
-    public class TypyKompresji
-    {
-        public const string BRAK = "BRAK";
-        public const string ZLIB = "ZLIB";
-
-        public static bool CzySkompresowane(string typKompresji)
-        {
-            if (String.IsNullOrEmpty(typKompresji)) return false;
-            if (typKompresji.Trim() == String.Empty) return false;
-            if (typKompresji == BRAK) return false;
-
-            return true;
-        }
-    }
 }

@@ -1,4 +1,4 @@
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
+namespace Dravodor.Tools.Klasy.Szyfratory
 {
 	public interface ISzyfrator
 	{

@@ -1,24 +1,23 @@
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hashe;
+using Dravodor.Tools.Klasy.Hashe;
 using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
+namespace Dravodor.Tools.Klasy.Szyfratory
 {
     /// <summary>
-    /// szyfrator wykorzystujący teoretycznie bezpieczny algorytm RIJNDAEL
-    /// weryfikacja czy dane zostaną rozszyfrowane prawidłowo za pomocą kontroli CRC32
-    /// ta wersja jest szczególna, bo wykonuje kompresję ZLIB (szybką)
+    /// szyfrator wykorzystujący teoretycznie bezpieczny algorytm RIJNDAEL, 
+    /// weryfikacja czy dane zostaą rozszyfrowane poprawnie za pomocą kontroli CRC32
     /// </summary>
-    class Szyfrator002 : ISzyfrator
+    class Szyfrator001 : ISzyfrator
     {
-        const string _wersjaSzyfratora = "002";
+        const string _wersjaSzyfratora = "001";
 
         public byte[] Szyfruj(byte[] dane, string klucz)
         {
-            var klucz1 = klucz.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
-            var iv = klucz1.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
+            var klucz1 = klucz.ExtZwrocHashMD5(Encoding.UTF8).Substring(0, 16);
+            var iv = klucz1.ExtZwrocHashMD5(Encoding.UTF8).Substring(0, 16);
 
             Rijndael Rijn = Rijndael.Create();
             Rijn.KeySize = 128;
@@ -28,18 +27,16 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
             Rijn.Key = klucz1.ExtToByteArray(Encoding.UTF8);
             Rijn.IV = iv.ExtToByteArray(Encoding.UTF8);
 
-            var dane2 = Kompresor.Kompresuj(dane, TypyKompresji.ZLIB);
-
             using (MemoryStream ms = new MemoryStream())
             using (CryptoStream cs = new CryptoStream(ms, Rijn.CreateEncryptor(), CryptoStreamMode.Write))
             {
-                cs.Write(dane2, 0, dane2.Length);
+                cs.Write(dane, 0, dane.Length);
 
-                var kolo = Crc32.GetBytesCRC32(dane2).ExtToByteArray();
+                var kolo = Crc32.GetBytesCRC32(dane).ExtToByteArray();
                 cs.Write(kolo, 0, kolo.Length);
 
                 var doZapisania = ms.ToArray();
-
+                
                 cs.Close();
 
                 _wersjaSzyfratora.ExtToByteArray();
@@ -49,8 +46,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
 
         public byte[] Odszyfruj(byte[] dane, string klucz)
         {
-            var klucz1 = klucz.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
-            var iv = klucz1.ExtGetHashMD5(Encoding.UTF8).Substring(0, 16);
+            var klucz1 = klucz.ExtZwrocHashMD5(Encoding.UTF8).Substring(0, 16);
+            var iv = klucz1.ExtZwrocHashMD5(Encoding.UTF8).Substring(0, 16);
 
             Rijndael Rijn = Rijndael.Create();
             Rijn.KeySize = 128;
@@ -69,16 +66,16 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
                 throw new Exception("Błąd podczas deszyfracji danych (niezgodna wersja szyfratora " + odczytanaWersja + ")");
             }
 
-            var tempDane = Convert.FromBase64String(Encoding.UTF8.GetString(dane, 3, dane.Length - 3));
+            var base64 = Convert.FromBase64String(Encoding.UTF8.GetString(dane, 3, dane.Length - 3));
 
             using (MemoryStream ms = new MemoryStream())
             using (CryptoStream cs = new CryptoStream(ms, Rijn.CreateDecryptor(), CryptoStreamMode.Write))
             {
-                cs.Write(tempDane, 0, tempDane.Length);
-
+                cs.Write(base64, 0, base64.Length);
+                
                 ms.Position = 0;
                 var doZwrocenia = new byte[ms.Length - 8];
-
+                
                 ms.Read(doZwrocenia, 0, doZwrocenia.Length);
 
                 var kolo = new byte[8];
@@ -92,8 +89,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
                     throw new Exception("Błąd podczas deszyfracji danych (niezgodne CRC)");
                 }
 
-                // dekompresja danych
-                return Kompresor.Dekompresuj(doZwrocenia, TypyKompresji.ZLIB);
+                return doZwrocenia;
             }
         }
     }

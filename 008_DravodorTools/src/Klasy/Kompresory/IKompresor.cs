@@ -1,6 +1,6 @@
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kompresory
+namespace Dravodor.Tools.Klasy.Kompresory
 {
-	internal interface IKompresor
+	public interface IKompresor
 	{
 		void Dekompresuj(System.IO.Stream inStream, System.IO.Stream outStream);
 		void Kompresuj(System.IO.Stream inStream, System.IO.Stream outStream);

@@ -1,13 +1,13 @@
 using Dravodor.Tools.Interfejsy;
 using System;
 
-namespace Dravodor.ObslugaKSeF.Units
+namespace Dravodor.Tools.Klasy
 {
     /// <summary>
     /// All levels share one callback. Only errors are on by default; other levels stay off until
     /// their flag is set.
     /// </summary>
-    internal class Logger : ILogger
+    public class Logger : ILogger
     {
 		private Action<string> _loguj;
 

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Szyfratory
+namespace Dravodor.Tools.Klasy.Szyfratory
 {
     /// <summary>
     /// wersja testowa szyfratora - polega na dopisaniu na początek pliku wersji szyfratora:
