@@ -240,15 +240,13 @@ namespace ZalvaLix.AplikacjaMobilna
             {
                 UstawParametryKlient();
 
-                // The id is put in braces in the path: for id "A1" the request goes to
-                // "api/Internal/Sklepy/{A1}". The "{{{0}}}" format yields literal braces around
-                // the value.
+                // The id is the last path segment: for id "A1" the request goes to "api/Internal/Sklepy/A1".
                 string idSklepuAlt = zalvaLixParam.WartoscParametru("IdSklepuAlt".ToUpper());
 
                 // This message is never sent. The call below uses GetAsync directly.
                 using (var request = new HttpRequestMessage(HttpMethod.Post, RestClient.BaseAddress))
                 {
-                    var response = RestClient.GetAsync(String.Format(RestClient.BaseAddress + "api/Internal/Sklepy/{{{0}}}", idSklepuAlt)).Result;
+                    var response = RestClient.GetAsync(String.Format(RestClient.BaseAddress + "api/Internal/Sklepy/{0}", Uri.EscapeDataString(idSklepuAlt))).Result;
                     if (response.IsSuccessStatusCode)
                     {
                         var jsonDataSklepu = response.Content.ReadAsStringAsync().Result;

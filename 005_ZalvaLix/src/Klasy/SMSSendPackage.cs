@@ -102,8 +102,7 @@ namespace ZalvaLix.Klasy
                         if (response.IdWysylki.Length > 0)
                         {
                           parametry.Parametry.Add(new Parametr { Nazwa = "IdWysylki", Wartosc = response.IdWysylki.ToString() });
-                          // Written as 204 whatever status the service actually returned.
-                          parametry.Parametry.Add(new Parametr { Nazwa = "HttpStatusCode", Wartosc = 204.ToString() });
+                          parametry.Parametry.Add(new Parametr { Nazwa = "HttpStatusCode", Wartosc = ((int)HTTPreponse.StatusCode).ToString() });
                         }
                         else throw new Exception($"Błąd odpowiedzi usługi (1): {(int)HTTPreponse.StatusCode} {HTTPreponse.StatusCode}");
                       }
