@@ -1,4 +1,3 @@
-using Dravodor.Wspolne.Hasla;
 using System;
 using System.Collections.Generic;
 using System.Data;

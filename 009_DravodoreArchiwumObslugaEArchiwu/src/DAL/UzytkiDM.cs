@@ -8,7 +8,7 @@ using System.Text;
 
 
 
-namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
+namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 {
     /// <summary>
     /// Static helpers that each run one command on a given connection and optional transaction. A
@@ -83,7 +83,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
         /// <param name="parametry">Parametry wejściowe przekazywane do SQL.</param>
         /// <param name="con">Połączenie z SQL.</param>
         /// <param name="trans">Transakcja w SQL.</param>
-        public static void ExecuteNonQuery(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans)
+        public static void ExecuteNonQuery(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans = null)
         {
             // Records whether this call opened the connection, so the finally block closes only
             // what it opened.
@@ -136,7 +136,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
         /// <param name="czyProcedura">True - oznacza, że jest to procedura</param>
         /// <param name="parametry">Wejściowe parametry.</param>
         /// <returns>Zwrócona wartość lub null.</returns>
-        public static object ExecuteScalar(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans)
+        public static object ExecuteScalar(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans = null)
         {
             object result;
             bool wasClosed = (con.State == ConnectionState.Closed);
@@ -194,7 +194,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
         /// <param name="con">Połączenie z SQL</param>
         /// <param name="trans">Transakcja.</param>
         /// <returns>Lista obiektów (pusta, gdy brak wierszy).</returns>
-        public static IList<T> ExecuteReader<T>(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans)
+        public static IList<T> ExecuteReader<T>(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans = null)
         {
             IList<T> result = null;
             bool wasClosed = (con.State == ConnectionState.Closed);
@@ -257,7 +257,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
         /// <param name="czyProcedura">True- jest procedurą</param>
         /// <param name="parametry">Wejściowe parametry</param>
         /// <returns>Tekst XML lub null, gdy brak wierszy.</returns>
-        public static string ExecuteToXml(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans)
+        public static string ExecuteToXml(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans = null)
         {
             // Same rules as ExecuteToString, used for queries that return XML text.
             return ExecuteToString(sql, czyProcedura, parametry, con, trans);
@@ -273,7 +273,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
         /// <param name="con">Połączenie do SQL.</param>
         /// <param name="trans">Transakcja.</param>
         /// <returns>Połączony tekst pierwszej kolumny lub null, gdy brak wierszy.</returns>
-        public static string ExecuteToString(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans)
+        public static string ExecuteToString(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans = null)
         {
             string result = "";
             bool wasClosed = (con.State == ConnectionState.Closed);
@@ -346,7 +346,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
         /// <param name="con">Połączenie z SQL.</param>
         /// <param name="trans">Transakcja.</param>
         /// <returns>Zawartość binarna pierwszej kolumny ostatniego wiersza lub null.</returns>
-        public static byte[] ExecuteToByteArray(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans)
+        public static byte[] ExecuteToByteArray(string sql, bool czyProcedura, SqlParameter[] parametry, SqlConnection con, SqlTransaction trans = null)
         {
             byte[] result = null;
             bool wasClosed = (con.State == ConnectionState.Closed);

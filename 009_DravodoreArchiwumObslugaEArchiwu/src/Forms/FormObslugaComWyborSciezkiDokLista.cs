@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.Tools;
-using Dravodor.Tools.Extensions;
+using static Dravodor.Tools.Extensions;
 using KSeFDravodor;
 using Dravodor.Wspolne;
 using Dravodor.Wspolne.Hasla;

@@ -18,7 +18,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             _IdDok = idDok;
         }
 
-        internal void ZmienAtrybuty(Atrybuty atrybuty)
+        internal void ZmienAtrybuty(XMLSchemas.Atrybuty atrybuty)
         {
             var atrybutyZBazy = Dal.ATRYBUTY_DOK_LISTA__ZCtx(_SqlCtx, _IdDok).ToList();
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using ObslugaCSK2;
-using ObslugaEArchiwum;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 {

@@ -2,8 +2,6 @@ using System;
 using ObslugaCSKU;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ObslugaEArchiwum;
-using System.Data.Entity;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 {

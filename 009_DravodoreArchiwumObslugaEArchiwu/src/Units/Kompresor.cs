@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using eArch.ICSharpCode.SharpZipLib.Zip.Compression;
+using Kompresory = Dravodor.Tools.Klasy.Kompresory;
 using System.IO;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units

@@ -44,7 +44,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                                         new System.Data.SqlClient.SqlParameter("@daneXml", System.Data.SqlDbType.Xml) { Value = daneXml },
                                         new System.Data.SqlClient.SqlParameter("@idLogi", System.Data.SqlDbType.Int) { Value = idLogku }
                                 };
-                                Dravodor.eArchiwum.ObslugaEArchiwum.DAL.UzytkiDM.ExecuteNonQuery(sqlCmd, false, parametryDoZapisuXML_logu, cn, tran);
+                                Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM.UzytkiDM.ExecuteNonQuery(sqlCmd, false, parametryDoZapisuXML_logu, cn, tran);
                             }
                         }
                         catch { }

@@ -1,8 +1,7 @@
-using eArch.ICSharpCode.SharpZipLib.Core;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow;
-using Dravodor.eArchiwum.ObslugaEArchiwum.MirooTools;
+using Dravodor.eArchiwum.ObslugaEArchiwum.PrinorexTools;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hasla;
 using Dravodor.eArchiwum.ObslugaEArchiwum.XMLSchemas;
 using Dravodor.eArchiwum.ObslugaEArchiwum.XMLSchemas.WzorXML;
@@ -13,7 +12,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using static Dravodor.eArchiwum.ObslugaEArchiwum.Stale;
+using static Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Ksef2;
 using Dravodor.Tools;
 
@@ -28,7 +27,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
         /// row, contractor link, MPZ link and every attribute in one transaction; any failure rolls
         /// all of these back and is rethrown wrapped.
         /// </summary>
-        static int DokDodaj_internal(SqlConnection dbctx, Guid altDok, int idSRodzajuDok, string idKontrah, int idMpz, Atrybuty atrybuty, Guid? idDokZewn)
+        static int DokDodaj_internal(SqlConnection dbctx, Guid altDok, int idSRodzajuDok, string idKontrah, int idMpz, XMLSchemas.Atrybuty atrybuty, Guid? idDokZewn)
         {
             int idDok;
             try
@@ -89,9 +88,9 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 
 
 
-        static PlikDokLista ZwrocZMetody_PlikiDok(XElement xmetoda)
+        static XMLSchemas.PlikDokLista ZwrocZMetody_PlikiDok(XElement xmetoda)
         {
-            PlikDokLista plikiDok = null;
+            XMLSchemas.PlikDokLista plikiDok = null;
             try
             {
                 string xml_pliki = "";
@@ -104,7 +103,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                 {
                     var xsdModelu = UzytkiResource.ZwrocResourceJakoString(Zasoby.Dravodor_eArchiwum_XMLSchemas_WzorXML_WzorPlikiDokXML_xsd);
                     UzytkiXml.WeryfikujXmlZaPomocaXsd(xml_pliki, xsdModelu);
-                    plikiDok = (PlikDokLista)xml_pliki.ExtXmlToObj(typeof(PlikDokLista));
+                    plikiDok = (XMLSchemas.PlikDokLista)xml_pliki.ExtXmlToObj(typeof(XMLSchemas.PlikDokLista));
                 }
             }
             catch (Exception exc)
@@ -200,10 +199,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
         }
 
 
-        static Atrybuty ZwrocZMetody_Atrybuty(XElement xmetoda, SqlConnection dbctx, int? idSRodzajuDok)
+        static XMLSchemas.Atrybuty ZwrocZMetody_Atrybuty(XElement xmetoda, SqlConnection dbctx, int? idSRodzajuDok)
         {
             string xml_atr = "";
-            Atrybuty atrybuty = null;
+            XMLSchemas.Atrybuty atrybuty = null;
             try
             {
 
@@ -221,7 +220,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                     if (!DM_AtrybutyDok.AtrybutyDokSprawdzWymagalnosc(dbctx, idSRodzajuDok, xml_atr, out nazwaAtrybutuWymaganego))
                         throw new Exception(string.Format("Wymagany jest atrybut " + nazwaAtrybutuWymaganego));
 
-                    atrybuty = (Atrybuty)xml_atr.ExtXmlToObj(typeof(Atrybuty));
+                    atrybuty = (XMLSchemas.Atrybuty)xml_atr.ExtXmlToObj(typeof(XMLSchemas.Atrybuty));
                 }
             }
             catch (Exception exc)
@@ -416,10 +415,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             string idKontrah = ZwrocZMetody_IdKontrahenta(xmetoda);
             int idMpz = ZwrocZMetody_IdMPZ(xmetoda, dbctx);
             Guid? idDokZewn = ZwrocZMetody_IdDokZewn(xmetoda, dbctx);
-            Atrybuty atrybuty = ZwrocZMetody_Atrybuty(xmetoda, dbctx, idSRodzajuDok);
+            XMLSchemas.Atrybuty atrybuty = ZwrocZMetody_Atrybuty(xmetoda, dbctx, idSRodzajuDok);
             if (czyWeryfikowacAtrybuty && sqlCtx != null)
             { new AtrybutyZXmlWeryfikacja(sqlCtx, idSRodzajuDok).Weryfikuj(atrybuty); }
-            PlikDokLista plikiDok = ZwrocZMetody_PlikiDok(xmetoda);
+            XMLSchemas.PlikDokLista plikiDok = ZwrocZMetody_PlikiDok(xmetoda);
 
             // Rejects more than one sales or purchase invoice file before anything is written, so
             // UzupelnijDaneFakturySprzedazyKsef can use SingleOrDefault without throwing on
@@ -498,7 +497,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             };
         }
 
-        static void UzupelnijDaneFakturySprzedazyKsef(SqlCtx sqlctx, int idDok, PlikDokLista plikiDok)
+        static void UzupelnijDaneFakturySprzedazyKsef(SqlCtx sqlctx, int idDok, XMLSchemas.PlikDokLista plikiDok)
         {
             if (plikiDok == null || plikiDok.PlikDok.Count < 1)
             { return; }
@@ -528,14 +527,14 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             Dal.DOK_ZMIEN_WG_FAKTURY_SPRZEDAZY_KSEF__ZCtx(sqlctx, idDok, xmlDaneFaktury, sha256PlikuBase64);
         }
 
-        static void SprawdzPlikiDok(PlikDokLista plikiDok)
+        static void SprawdzPlikiDok(XMLSchemas.PlikDokLista plikiDok)
         {
             if (plikiDok == null || plikiDok.PlikDok.Count < 1) { return; }
 
             if (PlikiDok_ZwrocLiczbeFakturKSef(plikiDok) > 1) { throw new Exception("W dokumencie może być tylko jeden plik typu 'Faktura KSeF'"); }
         }
 
-        static int PlikiDok_ZwrocLiczbeFakturKSef(PlikDokLista plikiDok)
+        static int PlikiDok_ZwrocLiczbeFakturKSef(XMLSchemas.PlikDokLista plikiDok)
         {
             return plikiDok?.PlikDok?.Count(x => x.typPliku == Stale.TypyPlikow_Symbole.FakturaSprzedazyKsef || x.typPliku == Stale.TypyPlikow_Symbole.FakturaZakupuKsef) ?? 0;
         }
@@ -564,7 +563,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             Uzytki.SprawdzLicencje();
 
             int idDok = ZwrocZMetody_IdDokumentu(xmetoda, dbctx);
-            PlikDokLista plikiDok = ZwrocZMetody_PlikiDok(xmetoda);
+            XMLSchemas.PlikDokLista plikiDok = ZwrocZMetody_PlikiDok(xmetoda);
 
             return PlikiDokDodaj(dbctx, idDok, plikiDok);
         }
@@ -572,7 +571,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
         /// Each file is validated and saved one at a time; if any fails, the files already saved in
         /// this call are deleted again, so the call either stores all files or none.
         /// </summary>
-        static List<PlikDokDodany> PlikiDokDodaj(SqlConnection dbctx, int idDok, PlikDokLista plikiDok)
+        static List<PlikDokDodany> PlikiDokDodaj(SqlConnection dbctx, int idDok, XMLSchemas.PlikDokLista plikiDok)
         {
             Uzytki.SprawdzLicencje();
             var plikiDokDodane = new List<PlikDokDodany>();
@@ -695,7 +694,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 
             // Nowe dane dokumentu
             var doc = Dal.DOK_DANE__ZCtx(sqlctx, idDok).FirstOrDefault();
-            Atrybuty atrybuty = ZwrocZMetody_Atrybuty(xmetoda, sqlctx.Conn, doc.ID_S_RODZAJOW_DOK);
+            XMLSchemas.Atrybuty atrybuty = ZwrocZMetody_Atrybuty(xmetoda, sqlctx.Conn, doc.ID_S_RODZAJOW_DOK);
 
             // Weryfikacja
             new AtrybutyZXmlWeryfikacja(sqlctx, doc.ID_S_RODZAJOW_DOK.Value).Weryfikuj(atrybuty);
@@ -764,8 +763,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                 {
                     Dal.DOK_ZMIEN_CZY_GOTOWY__ZCtx(sqlctx, idDok, false);
 
-                    Dal.PLIKI_DOK_USUN_WSZYSTKIE__ZCtx(sqlctx, idDok);
-                    Dal.DOK_USUN__ZCtx(sqlctx, idDok);
+                    Dal.PLIKI_DOK_USUN_WSZYSTKIE__ZCtx(sqlctx, idDok, eA.Konfig.UzytkownikKontekstowy?.IdUzytk);
+                    Dal.DOK_USUN__ZCtx(sqlctx, idDok, eA.Konfig.UzytkownikKontekstowy?.IdUzytk);
 
                     sqlctx.Commit();
                 }
@@ -854,7 +853,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 
             using (var sqlctx = new SqlCtx(true))
             {
-                Dal.DOK_ZMIEN_CZY_ANULOWANY__ZCtx(sqlctx, dok, true);
+                Dal.DOK_ZMIEN_CZY_ANULOWANY__ZCtx(sqlctx, dok, true, eA.Konfig.UzytkownikKontekstowy?.IdUzytk);
                 sqlctx.Commit();
                 return "";
             }

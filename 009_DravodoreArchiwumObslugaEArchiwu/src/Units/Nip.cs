@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dane;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Konfiguracja;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 {
@@ -49,7 +48,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 
         public bool CzyPodanyNip()
         {
-            return !Extensions.ExtIsNullOrWhitespace(_oczyszczony);
+            return !Dravodor.Tools.Extensions.ExtIsNullOrWhitespace(_oczyszczony);
         }
 
         public bool CzyJestNaLiscie(List<string> listaNip)
@@ -83,7 +82,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
         public static List<Nip> ZwrocListeNipZListyPrzecinkowej(string listaPrzecinkowaNip)
         {
             var listaZwrotna = new List<Nip>();
-            if (Extensions.ExtIsNullOrWhitespace(listaPrzecinkowaNip)) { return listaZwrotna; }
+            if (Dravodor.Tools.Extensions.ExtIsNullOrWhitespace(listaPrzecinkowaNip)) { return listaZwrotna; }
             listaPrzecinkowaNip = listaPrzecinkowaNip.Replace("-", "").Replace(" ", "").Replace("\u00A0", "").Replace(".", "");
             var tablicaNip = listaPrzecinkowaNip.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             foreach (var nip in tablicaNip)

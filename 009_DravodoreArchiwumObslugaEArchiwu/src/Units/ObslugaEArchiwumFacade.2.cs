@@ -1,6 +1,4 @@
-using eArch.Czas;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dal;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Forms;
 using Dravodor.eArchiwum.ObslugaEArchiwum.IProdWrapper;
@@ -115,7 +113,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                     string indeks = ZwrocZMetody_Parametr(xmetoda, "Indeks", true);
                     // ZwrocZMetody_Parametr already throws when the value is null, so this check
                     // catches an empty or whitespace index.
-                    if (Extensions.ExtIsNullOrWhitespace(indeks))
+                    if (Dravodor.Tools.Extensions.ExtIsNullOrWhitespace(indeks))
                     {
                         throw new Exception($@"Brak wymaganego parametru: 'Indeks'");
                     }
@@ -124,7 +122,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                     // When nothing is found for the item index, the search is repeated with the
                     // symbol of the item's group.
                     string symbolGrupy = wrapper.H_GetArtGroupSymbolByArtIndex(indeks);
-                    if (!Extensions.ExtIsNullOrWhitespace(symbolGrupy))
+                    if (!Dravodor.Tools.Extensions.ExtIsNullOrWhitespace(symbolGrupy))
                     {
                         // The group symbol replaces the index in the parsed XML, and the new XML
                         // is sent instead of the original string.
@@ -280,7 +278,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                     // IPROD - obejście najpierw na poziomie eArchiwum potem iProd
 
                     string indeks = ZwrocZMetody_Parametr(xmetoda, "Indeks", true);
-                    if (Extensions.ExtIsNullOrWhitespace(indeks))
+                    if (Dravodor.Tools.Extensions.ExtIsNullOrWhitespace(indeks))
                     {
                         throw new Exception($@"Brak wymaganego parametru: 'Indeks'");
                     }
@@ -288,7 +286,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                     // Same fallback as in ICRM: search again under the item's group symbol.
                     var wrapper = new IProdHurtWrapper();
                     string symbolGrupy = wrapper.H_GetArtGroupSymbolByArtIndex(indeks);
-                    if (!Extensions.ExtIsNullOrWhitespace(symbolGrupy))
+                    if (!Dravodor.Tools.Extensions.ExtIsNullOrWhitespace(symbolGrupy))
                     {
                         ZmienWMetodzie_Parametr(xmetoda, "Indeks", symbolGrupy);
                         wyniki = DM_Facade.IProdMetodaWykonaj(conn, xmetoda.ToString());

@@ -1,6 +1,4 @@
-using eArch.Czas;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dal;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dane;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Forms;
@@ -434,7 +432,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                     (
                         eA.Konfig.UzytkownikUwierzytelniony.IdUzytk,
                         "",
-                        noweHasloOdszyfrowane
+                        noweHasloOdszyfrowane,
+                        false
                     );
 
                     string wynik = IMA.Wynik.OK;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
-using Dravodor.Utils;
 using System.IO;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units

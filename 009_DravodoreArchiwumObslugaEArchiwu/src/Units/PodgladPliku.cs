@@ -1,7 +1,6 @@
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Forms;
 using Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow;
-using Dravodor.Utils;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;

@@ -164,7 +164,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units {
                                          .FirstOrDefault();
 
                     var id_klucza = _podpisywanie.ZwrocIdKluczaZPodpisu(plik_podpis.PDP_PODPIS);
-                    var klucz = Dal.UZYTK_KLUCZE_DANE__ZCtx(ctx, idKlucza: id_klucza)
+                    var klucz = Dal.UZYTK_KLUCZE_DANE__ZCtx(ctx, IdUzytkKlucze: null, IdKlucza: id_klucza)
                                    .FirstOrDefault();
 
                     var uzytk_podpis = Dal.UZYTK_DANE__ZCtx(ctx, plik_podpis.PDP_ID_UZYTK.Value)
@@ -207,7 +207,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units {
         // 2023-02-24
         private Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dane.UZYTK_KLUCZE_DANE ZwrocDaneKluczaPublicznego(Guid id_klucza) {
             using (var ctx = new SqlCtx(false)) {
-                var dane_klucza = Dal.UZYTK_KLUCZE_DANE__ZCtx(ctx, idKlucza: id_klucza)
+                var dane_klucza = Dal.UZYTK_KLUCZE_DANE__ZCtx(ctx, IdUzytkKlucze: null, IdKlucza: id_klucza)
                                      .FirstOrDefault();
 
                 if (dane_klucza == null) {
@@ -241,7 +241,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units {
             using (var ctx = ObslugaEArchiwum.eA.UtworzDBContext()) {
                 // The login is matched case-insensitively against active users of the current
                 // company only.
-                uzytk = DM_Uzytkownik.UzytkLista(ctx, czyAktywny: true)
+                uzytk = DM_Uzytkownik.UzytkLista(ctx, czyAktywny: true, idUzytkWyklucz: null)
                                      .FirstOrDefault(x => x.LOGIN.Equals(uzytkLogin, StringComparison.CurrentCultureIgnoreCase));
             }
             if (uzytk == null) {

@@ -61,6 +61,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 			public static string IdPlikuZewn = "IdPlikuZewn";
 			public static string TypPliku = "TypPliku";
 			public static string CzyBladGdyNieIstnieje = "CzyBladGdyNieIstnieje";
+			public static string NazwaMapyAtrybutow = "NazwaMapyAtrybutow";
 		}
 
 		internal static class Zasoby

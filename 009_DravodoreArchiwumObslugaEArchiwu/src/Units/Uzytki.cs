@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kompresory;
+using Dravodor.Tools.Klasy.Kompresory;
 using System.Reflection;
 using System.Transactions;
 
@@ -239,12 +239,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 
         public static String ZaszyfrujTekst(String s, String klucz)
         {
-            return Szyfrator.Szyfruj(s.ExtToByteArray(Encoding.UTF8), klucz).ExtToStr();
+            return Dravodor.Tools.Szyfrator.Szyfruj(s.ExtToByteArray(Encoding.UTF8), klucz).ExtToStr();
         }
 
         public static String OdszyfrujTekst(String s, String klucz)
         {
-            return Szyfrator.Odszyfruj(s.ExtToByteArray(Encoding.UTF8), klucz).ExtToStr();
+            return Dravodor.Tools.Szyfrator.Odszyfruj(s.ExtToByteArray(Encoding.UTF8), klucz).ExtToStr();
         }
 
         private static String klucz = "<CONFIG_ENCRYPTION_KEY>";
@@ -295,7 +295,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             string sSubFolder = System.IO.Path.Combine(sTempFolder, "eArch_" + sFolderName);
             System.IO.Directory.CreateDirectory(sSubFolder);
             sSubFolder += "\\";
-            eA.Konfig.PlikiTymczasoweDoUsuniecia.DodajPlikTymczasowy(sSubFolder);
+            eA.Konfig.PlikiTymczasoweDoUsuniecia.DodajPlikLubFolderTymczasowy(sSubFolder);
             return sSubFolder;
         }
 

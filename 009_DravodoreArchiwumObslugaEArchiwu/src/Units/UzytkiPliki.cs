@@ -16,7 +16,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             decimal? idBin = idBinJakoInt == null ? (Decimal?)null : (Decimal?)idBinJakoInt.Value;
             
             var rekord = DAL.Dal.DANE_BIN_DANE(idBin, ctx).First();
-            if (Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kompresory.TypyKompresji.CzySkompresowane(rekord.TYP_KOMPR))
+            if (Dravodor.Tools.Kompresor.TypyKompresji.CzySkompresowane(rekord.TYP_KOMPR))
             {
                 return Kompresor.Dekompresuj(rekord.DANE, rekord.TYP_KOMPR);
             }

@@ -1,6 +1,6 @@
 using System;
 using Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow;
-using Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow.KontrolkaPodgladPlikow;
+using static Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow.KontrolkaPodgladPlikow;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 {

@@ -1,5 +1,4 @@
 using Dravodor.eArchiwum.ObslugaEArchiwum.WSiFK_public;
-using Dravodor.eArchiwum.ObslugaEArchiwum.eA;
 using System;
 using System.Xml.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units.WSiFK_public_Wrapper_Klasy;
@@ -35,26 +34,26 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 
         public WSiFK_public_Wrapper_Parametry ZwrocParametry()
         {
-            if (!Konfig.ZwrocWartoscBool(Konfig.Nazwy.OBREREN_WebService_Wlaczone, false))
+            if (!eA.Konfig.ZwrocWartoscBool(eA.Konfig.Nazwy.OBREREN_WebService_Wlaczone, false))
             {
                 throw new Exception("Współpraca z obreRen (potwierdzanie korekt, CSKU) jest wyłączona!");
             }
 
             // The empty default together with the whitespace check turns a missing setting into a
             // clear error.
-            string url = Konfig.ZwrocWartosc(Konfig.Nazwy.OBREREN_WebService_Adres, "");
+            string url = eA.Konfig.ZwrocWartosc(eA.Konfig.Nazwy.OBREREN_WebService_Adres, "");
             if (url.ExtIsNullOrWhitespace())
             {
                 throw new Exception("Brak w konfiguracji adresu webservice obreRen!");
             }
 
-            string login = Konfig.ZwrocWartosc(Konfig.Nazwy.OBREREN_WebService_Login, "");
+            string login = eA.Konfig.ZwrocWartosc(eA.Konfig.Nazwy.OBREREN_WebService_Login, "");
             if (login.ExtIsNullOrWhitespace())
             {
                 throw new Exception("Brak w konfiguracji loginu do webservice obreRen!");
             }
 
-            string idFirmy = Konfig.ZwrocWartosc(Konfig.Nazwy.OBREREN_WebService_IdFirmy, "");
+            string idFirmy = eA.Konfig.ZwrocWartosc(eA.Konfig.Nazwy.OBREREN_WebService_IdFirmy, "");
             if (idFirmy.ExtIsNullOrWhitespace())
             {
                 throw new Exception("Brak w konfiguracji identyfikatora firmy dla webservice obreRen!");

@@ -329,7 +329,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 			return "DB_PASSWORD_PLACEHOLDER";
 		}
 
-		public static string ZwrocDBContextConnectionString(string serwer, string baza, int? idUzytkLog, int? idUzytkKontekstowy, int? idFirmyLog)
+		public static string ZwrocDBContextConnectionString(string serwer, string baza, int? idUzytkLog = null, int? idUzytkKontekstowy = null, int? idFirmyLog = null)
 		{
 			if (string.IsNullOrWhiteSpace(serwer))
 				throw new Exception("Nie podano serwera bazy danych");

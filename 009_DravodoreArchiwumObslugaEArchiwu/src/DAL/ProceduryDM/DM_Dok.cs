@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
-using ObslugaEArchiwum.eA.Konfig;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 {
@@ -401,7 +400,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
         {
           // The company id is taken from the Firma configuration, not from the caller, so the list
           // always covers the currently configured company only.
-          Value = Firma.IdFirmy
+          Value = eA.Konfig.Firma.IdFirmy
         }
       };
 

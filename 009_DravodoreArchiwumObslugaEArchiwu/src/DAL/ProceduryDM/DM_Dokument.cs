@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
-using ObslugaEArchiwum.eA.Konfig;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 {
@@ -95,7 +94,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
             var parameters = new[]
             {
                 new SqlParameter("@P_ID_S_RODZAJOW_DOK", SqlDbType.Int) { Value = idSRodzajowDok ?? (object)DBNull.Value },
-                new SqlParameter("@P_ID_FIRMY", SqlDbType.Int) { Value = Firma.IdFirmy },
+                new SqlParameter("@P_ID_FIRMY", SqlDbType.Int) { Value = eA.Konfig.Firma.IdFirmy },
             };
 
             return UzytkiDM.ExecuteReader<S_RODZAJOW_DOK_DANE>(sql, procedure, parameters, con).FirstOrDefault();

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale.Konfig;
+using static Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale.Konfig;
 using static Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM.UzytkiDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
 

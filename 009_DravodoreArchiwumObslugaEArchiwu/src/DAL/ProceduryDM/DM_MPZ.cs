@@ -1,5 +1,4 @@
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
-using Dravodor.eArchiwum.ObslugaEArchiwum.eA.Konfig;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -27,11 +26,11 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
             {
                 new SqlParameter("@P_ID_FIRMY", SqlDbType.Int)
                 {
-                    Value = Firma.IdFirmy
+                    Value = eA.Konfig.Firma.IdFirmy
                 },
                 new SqlParameter("@P_ID_UZYTK", SqlDbType.Int)
                 {
-                    Value = Uzytkownik.IdUzytk
+                    Value = eA.Konfig.Uzytkownik.IdUzytk
                 },
                 new SqlParameter("@P_KOD_FK_MPK", SqlDbType.Int)
                 {
@@ -66,7 +65,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
                 {
                     // The query filters on Firma.IdFirmy, not on the idFirmy argument, so the
                     // argument has no effect on the result.
-                    Value = Firma.IdFirmy
+                    Value = eA.Konfig.Firma.IdFirmy
                 }
             };
 
@@ -121,11 +120,11 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
                 },
                 new SqlParameter("@P_ID_UZYTK_LOG", SqlDbType.Int)
                 {
-                    Value = Uzytkownik.IdUzytk
+                    Value = eA.Konfig.Uzytkownik.IdUzytk
                 },
                 new SqlParameter("@P_ID_FIRMY", SqlDbType.Int)
                 {
-                    Value = Firma.IdFirmy
+                    Value = eA.Konfig.Firma.IdFirmy
                 },
                 new SqlParameter("@P_ID_MPZ_INT_PRZODKA", SqlDbType.Int)
                 {
@@ -214,11 +213,11 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
                 },
                 new SqlParameter("@P_ID_UZYTK_LOG", SqlDbType.Int)
                 {
-                    Value = Uzytkownik.IdUzytk
+                    Value = eA.Konfig.Uzytkownik.IdUzytk
                 },
                 new SqlParameter("@P_ID_FIRMY", SqlDbType.Int)
                 {
-                    Value = Firma.IdFirmy
+                    Value = eA.Konfig.Firma.IdFirmy
                 },
                 new SqlParameter("@P_ID_MPZ_INT_PRZODKA", SqlDbType.Int)
                 {
@@ -355,11 +354,11 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
                 },
                 new SqlParameter("@P_ID_FIRMY", SqlDbType.Int)
                 {
-                    Value = Firma.IdFirmy
+                    Value = eA.Konfig.Firma.IdFirmy
                 },
                 new SqlParameter("@P_ID_UZYTK", SqlDbType.Int)
                 {
-                    Value = Uzytkownik.IdUzytk
+                    Value = eA.Konfig.Uzytkownik.IdUzytk
                 },
                 oId_mpz,
                 oIlosc_mpz,

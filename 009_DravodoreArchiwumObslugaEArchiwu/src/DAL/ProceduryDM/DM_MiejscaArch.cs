@@ -1,5 +1,4 @@
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
-using ObslugaEArchiwum.eA.Konfig;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,7 +38,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 			string queryAll = query + from + join + where + " and ( UMA_CZY_DOMYSLNE = 1 or (SELECT Count(*) " + from + join + where + " )=1) " + orderBy;
 			SqlParameter[] parameters = new[]
 			{
-				new SqlParameter("@P_SMA_ID_FIRMY", SqlDbType.Int) { Value = (object)Firma.IdFirmy ?? DBNull.Value },
+				new SqlParameter("@P_SMA_ID_FIRMY", SqlDbType.Int) { Value = (object)eA.Konfig.Firma.IdFirmy ?? DBNull.Value },
 				new SqlParameter("@P_ID_S_RODZAJOW_DOK", SqlDbType.Int) { Value = (object)idSRodzajowDok ?? DBNull.Value },
 			};
 			IList<MIEJSCA_ARCH_LISTA> res = UzytkiDM.ExecuteReader<MIEJSCA_ARCH_LISTA>(queryAll, false, parameters, con);
@@ -179,7 +178,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 			string procName = @"[dbo].[MIEJSCA_ARCH_LISTA]";
 			SqlParameter[] parameters = new[]
 			{
-				new SqlParameter("@P_SMA_ID_FIRMY", SqlDbType.Int) { Value = (object)Firma.IdFirmy ?? DBNull.Value },
+				new SqlParameter("@P_SMA_ID_FIRMY", SqlDbType.Int) { Value = (object)eA.Konfig.Firma.IdFirmy ?? DBNull.Value },
 				new SqlParameter("@P_ID_S_RODZAJOW_DOK", SqlDbType.Int) { Value = (object)IdSRodzajowDok ?? DBNull.Value },
 				new SqlParameter("@P_CZY_ZAMKNIETE", SqlDbType.Bit) { Value = (object)czyZamkniete },
 				new SqlParameter("@P_DATA_UTW_OD", SqlDbType.DateTime) { Value = (object)dataOd ?? DBNull.Value },
@@ -261,7 +260,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 			{
 				new SqlParameter("@MAR_WARTOSC", SqlDbType.VarChar) { Value = (object)marWartosc ?? DBNull.Value },
 				new SqlParameter("@MAR_ID_MIEJSCA_ARCH", SqlDbType.Int) { Value = (object)idMiejscaArch ?? DBNull.Value },
-				new SqlParameter("@SMA_ID_FIRMY", SqlDbType.Int) { Value = (object)Firma.IdFirmy ?? DBNull.Value },
+				new SqlParameter("@SMA_ID_FIRMY", SqlDbType.Int) { Value = (object)eA.Konfig.Firma.IdFirmy ?? DBNull.Value },
 			};
 
 			return (int)UzytkiDM.ExecuteScalar(query, false, parameters, con);

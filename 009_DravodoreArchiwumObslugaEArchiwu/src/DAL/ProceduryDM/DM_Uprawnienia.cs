@@ -3,10 +3,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.Start;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.Slowniki;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale.Konfig;
+using static Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale.Konfig;
 using static Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM.UzytkiDM;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM

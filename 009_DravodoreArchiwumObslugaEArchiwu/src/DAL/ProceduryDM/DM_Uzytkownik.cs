@@ -5,11 +5,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale.Konfig;
+using static Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale.Konfig;
 using static Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM.UzytkiDM;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.Start;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.Slowniki;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.Obieg;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 {

@@ -86,7 +86,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok
 
         public abstract IAtrybutDok_Edytor UtworzEdytor();
 
-        public abstract IAtrybutDok_Walidator UtworzWalidator();
+        public virtual IAtrybutDok_Walidator UtworzWalidator()
+        {
+            throw new System.NotSupportedException();
+        }
 
         #endregion publiczne
     }

@@ -105,7 +105,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Dokument
             }
         }
 
-        private void Inicjalizuj(DOK_DANE dok)
+        private void Inicjalizuj(DAL.Dane.DOK_DANE dok)
         {
             IdDok = dok.ID_DOK;
             AltDok = dok.ALT_DOK;

@@ -15,7 +15,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hasla
         {
             UTF8Encoding s = new UTF8Encoding(false, true);
             string losowyPreFix = Guid.NewGuid().ToString("N");
-            byte[] szyfr = Szyfrator.Szyfruj(s.GetBytes(losowyPreFix + "!" + haslo), _klucz.ToString("N"));
+            byte[] szyfr = Dravodor.Tools.Szyfrator.Szyfruj(s.GetBytes(losowyPreFix + "!" + haslo), _klucz.ToString("N"));
             return HasloSzyfratorS01.Id + s.GetString(szyfr);
         }
 
@@ -26,7 +26,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hasla
             haslo = haslo.Substring(HasloSzyfratorS01.Id.Length);
 
             UTF8Encoding s = new UTF8Encoding(false, true);
-            string h1 = s.GetString(Szyfrator.Odszyfruj(s.GetBytes(haslo), _klucz.ToString("N")));
+            string h1 = s.GetString(Dravodor.Tools.Szyfrator.Odszyfruj(s.GetBytes(haslo), _klucz.ToString("N")));
             if(h1.Contains("!") == false) { throw new Exception("Błąd podczas odszyfrowywania hasła!"); }
             else { return h1.Substring(h1.IndexOf('!')+1); }
         }

@@ -253,7 +253,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
 
         public NazwyClass Nazwy = new NazwyClass();
 
-        public PlikiTymczasoweDoUsuniecia PlikiTymczasoweDoUsuniecia = new PlikiTymczasoweDoUsuniecia();
+        public Dravodor.Tools.Klasy.PlikiTymczasowe PlikiTymczasoweDoUsuniecia = Dravodor.Tools.Klasy.PlikiTymczasowe.Instance;
 
         public AplikacjaZewn AplikacjaZewn
         {

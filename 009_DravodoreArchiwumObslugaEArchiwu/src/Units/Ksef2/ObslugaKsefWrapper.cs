@@ -1,5 +1,6 @@
 using Dravodor.ObslugaKSeF;
 using KSeF.Client.Core.Models.Authorization;
+using Dravodor.KsefClient.Wspolne.Klasy;
 using System;
 using System.Net;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Galdelio.Masterplan.Obsluga.eArchiwum.Dialogi;
 using Dravodor.eArchiwum.ObslugaEArchiwum.PrinorexTools;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Schowek

@@ -1,4 +1,3 @@
-using Galdelio.Masterplan.Obsluga.eArchiwum.Dialogi;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

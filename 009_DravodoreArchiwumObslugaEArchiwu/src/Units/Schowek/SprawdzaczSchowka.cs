@@ -1,4 +1,3 @@
-using Galdelio.Masterplan.Obsluga.eArchiwum.Dialogi;
 using Dravodor.eArchiwum.ObslugaEArchiwum.PrinorexTools;
 using System.Collections.Generic;
 using System.Windows.Forms;

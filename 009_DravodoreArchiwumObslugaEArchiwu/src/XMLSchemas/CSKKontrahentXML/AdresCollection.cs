@@ -3,6 +3,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.XMLSchemas.CSKKontrahentXML
     using System;
     using System.ComponentModel;
     using System.Collections;
+    using Adres = Dravodor.eArchiwum.ObslugaEArchiwum.XMLSchemas.CSKPracownikXML.Adres;
 
     /// <summary>
     /// Untyped ArrayList base. The typed members below add convenience but do not stop base

@@ -1,6 +1,5 @@
 using Dravodor.eArchiwum.ePodpisywanie.XmlSchema;
 using System.Security.Cryptography;
-using Dravodor.eArchiwum.Utils;
 using System;
 namespace Dravodor.eArchiwum.ePodpisywanie
 {

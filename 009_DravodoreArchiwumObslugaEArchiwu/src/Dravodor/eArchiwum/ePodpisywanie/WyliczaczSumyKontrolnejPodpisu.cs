@@ -1,6 +1,5 @@
 using Dravodor.eArchiwum.ePodpisywanie.XmlSchema;
 using System;
-using Dravodor.eArchiwum.Utils;
 using System.Text;
 namespace Dravodor.eArchiwum.ePodpisywanie
 {

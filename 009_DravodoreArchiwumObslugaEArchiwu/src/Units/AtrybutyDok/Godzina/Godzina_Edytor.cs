@@ -1,4 +1,3 @@
-using Dravodor.eArchiwum.ObslugaEArchiwum.H;
 using System;
 
 using System.ComponentModel;
@@ -53,7 +52,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.Godzina
         {
             // Skipped in the designer so opening the form there does not open a database
             // connection.
-            if (!Utils.DesignMode)
+            if (!Uzytki.DesignMode)
             {
                 using (var conn = Zaloguj.UtworzDBContext())
                 {

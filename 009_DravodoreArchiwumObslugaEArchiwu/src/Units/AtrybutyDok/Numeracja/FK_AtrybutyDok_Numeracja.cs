@@ -1,6 +1,5 @@
 using System;
 
-using Dravodor.eArchiwum.ObslugaEArchiwum.H;
 using System.Windows.Forms;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.Numeracja

@@ -1,6 +1,5 @@
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dane;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Forms;
-using Dravodor.eArchiwum.ObslugaEArchiwum.H;
 using System;
 
 using System.ComponentModel;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL;
 using Dravodor.eArchiwum.ObslugaEArchiwum.XMLSchemas;
 using System.Xml.Schema;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Kontrolki;
 using System.Xml.Serialization;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.StopkaVat

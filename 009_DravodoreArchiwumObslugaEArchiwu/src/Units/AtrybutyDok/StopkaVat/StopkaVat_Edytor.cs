@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Baza;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.PrinorexTools;

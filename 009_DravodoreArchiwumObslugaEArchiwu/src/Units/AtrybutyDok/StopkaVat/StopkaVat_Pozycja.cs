@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Baza;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Dravodor.eArchiwum.ObslugaEArchiwum.H;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.TakNie
 {
