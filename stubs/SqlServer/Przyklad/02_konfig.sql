@@ -1,0 +1,2 @@
+INSERT INTO KONFIG (NAZWA, WARTOSC, TYP) VALUES ('WersjaProtokołu', '67', 'N');
+INSERT INTO KONFIG (NAZWA, WARTOSC, TYP) VALUES ('SeparatorList', ';', 'N');
