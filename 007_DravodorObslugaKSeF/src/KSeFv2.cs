@@ -6,6 +6,7 @@ using KSeF.Client.Core.Models.Sessions.OnlineSession;
 using KSeF.Client.Core.Models.Sessions.BatchSession;
 using KSeF.Client.Core.Models.TestData;
 using Dravodor.ObslugaKSeF;
+using Dravodor.KsefClient.Wspolne.Klasy;
 using Dravodor.ObslugaKSeF.ObslugaKSeFClientDll;
 using Dravodor.Tools;
 using Dravodor.Tools.Klasy;

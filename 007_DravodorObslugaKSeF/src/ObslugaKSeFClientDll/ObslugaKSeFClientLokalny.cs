@@ -1,4 +1,4 @@
-using Dravodor.ObslugaKSeF.ObslugaKSeFClientDll.Extensions;
+using Dravodor.KsefClient.Wspolne.Klasy;
 using Dravodor.ObslugaKSeF.Units;
 using Dravodor.Tools;
 using KSeF.Client.Api.Builders.Batch;
@@ -135,6 +135,14 @@ namespace Dravodor.ObslugaKSeF.ObslugaKSeFClientDll
 				_parametryKsef.SposobIdentyfikacjiPodmiotu.Value,
 				async xml => SignXml(cert, xml))
 					.ConfigureAwait(false);
+		}
+
+		public async Task<RefreshTokenResponse> TokenDostepowy_OdswiezAsync(
+			TokenInfo refreshToken, CancellationToken cancellationToken)
+		{
+			LogujDebug("#### TokenDostepowy_OdswiezAsync");
+			return await _ksefClient.RefreshAccessTokenAsync(refreshToken.Token, cancellationToken)
+				.ConfigureAwait(false);
 		}
 
 		public async Task<EncryptionData> KluczSzyfrujacy_WygenerujAsync(

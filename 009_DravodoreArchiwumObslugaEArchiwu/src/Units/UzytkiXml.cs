@@ -70,65 +70,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             }
         }
 
-        /// <summary>
-        /// Nie używać zasobów przy wykorzystaniu tej metody - uzywać adresu URL do pliku xsl.
-        /// </summary>
-        /// <param name="xml">XML do przekonwertowania na tekst html.</param>
-        /// <param name="xslUrl">Adres URL do pliku xsl z arkuszem styli.</param>
-        /// <returns>Tekst html.</returns>
-        public static string TransformujXml(byte[] xml, string xslUrl, IWebProxy proxy, XmlUrlResolver xmlUrlResolver = null)
-        {
-            try
-            {
-                using (MemoryStream inXmlStream = new MemoryStream(xml))
-                {
-                    XPathDocument inXml = new XPathDocument(inXmlStream);
-                    {
-                        XslCompiledTransform xslTrans = new XslCompiledTransform();
-                        // The caller's resolver is reused when given; a proxy, if passed, is set
-                        // on whichever resolver is used, so a supplied resolver is modified.
-                        XmlUrlResolver resolver = xmlUrlResolver ?? new XmlUrlResolver();
-                        if (proxy != null)
-                            resolver.Proxy = proxy;
-                        // The document() function is enabled because the style sheet may load
-                        // further files by URL; the same resolver is passed to Transform so those
-                        // loads also go through the proxy.
-                        xslTrans.Load(xslUrl, new XsltSettings() { EnableDocumentFunction = true }, resolver);
-
-                        using (StringWriter strWriter = new StringWriter())
-                        {
-                            using (XmlTextWriter writer = new XmlTextWriter(strWriter))
-                            {
-                                xslTrans.Transform(inXml, new XsltArgumentList(), writer, resolver);
-
-                                return strWriter.ToString();
-                            }
-                        }
-                    }
-                }
-            }
-            catch (WebException ex)
-            {
-                // A proxy authentication failure is rethrown unchanged so the caller can recognise
-                // it by status code and ask for credentials; every other failure is wrapped with
-                // the style sheet address.
-                if (ex.Response != null && ex.Response is HttpWebResponse && ((HttpWebResponse)ex.Response).StatusCode == HttpStatusCode.ProxyAuthenticationRequired)
-                    throw;
-                else
-                    throw new Exception(
-                        "[" + ex.GetType().Name + "] Błąd podczas konwersji faktury na html. "
-                            + "Sprawdź czy istnieje i jest dostępny arkusz styli '" + xslUrl + "'.",
-                        ex);
-            }
-            catch (Exception ex)
-            {
-                throw new Exception(
-                        "[" + ex.GetType().Name + "] Błąd podczas konwersji faktury na html. "
-                            + "Sprawdź czy istnieje i jest dostępny arkusz styli '" + xslUrl + "'.",
-                        ex);
-            }
-        }
-
-
+        // TransformujXml(byte[], string xslUrl, IWebProxy, XmlUrlResolver) przeniesiono do Dravodor.ObslugaKSeF
+        // (Units.UzytkiXsl.TransformujXml), gdzie wizualizuje faktury KSeF.
     }
 }
