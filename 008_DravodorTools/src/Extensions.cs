@@ -53,6 +53,44 @@ namespace Dravodor.Tools
             return (kodowanie ?? Encoding.UTF8).GetBytes(s);
         }
 
+        /// <summary>
+        /// Cała zawartość strumienia (MemoryStream w całości, inny od bieżącej pozycji)
+        /// </summary>
+        public static byte[] ExtToByteArray(this Stream strumien)
+        {
+            if (strumien is MemoryStream ms)
+            {
+                return ms.ToArray();
+            }
+            using (var wynik = new MemoryStream())
+            {
+                strumien.CopyTo(wynik);
+                return wynik.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Widok danych z listy obiektów: kolumna na każdą publiczną właściwość typu (Nullable jako typ bazowy), wiersz na obiekt
+        /// </summary>
+        public static System.Data.DataView ExtToDataView<T>(this System.Collections.Generic.IEnumerable<T> lista, Type typ = null)
+        {
+            var tabela = new System.Data.DataTable();
+            var wlasciwosci = (typ ?? typeof(T)).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
+                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0).ToArray();
+            foreach (var p in wlasciwosci)
+            {
+                tabela.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            }
+            if (lista != null)
+            {
+                foreach (var o in lista)
+                {
+                    tabela.Rows.Add(wlasciwosci.Select(p => p.GetValue(o) ?? DBNull.Value).ToArray());
+                }
+            }
+            return tabela.DefaultView;
+        }
+
         public static string ExtToStr(this byte[] dane, Encoding kodowanie = null)
         {
             return (kodowanie ?? Encoding.UTF8).GetString(dane);

@@ -1,5 +1,4 @@
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Tools;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Controls;
 
 

@@ -1,6 +1,5 @@
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dane;
-using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dto;
 using Dravodor.eArchiwum.ObslugaEArchiwum.UserControls;
 using System;
 using System.ComponentModel;

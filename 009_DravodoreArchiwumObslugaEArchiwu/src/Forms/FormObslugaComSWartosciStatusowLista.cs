@@ -8,17 +8,11 @@ using Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.Tools;
 using static Dravodor.Tools.Extensions;
-using KSeFDravodor;
-using Dravodor.Wspolne;
-using Dravodor.Wspolne.Hasla;
-using Dravodor.Wspolne.DbExtensions;
 
 using Dravodor.eArchiwum.ObslugaEArchiwum;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Res.Glyphy;
-using Dravodor.eArchiwum.Common.DAL.KlasyDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Tools;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
 {

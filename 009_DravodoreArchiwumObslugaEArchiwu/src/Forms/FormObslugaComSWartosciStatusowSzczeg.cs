@@ -3,11 +3,9 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 
-using Dravodor.eArchiwum.Common.DAL.KlasyDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Tools;
 
 using Dravodor.eArchiwum.ObslugaEArchiwum.Res.Glyphy;
 

@@ -6,8 +6,7 @@ using Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig.Uprawnienia;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Res.Lokalizacja;
+using static Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig.Uprawnienia;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Res.Glyphy;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms

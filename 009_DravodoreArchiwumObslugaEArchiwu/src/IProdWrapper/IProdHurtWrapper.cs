@@ -1,4 +1,3 @@
-using Dravodor.eArchiwum.ObslugaEArchiwum.eA.Konfig;
 using Dravodor.eArchiwum.ObslugaEArchiwum.PrinorexTools;
 using Dravodor.eArchiwum.ObslugaEArchiwum.WS_iProd_WebserviceHurt;
 using System;
@@ -27,15 +26,15 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.IProdWrapper
         /// </summary>
         public IProdHurtWrapper()
         {
-            _url = OdczytajParametr(Nazwy.IProd_WebService_Adres, true);
-            _baza = OdczytajParametr(Nazwy.IProd_WebService_Baza, true);
-            _haslo = OdczytajParametr(Nazwy.IProd_WebService_Haslo, true);
+            _url = OdczytajParametr(eA.Konfig.Nazwy.IProd_WebService_Adres, true);
+            _baza = OdczytajParametr(eA.Konfig.Nazwy.IProd_WebService_Baza, true);
+            _haslo = OdczytajParametr(eA.Konfig.Nazwy.IProd_WebService_Haslo, true);
             // The password is sent as the lowercase hex MD5 of its UTF-8 bytes, with no byte-order
             // mark.
             _haslo = MTHash.MD5Hash(new UTF8Encoding(false, false).GetBytes(_haslo)).ToLower();
-            _login = OdczytajParametr(Nazwy.IProd_WebService_Login, true);
-            _serwer = OdczytajParametr(Nazwy.IProd_WebService_Serwer, true);
-            _symbolFirmy = OdczytajParametr(Nazwy.IProd_WebService_SymbolFirmy, true);
+            _login = OdczytajParametr(eA.Konfig.Nazwy.IProd_WebService_Login, true);
+            _serwer = OdczytajParametr(eA.Konfig.Nazwy.IProd_WebService_Serwer, true);
+            _symbolFirmy = OdczytajParametr(eA.Konfig.Nazwy.IProd_WebService_SymbolFirmy, true);
 
             _ws = ZwrocWS();
 
@@ -44,7 +43,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.IProdWrapper
 
         private string OdczytajParametr(string nazwa, bool czyWymagany)
         {
-            string wartosc = eA.Konfig.Konfig.ZwrocWartosc(nazwa, null);
+            string wartosc = eA.Konfig.ZwrocWartosc(nazwa, null);
 
             // A required setting that is null, empty or only whitespace stops construction.
             if (czyWymagany && wartosc.ExtIsNullOrWhitespace())

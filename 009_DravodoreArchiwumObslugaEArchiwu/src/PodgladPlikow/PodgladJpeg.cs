@@ -108,6 +108,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
             // The box is hidden while loading so intermediate sizes are not drawn. The finally
             // block shows it again even when decoding throws.
             pictureBox1.Visible = false;
+            IdDanych = parametryPodgladu.IdDanych;
             try
             {
                 OuterPanel.AutoScrollPosition = new Point(0, 0);

@@ -60,9 +60,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
             // With null data no file is written and the view stays cleared.
             if (_dane != null)
             {
-                _tempFileToDelete = Path.GetTempFileName();
+                string plikTmp = Path.GetTempFileName();
                 // The browser needs the .pdf extension to pick a PDF viewer for a local file.
-                _tempFileToDelete = Path.ChangeExtension(_tempFileToDelete, ".pdf");
+                _tempFileToDelete = Path.ChangeExtension(plikTmp, ".pdf");
+                File.Delete(plikTmp);
                 File.WriteAllBytes(_tempFileToDelete, _dane);
                 webBrowser1.Navigate(_tempFileToDelete);
             }
@@ -112,7 +113,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
 
         /// <summary>
         /// Web links clicked inside the document open in the system's default handler instead of in
-        /// this control. Only file URLs load in place. A null URL or any other scheme is cancelled.
+        /// this control. Only file URLs and the blank page of Wyczysc load in place. A null URL or any other scheme is cancelled.
         /// </summary>
         private void webBrowser1_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
@@ -130,7 +131,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
                     return;
                 }
             }
-            if (e.Url == null || e.Url.Scheme != Uri.UriSchemeFile)
+            if (e.Url == null || (e.Url.Scheme != Uri.UriSchemeFile && e.Url.ToString() != "about:blank"))
             {
                 e.Cancel = true;
             }

@@ -26,7 +26,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.UserControls
             InitializeComponent();
 
             // Permissions are read only at run time; in the designer both flags stay false.
-            if (!Uzytki.DesignMode)
+            if (!Units.Uzytki.DesignMode)
             {
                 Prawo_SpecPlikiDok_UsuwanieNieaktywnych = ObslugaEArchiwum.eA.Konfig.Uprawnienia.OdczytajUprawnienieWgIdSPraw(Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale.Prawa.SPEC_PLIKI_DOK__USUWANIE_NIEAKTYWNYCH).Dostep;
                 Prawo_SpecPlikiDok_PrzywracanieNieaktywnych = ObslugaEArchiwum.eA.Konfig.Uprawnienia.OdczytajUprawnienieWgIdSPraw(Dravodor.eArchiwum.ObslugaEArchiwum.Units.Stale.Prawa.SPEC_PLIKI_DOK__PRZYWRACANIE_NIEAKTYWNYCH).Dostep;

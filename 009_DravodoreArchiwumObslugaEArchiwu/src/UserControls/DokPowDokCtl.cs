@@ -4,7 +4,6 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.UserControls
     using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
     using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
     using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
-    using Dravodor.eArchiwum.ObslugaEArchiwum.Units.DataOpers;
     using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Dokument;
     using Dravodor.eArchiwum.ObslugaEArchiwum.Wzorcowe.WlasciwosciOkna;
     using System;

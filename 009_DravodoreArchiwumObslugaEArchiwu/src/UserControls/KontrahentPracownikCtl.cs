@@ -93,9 +93,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.UserControls
                 this.IdKontrah = null;
             }
 
-            // The event is raised even when the id did not change, and it throws if no handler is
-            // attached.
-            PropertyIdKontrahChanged(this, new PropertyChangedEventArgs("IdKontrah"));
+            // The event is raised even when the id did not change.
+            PropertyIdKontrahChanged?.Invoke(this, new PropertyChangedEventArgs("IdKontrah"));
             WczytajDaneKontrahentaPracownika();
         }
 
@@ -158,7 +157,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.UserControls
                 this.IdKontrah = null;
             }
 
-            PropertyIdKontrahChanged(this, new PropertyChangedEventArgs("IdKontrah"));
+            PropertyIdKontrahChanged?.Invoke(this, new PropertyChangedEventArgs("IdKontrah"));
             WczytajDaneKontrahentaPracownika();
         }
 

@@ -7,65 +7,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class TestPolaczeniaRequest
     {
-        /// <summary>
-        /// Every request in this file puts identyfikator first with no explicit Namespace, then the
-        /// LDAP and login parts in "LDAP_WS". Order and namespaces must match the service contract
-        /// or the server will not bind the parts.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
+        [MessageBodyMember(Name = "TestPolaczenia", Namespace = "LDAP_WS", Order = 0)]
+        public TestPolaczeniaRequestBody Body;
         
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        /// <summary>
-        /// Login password goes as plain message content. How it is protected depends only on the
-        /// binding configured under "WS_LDAP.LDAPWebServiceSoap".
-        /// </summary>
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
-        
-        /// <summary>
-        /// WCF creates the message through this constructor and then fills the fields.
-        /// </summary>
         public TestPolaczeniaRequest()
         {
         }
         
-        /// <summary>
-        /// Arguments keep the wire order, Order 0 to 4.
-        /// </summary>
-        public TestPolaczeniaRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public TestPolaczeniaRequest(TestPolaczeniaRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class TestPolaczeniaResponse
     {
-        /// <summary>
-        /// Unwrapped reply: the RezultatMetody element is the whole body, and Body stays null if it
-        /// is missing.
-        /// </summary>
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "TestPolaczeniaResponse", Namespace = "LDAP_WS", Order = 0)]
+        public TestPolaczeniaResponseBody Body;
         
         public TestPolaczeniaResponse()
         {
         }
         
-        public TestPolaczeniaResponse(RezultatMetody Body)
+        public TestPolaczeniaResponse(TestPolaczeniaResponseBody Body)
         {
             this.Body = Body;
         }
@@ -74,53 +39,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class LiczbaDniDoWygasnieciaHaslaRequest
     {
-        /// <summary>
-        /// Same five-part layout as TestPolaczeniaRequest. Keep the Order values in step with the
-        /// service.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "LiczbaDniDoWygasnieciaHasla", Namespace = "LDAP_WS", Order = 0)]
+        public LiczbaDniDoWygasnieciaHaslaRequestBody Body;
         
         public LiczbaDniDoWygasnieciaHaslaRequest()
         {
         }
         
-        public LiczbaDniDoWygasnieciaHaslaRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public LiczbaDniDoWygasnieciaHaslaRequest(LiczbaDniDoWygasnieciaHaslaRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class LiczbaDniDoWygasnieciaHaslaResponse
     {
-        /// <summary>
-        /// Result arrives as RezultatMetody, like every LDAP reply here.
-        /// </summary>
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "LiczbaDniDoWygasnieciaHaslaResponse", Namespace = "LDAP_WS", Order = 0)]
+        public LiczbaDniDoWygasnieciaHaslaResponseBody Body;
         
         public LiczbaDniDoWygasnieciaHaslaResponse()
         {
         }
         
-        public LiczbaDniDoWygasnieciaHaslaResponse(RezultatMetody Body)
+        public LiczbaDniDoWygasnieciaHaslaResponse(LiczbaDniDoWygasnieciaHaslaResponseBody Body)
         {
             this.Body = Body;
         }
@@ -129,52 +71,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class JednostkiKosztoweRequest
     {
-        /// <summary>
-        /// Identifier has no explicit Namespace, unlike the LDAP and login members after it.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "JednostkiKosztowe", Namespace = "LDAP_WS", Order = 0)]
+        public JednostkiKosztoweRequestBody Body;
         
         public JednostkiKosztoweRequest()
         {
         }
         
-        public JednostkiKosztoweRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public JednostkiKosztoweRequest(JednostkiKosztoweRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class JednostkiKosztoweResponse
     {
-        /// <summary>
-        /// Body is null if the unwrapped reply holds no RezultatMetody element.
-        /// </summary>
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "JednostkiKosztoweResponse", Namespace = "LDAP_WS", Order = 0)]
+        public JednostkiKosztoweResponseBody Body;
         
         public JednostkiKosztoweResponse()
         {
         }
         
-        public JednostkiKosztoweResponse(RezultatMetody Body)
+        public JednostkiKosztoweResponse(JednostkiKosztoweResponseBody Body)
         {
             this.Body = Body;
         }
@@ -183,50 +103,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class PrzelozeniPracownikaRequest
     {
-        /// <summary>
-        /// Same part order as the other LDAP requests: identifier, LDAP name, company, login,
-        /// password.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "PrzelozeniPracownika", Namespace = "LDAP_WS", Order = 0)]
+        public PrzelozeniPracownikaRequestBody Body;
         
         public PrzelozeniPracownikaRequest()
         {
         }
         
-        public PrzelozeniPracownikaRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public PrzelozeniPracownikaRequest(PrzelozeniPracownikaRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class PrzelozeniPracownikaResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "PrzelozeniPracownikaResponse", Namespace = "LDAP_WS", Order = 0)]
+        public PrzelozeniPracownikaResponseBody Body;
         
         public PrzelozeniPracownikaResponse()
         {
         }
         
-        public PrzelozeniPracownikaResponse(RezultatMetody Body)
+        public PrzelozeniPracownikaResponse(PrzelozeniPracownikaResponseBody Body)
         {
             this.Body = Body;
         }
@@ -235,49 +135,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class TelefonKomorkowyPracownikaRequest
     {
-        /// <summary>
-        /// Identifier first, with no explicit Namespace. The remaining parts are in "LDAP_WS".
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "TelefonKomorkowyPracownika", Namespace = "LDAP_WS", Order = 0)]
+        public TelefonKomorkowyPracownikaRequestBody Body;
         
         public TelefonKomorkowyPracownikaRequest()
         {
         }
         
-        public TelefonKomorkowyPracownikaRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public TelefonKomorkowyPracownikaRequest(TelefonKomorkowyPracownikaRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class TelefonKomorkowyPracownikaResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "TelefonKomorkowyPracownikaResponse", Namespace = "LDAP_WS", Order = 0)]
+        public TelefonKomorkowyPracownikaResponseBody Body;
         
         public TelefonKomorkowyPracownikaResponse()
         {
         }
         
-        public TelefonKomorkowyPracownikaResponse(RezultatMetody Body)
+        public TelefonKomorkowyPracownikaResponse(TelefonKomorkowyPracownikaResponseBody Body)
         {
             this.Body = Body;
         }
@@ -286,50 +167,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class PrzelozeniPracownikaStanowiskaRequest
     {
-        /// <summary>
-        /// Layout matches the other single-query LDAP requests. Reordering the fields breaks
-        /// binding on the server.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "PrzelozeniPracownikaStanowiska", Namespace = "LDAP_WS", Order = 0)]
+        public PrzelozeniPracownikaStanowiskaRequestBody Body;
         
         public PrzelozeniPracownikaStanowiskaRequest()
         {
         }
         
-        public PrzelozeniPracownikaStanowiskaRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public PrzelozeniPracownikaStanowiskaRequest(PrzelozeniPracownikaStanowiskaRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class PrzelozeniPracownikaStanowiskaResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "PrzelozeniPracownikaStanowiskaResponse", Namespace = "LDAP_WS", Order = 0)]
+        public PrzelozeniPracownikaStanowiskaResponseBody Body;
         
         public PrzelozeniPracownikaStanowiskaResponse()
         {
         }
         
-        public PrzelozeniPracownikaStanowiskaResponse(RezultatMetody Body)
+        public PrzelozeniPracownikaStanowiskaResponse(PrzelozeniPracownikaStanowiskaResponseBody Body)
         {
             this.Body = Body;
         }
@@ -338,49 +199,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiRequest
     {
-        /// <summary>
-        /// Same five body parts in fixed Order 0 to 4.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacji", Namespace = "LDAP_WS", Order = 0)]
+        public PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiRequestBody Body;
         
         public PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiRequest()
         {
         }
         
-        public PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiRequest(PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiResponse", Namespace = "LDAP_WS", Order = 0)]
+        public PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiResponseBody Body;
         
         public PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiResponse()
         {
         }
         
-        public PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiResponse(RezultatMetody Body)
+        public PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiResponse(PrzelozeniPracownikowStanowiskaBezpBezPrawAplikacjiResponseBody Body)
         {
             this.Body = Body;
         }
@@ -389,49 +231,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class PodwladniPracownikaStanowiskaRequest
     {
-        /// <summary>
-        /// Identifier first, then the four "LDAP_WS" parts in the declared order.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "PodwladniPracownikaStanowiska", Namespace = "LDAP_WS", Order = 0)]
+        public PodwladniPracownikaStanowiskaRequestBody Body;
         
         public PodwladniPracownikaStanowiskaRequest()
         {
         }
         
-        public PodwladniPracownikaStanowiskaRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public PodwladniPracownikaStanowiskaRequest(PodwladniPracownikaStanowiskaRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class PodwladniPracownikaStanowiskaResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "PodwladniPracownikaStanowiskaResponse", Namespace = "LDAP_WS", Order = 0)]
+        public PodwladniPracownikaStanowiskaResponseBody Body;
         
         public PodwladniPracownikaStanowiskaResponse()
         {
         }
         
-        public PodwladniPracownikaStanowiskaResponse(RezultatMetody Body)
+        public PodwladniPracownikaStanowiskaResponse(PodwladniPracownikaStanowiskaResponseBody Body)
         {
             this.Body = Body;
         }
@@ -440,49 +263,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class PodwladniPracownikaStanowiskaBezPrawAplikacjiRequest
     {
-        /// <summary>
-        /// Same wire layout as PodwladniPracownikaStanowiskaRequest.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "PodwladniPracownikaStanowiskaBezPrawAplikacji", Namespace = "LDAP_WS", Order = 0)]
+        public PodwladniPracownikaStanowiskaBezPrawAplikacjiRequestBody Body;
         
         public PodwladniPracownikaStanowiskaBezPrawAplikacjiRequest()
         {
         }
         
-        public PodwladniPracownikaStanowiskaBezPrawAplikacjiRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public PodwladniPracownikaStanowiskaBezPrawAplikacjiRequest(PodwladniPracownikaStanowiskaBezPrawAplikacjiRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class PodwladniPracownikaStanowiskaBezPrawAplikacjiResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "PodwladniPracownikaStanowiskaBezPrawAplikacjiResponse", Namespace = "LDAP_WS", Order = 0)]
+        public PodwladniPracownikaStanowiskaBezPrawAplikacjiResponseBody Body;
         
         public PodwladniPracownikaStanowiskaBezPrawAplikacjiResponse()
         {
         }
         
-        public PodwladniPracownikaStanowiskaBezPrawAplikacjiResponse(RezultatMetody Body)
+        public PodwladniPracownikaStanowiskaBezPrawAplikacjiResponse(PodwladniPracownikaStanowiskaBezPrawAplikacjiResponseBody Body)
         {
             this.Body = Body;
         }
@@ -491,49 +295,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class StanowiskaRequest
     {
-        /// <summary>
-        /// Five-part request, like the other LDAP queries here.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "Stanowiska", Namespace = "LDAP_WS", Order = 0)]
+        public StanowiskaRequestBody Body;
         
         public StanowiskaRequest()
         {
         }
         
-        public StanowiskaRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public StanowiskaRequest(StanowiskaRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class StanowiskaResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "StanowiskaResponse", Namespace = "LDAP_WS", Order = 0)]
+        public StanowiskaResponseBody Body;
         
         public StanowiskaResponse()
         {
         }
         
-        public StanowiskaResponse(RezultatMetody Body)
+        public StanowiskaResponse(StanowiskaResponseBody Body)
         {
             this.Body = Body;
         }
@@ -542,49 +327,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class UmowyPracownikowRequest
     {
-        /// <summary>
-        /// Identifier first, with no Namespace, then the login data in "LDAP_WS".
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "UmowyPracownikow", Namespace = "LDAP_WS", Order = 0)]
+        public UmowyPracownikowRequestBody Body;
         
         public UmowyPracownikowRequest()
         {
         }
         
-        public UmowyPracownikowRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public UmowyPracownikowRequest(UmowyPracownikowRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class UmowyPracownikowResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "UmowyPracownikowResponse", Namespace = "LDAP_WS", Order = 0)]
+        public UmowyPracownikowResponseBody Body;
         
         public UmowyPracownikowResponse()
         {
         }
         
-        public UmowyPracownikowResponse(RezultatMetody Body)
+        public UmowyPracownikowResponse(UmowyPracownikowResponseBody Body)
         {
             this.Body = Body;
         }
@@ -593,49 +359,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class JednostkiDrzewoRequest
     {
-        /// <summary>
-        /// Same part order and namespaces as the other LDAP requests.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "JednostkiDrzewo", Namespace = "LDAP_WS", Order = 0)]
+        public JednostkiDrzewoRequestBody Body;
         
         public JednostkiDrzewoRequest()
         {
         }
         
-        public JednostkiDrzewoRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public JednostkiDrzewoRequest(JednostkiDrzewoRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class JednostkiDrzewoResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "JednostkiDrzewoResponse", Namespace = "LDAP_WS", Order = 0)]
+        public JednostkiDrzewoResponseBody Body;
         
         public JednostkiDrzewoResponse()
         {
         }
         
-        public JednostkiDrzewoResponse(RezultatMetody Body)
+        public JednostkiDrzewoResponse(JednostkiDrzewoResponseBody Body)
         {
             this.Body = Body;
         }
@@ -644,49 +391,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class PrzelozeniJednostkiRequest
     {
-        /// <summary>
-        /// Identifier has no explicit Namespace. The other parts are in "LDAP_WS".
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "PrzelozeniJednostki", Namespace = "LDAP_WS", Order = 0)]
+        public PrzelozeniJednostkiRequestBody Body;
         
         public PrzelozeniJednostkiRequest()
         {
         }
         
-        public PrzelozeniJednostkiRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public PrzelozeniJednostkiRequest(PrzelozeniJednostkiRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class PrzelozeniJednostkiResponse
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "PrzelozeniJednostkiResponse", Namespace = "LDAP_WS", Order = 0)]
+        public PrzelozeniJednostkiResponseBody Body;
         
         public PrzelozeniJednostkiResponse()
         {
         }
         
-        public PrzelozeniJednostkiResponse(RezultatMetody Body)
+        public PrzelozeniJednostkiResponse(PrzelozeniJednostkiResponseBody Body)
         {
             this.Body = Body;
         }
@@ -695,49 +423,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class UmowyPracownikow2Request
     {
-        /// <summary>
-        /// Same layout as UmowyPracownikowRequest, sent under its own action.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
+        [MessageBodyMember(Name = "UmowyPracownikow2", Namespace = "LDAP_WS", Order = 0)]
+        public UmowyPracownikow2RequestBody Body;
         
         public UmowyPracownikow2Request()
         {
         }
         
-        public UmowyPracownikow2Request(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania)
+        public UmowyPracownikow2Request(UmowyPracownikow2RequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class UmowyPracownikow2Response
     {
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "UmowyPracownikow2Response", Namespace = "LDAP_WS", Order = 0)]
+        public UmowyPracownikow2ResponseBody Body;
         
         public UmowyPracownikow2Response()
         {
         }
         
-        public UmowyPracownikow2Response(RezultatMetody Body)
+        public UmowyPracownikow2Response(UmowyPracownikow2ResponseBody Body)
         {
             this.Body = Body;
         }
@@ -746,68 +455,30 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_LDAP
     [MessageContract(IsWrapped = false)]
     public partial class WykonajRequest
     {
-        /// <summary>
-        /// Generic call. The usual five parts come first, and metodaXml and daneXml follow as Order
-        /// 5 and 6.
-        /// </summary>
-        [MessageBodyMember(Order = 0)]
-        public string identyfikator;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 1)]
-        public string nazwaLDAP;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 2)]
-        public string nazwaFirmy;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 3)]
-        public string nazwaLogowania;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 4)]
-        public string hasloLogowania;
-        
-        /// <summary>
-        /// Both XML arguments go as strings, so the caller must supply already-serialized XML text.
-        /// </summary>
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 5)]
-        public string metodaXml;
-        
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 6)]
-        public string daneXml;
+        [MessageBodyMember(Name = "Wykonaj", Namespace = "LDAP_WS", Order = 0)]
+        public WykonajRequestBody Body;
         
         public WykonajRequest()
         {
         }
         
-        /// <summary>
-        /// Argument order follows the wire order, Order 0 to 6.
-        /// </summary>
-        public WykonajRequest(string identyfikator, string nazwaLDAP, string nazwaFirmy, string nazwaLogowania, string hasloLogowania, string metodaXml, string daneXml)
+        public WykonajRequest(WykonajRequestBody Body)
         {
-            this.identyfikator = identyfikator;
-            this.nazwaLDAP = nazwaLDAP;
-            this.nazwaFirmy = nazwaFirmy;
-            this.nazwaLogowania = nazwaLogowania;
-            this.hasloLogowania = hasloLogowania;
-            this.metodaXml = metodaXml;
-            this.daneXml = daneXml;
+            this.Body = Body;
         }
     }
     
     [MessageContract(IsWrapped = false)]
     public partial class WykonajResponse
     {
-        /// <summary>
-        /// Like every other reply here, only RezultatMetody comes back, and Body is null if it is
-        /// absent.
-        /// </summary>
-        [MessageBodyMember(Namespace = "LDAP_WS", Order = 0)]
-        public RezultatMetody Body;
+        [MessageBodyMember(Name = "WykonajResponse", Namespace = "LDAP_WS", Order = 0)]
+        public WykonajResponseBody Body;
         
         public WykonajResponse()
         {
         }
         
-        public WykonajResponse(RezultatMetody Body)
+        public WykonajResponse(WykonajResponseBody Body)
         {
             this.Body = Body;
         }

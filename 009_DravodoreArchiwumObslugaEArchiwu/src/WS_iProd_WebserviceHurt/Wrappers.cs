@@ -27,12 +27,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_iProd_WebserviceHurt
         #region Public Properties
 
         /// <remarks/>
-        public string Result
+        public int Result
         {
             get
             {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return ((int)(this.results[0]));
             }
         }
         #endregion
@@ -59,12 +59,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_iProd_WebserviceHurt
         #region Public Properties
 
         /// <remarks/>
-        public string Result
+        public Auth Result
         {
             get
             {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return ((Auth)(this.results[0]));
             }
         }
         #endregion
@@ -91,12 +91,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_iProd_WebserviceHurt
         #region Public Properties
 
         /// <remarks/>
-        public string Result
+        public int Result
         {
             get
             {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return ((int)(this.results[0]));
             }
         }
         #endregion
@@ -123,12 +123,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_iProd_WebserviceHurt
         #region Public Properties
 
         /// <remarks/>
-        public string Result
+        public bool Result
         {
             get
             {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return ((bool)(this.results[0]));
             }
         }
         #endregion
@@ -219,12 +219,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_iProd_WebserviceHurt
         #region Public Properties
 
         /// <remarks/>
-        public string Result
+        public bool Result
         {
             get
             {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return ((bool)(this.results[0]));
             }
         }
         #endregion
@@ -315,12 +315,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.WS_iProd_WebserviceHurt
         #region Public Properties
 
         /// <remarks/>
-        public string Result
+        public int Result
         {
             get
             {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return ((int)(this.results[0]));
             }
         }
         #endregion

@@ -1,7 +1,6 @@
 using Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe.WlasciwosciOkna;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Res.Glyphy;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
-using ObslugaEArchiwum;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -267,7 +266,6 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
         if (control is TextBoxBase)
         {
           control.DataBindings.Add(new Binding("Text", dataSource, nazwaKolumny, true));
-          MessageBox.Show($"control is TextBoxBase: {control.Name}  Text: {control.Text}");
         }
         else if (control is DateTimePicker)
         {
@@ -277,7 +275,6 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
         else if (control is CheckBox)
         {
           control.DataBindings.Add(new Binding("Checked", dataSource, nazwaKolumny, true));
-          MessageBox.Show($"control is CheckBox: {control.Name}  Checked: {((CheckBox)control).Checked}");
         }
         else if (control is NumericUpDown)
         {
@@ -306,7 +303,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
     {
       if (!Uzytki.DesignMode)
       {
-        if (ObslugaEArchiwum.Units.Uzytki.DesignMode)
+        if (Units.Uzytki.DesignMode)
           return;
 
 
@@ -366,7 +363,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
         statusStrip1.Items.Add(StworzToolStripStatusLabel(string.Format(
           "{0} [p{1}]",
           ObslugaEArchiwum.eA.Aplikacja.Wersja,
-          Baza.Protokol.WersjaProtokolu.ProtokolCOM)));
+          Dravodor.eArchiwum.WersjaProtokolu.ProtokolCOM)));
         statusStrip1.Items.Add(new ToolStripSeparator());
       }
     }

@@ -1,7 +1,7 @@
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 {
 	using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
-	using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig.Uprawnienia;
+	using static Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig.Uprawnienia;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;

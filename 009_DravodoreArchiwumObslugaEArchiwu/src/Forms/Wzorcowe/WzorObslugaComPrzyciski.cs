@@ -6,13 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Databases.Dokument;
-using Kontrahenci;
-using Wspolne;
-using Typownik;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
-using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig.Uprawnienia;
-using ProgramId=Dravodor.eArchiwum.ObslugaEArchiwum.Units.ProgramId;
+using static Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig.Uprawnienia;
 using Dravodor.eArchiwum.ObslugaEArchiwum;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe

@@ -258,11 +258,11 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 					}
 					else if (control is ComboBox)
 					{
-						((ComboBox)(object)control).Enabled = true;
+						((ComboBox)(object)control).Enabled = false;
 					}
 					else if (control is DateTimePicker)
 					{
-						((DateTimePicker)(object)control).Enabled = true;
+						((DateTimePicker)(object)control).Enabled = false;
 					}
 					else if (control is Label)
 					{

@@ -166,7 +166,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.Kwota4
 
         private void btKursNBP_Click(object sender, EventArgs e)
         {
-            var form = new ObslugaEArchiwum.Forms.FormObslugaComPobranieKursuWaluty();
+            var form = new Forms.FormObslugaComPobranieKursuWaluty();
             // Without a dictionary name the form's currency list is left unset.
             if (!_NazwaSlownikaWalut.ExtIsNullOrWhitespace())
             {
