@@ -13,14 +13,6 @@ namespace obreRen.eDokumenty
 	public class iFKeDokumenty 
 	{
 		/// <summary>
-		/// Tworzy strumień IStream na bloku pamięci HGlobal.
-		/// </summary>
-		[DllImport("ole32.dll", CallingConvention = CallingConvention.StdCall)]
-		private static extern Int32 CreateStreamOnHGlobal(IntPtr hGlobal, Boolean fDeleteOnRelease, out MSDASC.IStream ppstm);
-
-		//=======================================================
-
-		/// <summary>
 		/// Klasa biblioteki obreRen służącej do zarządzania dokumentami elektronicznymi.
 		/// </summary>
 		/// <param name="usr">Użytkownik do web-serwisu eDokumenty</param>
@@ -152,11 +144,8 @@ namespace obreRen.eDokumenty
 		// Tworzy obiekt serwisu eDokumenty
 		private eDokumentyCOM.eDokumentyWebService InicjalizujCOM()
 		{
-			// Pobieramy obiekt i tworzymy instancję tej klasy...
-			Type ObiektWeb_type = Type.GetTypeFromCLSID(new Guid("BC268C1A-444F-4699-8A8B-23C3EC951843"));
-
-			eDokumentyCOM.eDokumentyWebService ObiektWeb;
-			ObiektWeb = (eDokumentyCOM.eDokumentyWebService)Activator.CreateInstance(ObiektWeb_type);
+			// Tworzymy instancję klasy obsługi web-serwisu...
+			eDokumentyCOM.eDokumentyWebService ObiektWeb = new eDokumentyCOM.eDokumentyWebService();
 			ObiektWeb.WSUrl = WsUrl;
 			ObiektWeb.Password = Password;
 			ObiektWeb.UserName = User;
@@ -1442,31 +1431,18 @@ namespace obreRen.eDokumenty
 
         /// <summary>
         /// Wraps the whole content of a MemoryStream in a COM IStream so it can be passed to COM
-        /// methods that take MSDASC.IStream. The HRESULT is stored in karta and is not checked
-        /// here.
+        /// methods that take MSDASC.IStream.
         /// </summary>
         private MSDASC.IStream konwertujMemoryStreamNaIStream(System.IO.MemoryStream stream)
         {
-            int karta;
-
             // The buffer is sized from Length but filled from the stream's current Position. This
             // works only when Position is 0, as it is for the freshly built MemoryStreams passed
             // in by WczytajKlucz and PobierzNote.
             byte[] karta2 = new byte[stream.Length];
             stream.Read(karta2, 0, karta2.Length);
 
-            // The bytes are copied into unmanaged memory because CreateStreamOnHGlobal needs an
-            // HGlobal handle, not a managed array. For a 0-length input, AllocHGlobal(0) is still
-            // called and the result is an empty stream.
-            IntPtr zabaw = System.Runtime.InteropServices.Marshal.AllocHGlobal(karta2.Length);
-            System.Runtime.InteropServices.Marshal.Copy(karta2, 0, zabaw, karta2.Length);
-
-            MSDASC.IStream strumien;
-
-            // The second argument true makes the returned stream own the HGlobal block from
-            // AllocHGlobal. The block is freed when the last reference to the stream is released,
-            // so this method must not call FreeHGlobal on it.
-            karta = CreateStreamOnHGlobal(zabaw, true, out strumien);
+            // Strumień COM nad skopiowanymi bajtami.
+            MSDASC.IStream strumien = new eDokumentyCOM.StrumienCOM(karta2);
 
             return strumien;
         }
@@ -1513,17 +1489,15 @@ namespace obreRen.eDokumenty
             var notaS = konwertujMemoryStreamNaIStream(notaInd);
             var test = ZamienIStreamNaString((System.Runtime.InteropServices.ComTypes.IStream)notaS);
 
-            // A second COM class, created by CLSID, provides the signing. It must be registered on
-            // the machine just like the web-service class.
-            Type uzytki_type = Type.GetTypeFromCLSID(new Guid("F80EF90C-0F62-4C3A-8B8E-1AEEE621E7FB"));
-            eDokumentyCOM.eDokumentyUzytki ObiektU;
-            ObiektU = (eDokumentyCOM.eDokumentyUzytki)Activator.CreateInstance(uzytki_type);
+            // A second class provides the signing.
+            eDokumentyCOM.eDokumentyUzytki ObiektU = new eDokumentyCOM.eDokumentyUzytki();
 
-            var uzytkownik = ObiektU.PodpiszDokument(
+            var podpisana = ObiektU.PodpiszDokument(
             nazwaUzytkownika, login, idUzytkownika, hasloKluczaPrywatnego, pk, notaS          
             );
 
-            string eD = string.Empty;
+            // Do serwisu idzie podpisana nota.
+            string eD = ZamienIStreamNaString((System.Runtime.InteropServices.ComTypes.IStream)podpisana);
 
             try
             {

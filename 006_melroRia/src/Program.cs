@@ -156,7 +156,7 @@ namespace melroRia
         }
         /// <summary>
         /// When no address is non-empty, no mail is sent. The count skips null and empty entries,
-        /// but all entries are still added to the message.
+        /// and only the non-empty entries are added to the message.
         /// </summary>
         private void WyslijMail(string tresc, ObiektyXML.CKONFIGURACJA.AdresyEMail adresy)
         {
@@ -177,7 +177,10 @@ namespace melroRia
             MailMessage msg = new MailMessage();
             for (int a = 0; a < adresy.Count; a++)
             {
-                msg.To.Add(adresy[a]);
+                if (adresy[a] != null && adresy[a].ToString() != "")
+                {
+                    msg.To.Add(adresy[a]);
+                }
             }
             msg.Subject = "<obreRen> Automat eFaktur";
             // Each tag in the subject reflects a flag set during the run. For example, a run with
@@ -202,7 +205,7 @@ namespace melroRia
                 System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() +
                 "\n" + tresc;
 
-            SmtpClient SmtpServer = new SmtpClient("smtp.mail.example");
+            SmtpClient SmtpServer = new SmtpClient(Properties.Settings.Default.SerwerSMTP);
             SmtpServer.UseDefaultCredentials = false;
 
             NetworkCredential basicAuthenticationInfo = new NetworkCredential("obreRen-automat", MailHaslo());
@@ -227,17 +230,17 @@ namespace melroRia
         }
         /// <summary>
         /// Every message goes to three places: the in-memory log for the mail and Log.txt, the
-        /// console, and Log2.txt at once. Only the file write is locked.
+        /// console, and Log2.txt at once. The in-memory log and the file write are locked.
         /// </summary>
         private void ZapiszDoLogu(string tresc)
         {
-            // zapis w pamięci
-            Log += "[" + DateTime.Now.ToString() + "]" + tresc + "\n";
             // zapis w konsoli
             Console.WriteLine(tresc);
 
             lock (_locker)
             {
+                // zapis w pamięci
+                Log += "[" + DateTime.Now.ToString() + "]" + tresc + "\n";
                 using (StreamWriter sw = new StreamWriter("Log2.txt", true))
                 {
                     sw.WriteLine("[" + DateTime.Now.ToString() + "]" + tresc);
@@ -256,12 +259,12 @@ namespace melroRia
             }
             else
             {
-                // zapis w pamięci
-                Log += tresc + "\n";
                 // zapis w konsoli
                 Console.WriteLine(tresc);
                 lock (_locker)
                 {
+                    // zapis w pamięci
+                    Log += tresc + "\n";
                     using (StreamWriter sw = new StreamWriter("Log2.txt", true))
                     {
                         sw.WriteLine(tresc);
@@ -352,6 +355,7 @@ namespace melroRia
                                     ZapiszDoLogu("", false);
                                 }
                                 ZapiszDoLogu("***** START IdFirmy: " + konfig.Serwery[i].Firmy[j].IdFirmy + " *****");
+                                parametryFK.IdFirmy = Convert.ToInt32(konfig.Serwery[i].Firmy[j].IdFirmy);
                                 // pobiera uzytkownika z bazy do eFaktur !!!
                                 SqlZwrocUzytkownikaEFaktur(Convert.ToInt16(konfig.Serwery[i].Firmy[j].IdFirmy.ToString()), ref eFakturyUzytkownik, ref eFakturyUzytkHaslo);
 
@@ -505,7 +509,7 @@ namespace melroRia
                     bool CzyBlad = false;
                     string katalog = String.Empty;
                     // output to parametr wyjściowy
-                    string output = eDokumentyCOM.DokumentyZwrocDaneXML(Identyfikatorxml, ref CzyBlad, ref katalog);
+                    string output = eDokumentyCOM.DokumentyZwrocDaneXML(Identyfikatorxml, out CzyBlad, out katalog);
                     while (true)
                     {
                         // An empty answer means there is nothing to update. The error flag is
@@ -597,7 +601,7 @@ namespace melroRia
             {
                 ZapiszDoLogu("***** START AkceptacjeListaZmian *****");
                 string inputxml = eobiegdal.ApiAkceptacjeElektroniczneParametry(IdFirmy);
-                FakturyWynikStr = eDokumentyCOM.eDokumentyExecute("Akceptacje.ListaZmian", inputxml, ref CzyBlad, ref blad);
+                FakturyWynikStr = eDokumentyCOM.eDokumentyExecute("Akceptacje.ListaZmian", inputxml, out CzyBlad, out blad);
                 if (!CzyBlad)
                 {
                     // double check - czy validny xml
@@ -692,9 +696,8 @@ namespace melroRia
                                     string rn = eArchiwum.DodajDoKancelarii(output, listaid[i].Identyfikator, IdFaktury, numerKSeF);
 
                                     // The insert returns a comma-separated list of ids. Each id is
-                                    // marked as fetched in the archive. An empty result yields one
-                                    // empty id.
-                                    foreach (string item2ID in rn.Split(','))
+                                    // marked as fetched in the archive. An empty result marks nothing.
+                                    foreach (string item2ID in rn.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                                     {
                                         eArchiwum.client.ZmienStatus_Pobrany(item2ID);
                                     }
@@ -785,7 +788,7 @@ namespace melroRia
                         else
                         {
                             string msg = String.Empty;
-                            if (!eDokumentyCOM.Ping(ref msg))
+                            if (!eDokumentyCOM.Ping(out msg))
                             {
                                 throw new Exception(msg);
                             }
@@ -881,7 +884,7 @@ namespace melroRia
             else
             {
                 string msg = String.Empty;
-                if (!eDokumentyCOM.Ping(ref msg))
+                if (!eDokumentyCOM.Ping(out msg))
                 {
                     throw new Exception(msg);
                 }
@@ -1091,7 +1094,7 @@ namespace melroRia
 
             // Only invoices in the POTWIERDZONY flow status are listed. An empty result string
             // means there is nothing to fetch, and a service error throws.
-            FakturyWynikStr = eDokumentyCOM.FakturyListaIdXML(NadawcaXML, OdbiorcaXML, obreRen.eDokumenty.EnumStatusEObiegu.STATUS_EOBIEG_POTWIERDZONY, 0, UzytkDodal, CechyDokXML, DataOd, DataDo, CzySamofakturowanie, ref CzyBlad, ref blad);
+            FakturyWynikStr = eDokumentyCOM.FakturyListaIdXML(NadawcaXML, OdbiorcaXML, obreRen.eDokumenty.EnumStatusEObiegu.dsoWyslany, 0, UzytkDodal, CechyDokXML, DataOd, DataDo, CzySamofakturowanie, out CzyBlad, out blad);
             if (!CzyBlad)
             {
                 if (FakturyWynikStr.Length > 0)
@@ -1253,7 +1256,7 @@ namespace melroRia
             bool bFakturaWersjaNiedostepna = false;
             string sopis = "";
             string FakturyWynikStr = "";
-            FakturyWynikStr = eDokumentyCOM.PobierzListeZalacznikowFaktury(IdFaktury, string.Empty, "EOBIEG_KSIEGOWANIA", ref bFakturaWersjaNiedostepna, ref sopis);
+            FakturyWynikStr = eDokumentyCOM.PobierzListeZalacznikowFaktury(IdFaktury, string.Empty, "EOBIEG_KSIEGOWANIA", out bFakturaWersjaNiedostepna, out sopis);
             if (bFakturaWersjaNiedostepna)
             {
                 throw new Exception(sopis);
@@ -1351,11 +1354,11 @@ namespace melroRia
         {
             bool CzyBlad = false;
             string katalog = "";
-            obreRen.eDokumenty.EnumStatusEObiegu StatusEObieguZCOM = eDokumentyCOM.FakturaZwrocStatusObiegu(IdFaktury, ref CzyBlad, ref katalog);
+            obreRen.eDokumenty.EnumStatusEObiegu StatusEObieguZCOM = eDokumentyCOM.FakturaZwrocStatusObiegu(IdFaktury, out CzyBlad, out katalog);
             if (!CzyBlad)
             {
                 // sprawdzenie czy należy przenieść do historii
-                if (StatusEObieguZCOM == obreRen.eDokumenty.EnumStatusEObiegu.STATUS_EOBIEG_ODRZUCONY)
+                if (StatusEObieguZCOM == obreRen.eDokumenty.EnumStatusEObiegu.dsoOdrzucony)
                 {
                     PrzeniesDoZaksiegowanych(IdFaktury);
                 }
@@ -1398,7 +1401,7 @@ namespace melroRia
         {
             bool CzyBlad = false;
             string katalog = "";
-            eDokumentyCOM.FakturaZmienStatusObiegu(IdFaktury, obreRen.eDokumenty.EnumStatusEObiegu.STATUS_EOBIEG_POBRANY, "", ref CzyBlad, ref katalog);
+            eDokumentyCOM.FakturaZmienStatusObiegu(IdFaktury, obreRen.eDokumenty.EnumStatusEObiegu.dsoPobrany, "", out CzyBlad, out katalog);
             if (!CzyBlad)
             {
                 UstawStatusFaktury(IdFaktury, iFKeDokumenty._sStatusEObiegu_POTWIERDZONY, "Automat pobierający");
@@ -1416,7 +1419,7 @@ namespace melroRia
             // reports an error, the local row stays ODRZUCONY while the service status is
             // unchanged. UstawStatusFaktury does not rethrow SQL errors; it only logs them.
             UstawStatusFaktury(IdFaktury, iFKeDokumenty._sStatusEObiegu_ODRZUCONY, komentarz);
-            eDokumentyCOM.FakturaZmienStatusObiegu(IdFaktury, obreRen.eDokumenty.EnumStatusEObiegu.STATUS_EOBIEG_ODRZUCONY, komentarz, ref CzyBlad, ref katalog);
+            eDokumentyCOM.FakturaZmienStatusObiegu(IdFaktury, obreRen.eDokumenty.EnumStatusEObiegu.dsoOdrzucony, komentarz, out CzyBlad, out katalog);
             if (!CzyBlad)
             {
                 PrzeniesDoZaksiegowanych(IdFaktury);
@@ -1497,7 +1500,7 @@ namespace melroRia
                     DateTime DataObowiazkuPodatkowego = iregfirmy.DATA_OB_PODATK;
                     Guid IdRejestruAlt = iregfirmy.ID_REJESTRU_ALT;
                     string IdRejestrualtstr = IdRejestruAlt.ToString();
-                    bool output = eDokumentyCOM.PotwierdzKorekteWedokumentach(iregfirmy.ID_REJESTRU_ALT.ToString(), DataObowiazkuPodatkowego, ref CzyBlad, ref blad);
+                    bool output = eDokumentyCOM.PotwierdzKorekteWedokumentach(iregfirmy.ID_REJESTRU_ALT.ToString(), DataObowiazkuPodatkowego, out CzyBlad, out blad);
 
                     if (!CzyBlad)
                     {
@@ -1512,8 +1515,7 @@ namespace melroRia
 
                         // The mark advances even when the service answered "not confirmed". It
                         // stays unchanged only when the call itself reported an error, so failed
-                        // rows are retried on the next run. The value is saved for
-                        // parametryFK.IdFirmy, not for Firma.IdFirmy.
+                        // rows are retried on the next run.
                         dalObreren.UstawWD(id_f_tmp, iregfirmy.TS.ToString(), parametryFK.IdFirmy);
                     }
                     else
@@ -1597,7 +1599,7 @@ namespace melroRia
 
                 if (!wyklucz)
                 {
-                    output = eDokumentyCOM.CzyIstniejeDokument(item.IdRejestruAlt.ToString(), ref CzyBlad, ref blad);
+                    output = eDokumentyCOM.CzyIstniejeDokument(item.IdRejestruAlt.ToString(), out CzyBlad, out blad);
                     if (!CzyBlad)
                     {
                         if (output)
@@ -1613,7 +1615,7 @@ namespace melroRia
                             // The error flag from this call is not checked before parsing. An
                             // error text that is not XML makes Parse throw, which ends the whole
                             // run for the company; PotwierdzanieKorekt then logs it.
-                            idrej = System.Xml.Linq.XElement.Parse(eDokumentyCOM.DokumentyZwrocDaneXML(idrej.ToString(), ref CzyBlad, ref blad));
+                            idrej = System.Xml.Linq.XElement.Parse(eDokumentyCOM.DokumentyZwrocDaneXML(idrej.ToString(), out CzyBlad, out blad));
                             foreach (System.Xml.Linq.XElement xdokument in idrej.Elements())
                             {
                                 DateTime? dataPotwierdzenia;
@@ -1927,7 +1929,7 @@ namespace melroRia
 
             try
             {
-                resxml = eDokumentyCOM.ZwrocFaktureXML(IdFaktury, ref CzyBlad, ref katalog);
+                resxml = eDokumentyCOM.ZwrocFaktureXML(IdFaktury, out CzyBlad, out katalog);
                 if (!CzyBlad)
                 {
                     Faktura = (obreRen.eDokumenty.ObiektyXML.CEFAKTURA_XML.DocumentInvoice)
@@ -2008,7 +2010,7 @@ namespace melroRia
                             if (!(status_zgodnosci == obreRen.eDokumenty.iFKeDokumenty._sStatusZgodnosci_ZGODNY) & !(status_zgodnosci == obreRen.eDokumenty.iFKeDokumenty._sStatusZgodnosci_DOPUSZCZALNIE_NIEZGODNY))
                             {
                                 Komplet_edok = eDokumentyCOM.ZwrocStatusKompletEDokumentow(FakturyDoWeryfikacji[i].ID_FAKTURY_SPRZEDAZY,
-                                    Firma.IdFirmyCSK, false, ref CzyBlad, ref blad);
+                                    Firma.IdFirmyCSK, false, out CzyBlad, out blad);
                             }
                             else
                             {
@@ -2021,7 +2023,7 @@ namespace melroRia
                             if (!CzyBlad)
                             {
                                 eDokumentyCOM.ZwrocStatusyKompletDokumentowPapierowychWeDokumentach(FakturyDoWeryfikacji[i].ID_FAKTURY_SPRZEDAZY,
-                                    ref komplet_dok_odb, ref komplet_dok_dost, ref CzyBlad, ref blad);
+                                    out komplet_dok_odb, out komplet_dok_dost, out CzyBlad, out blad);
 
                                 if (!CzyBlad)
                                 {
@@ -2068,7 +2070,7 @@ namespace melroRia
         {
             bool CzyBlad = false;
             string katalog = "";
-            string FakturyWynikStr = eDokumentyCOM.DokumentZwrocStatusZgodnosciStr(IdFaktury, ref CzyBlad, ref katalog);
+            string FakturyWynikStr = eDokumentyCOM.DokumentZwrocStatusZgodnosciStr(IdFaktury, out CzyBlad, out katalog);
             if (CzyBlad)
             {
                 throw new Exception(katalog);
@@ -2173,7 +2175,7 @@ namespace melroRia
                             if (!(status_zgodnosci == obreRen.eDokumenty.iFKeDokumenty._sStatusZgodnosci_ZGODNY) & !(status_zgodnosci == obreRen.eDokumenty.iFKeDokumenty._sStatusZgodnosci_DOPUSZCZALNIE_NIEZGODNY))
                             {
                                 Komplet_edok = eDokumentyCOM.ZwrocStatusKompletEDokumentow(listaWer[i].ID_FAKTURY_SPRZEDAZY,
-                                    Firma.IdFirmyCSK, false, ref CzyBlad, ref blad);
+                                    Firma.IdFirmyCSK, false, out CzyBlad, out blad);
                             }
                             else
                             {
@@ -2183,7 +2185,7 @@ namespace melroRia
                             if (!CzyBlad)
                             {
                                 eDokumentyCOM.ZwrocStatusyKompletDokumentowPapierowychWeDokumentach(listaWer[i].ID_FAKTURY_SPRZEDAZY,
-                                    ref komplet_dok_odb, ref komplet_dok_dost, ref CzyBlad, ref blad);
+                                    out komplet_dok_odb, out komplet_dok_dost, out CzyBlad, out blad);
 
                                 if (!CzyBlad)
                                 {
@@ -2230,7 +2232,7 @@ namespace melroRia
         {
             bool CzyBlad = false;
             string katalog = "";
-            string FakturyWynikStr = eDokumentyCOM.DokumentZwrocStatusZgodnosciStr(IdFaktury, ref CzyBlad, ref katalog);
+            string FakturyWynikStr = eDokumentyCOM.DokumentZwrocStatusZgodnosciStr(IdFaktury, out CzyBlad, out katalog);
             if (CzyBlad)
             {
                 throw new Exception(katalog);
@@ -2359,8 +2361,8 @@ namespace melroRia
                                     eDokumentyCOM.DokumentZmienStatusZgodnosci(
                                         ListaFaktur[j].ID_FAKTURY_SPRZEDAZY,
                                         Firma.StatusyZgodnosci[i].StatusNowy,
-                                        ref CzyBlad,
-                                        ref blad);
+                                        out CzyBlad,
+                                        out blad);
 
                                     if (CzyBlad)
                                         throw new Exception(blad);

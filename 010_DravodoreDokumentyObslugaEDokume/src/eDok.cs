@@ -26,8 +26,8 @@ namespace Dravodor.eDokumenty.ObslugaEDokumenty
 		/// <summary>
 		/// Otwiera okno do wybrania faktur do pobrania.
 		/// </summary>
-		/// <param name="listaCskOdbiorcowXml">Np.:<param><firma_nip>NIP</firma_nip></param></param>
-		/// <returns>Id wybranej faktury</returns>
+		/// <param name="listaCskOdbiorcowXml">Np.:<FIRMY><FIRMA ID_CSK="CSK"/></FIRMY></param>
+		/// <returns>XML wybranych faktur: <DOKUMENTY><DOKUMENT CZY_PAPIER="0/1" TYP="" ID=""/></DOKUMENTY>; pusty tekst, gdy nic nie wybrano</returns>
 		public string OknoWybierzFakturyDoPobrania(string listaCskOdbiorcowXml, string komunikat)
 		{
 			string wybraneId;
@@ -46,7 +46,7 @@ namespace Dravodor.eDokumenty.ObslugaEDokumenty
 		/// <summary>
 		/// Otwiera okno do wybrania faktur do pobrania.
 		/// </summary>
-		/// <returns>Id wybranej faktury</returns>
+		/// <returns>XML wybranych faktur: <DOKUMENTY><DOKUMENT CZY_PAPIER="0/1" TYP="" ID=""/></DOKUMENTY>; pusty tekst, gdy nic nie wybrano</returns>
 		public string OknoWybierzFakturyDoPobraniaWgNip(string nipOdbiorcy, string komunikat)
 		{
 			string wybraneId;
@@ -86,7 +86,7 @@ namespace Dravodor.eDokumenty.ObslugaEDokumenty
 		}
 
 		/// <summary>
-		/// Zwraca zaszyfrowany i podpisany dokuemnt
+		/// Zwraca dokument z dopisanym podpisem (blok DigitalSignatures w komentarzu XML)
 		/// </summary>
 		public byte[] PodpiszDokument(string nazwaUzytkownika, string login, string idUzytkownika, string hasloKluczaPrywatnego, byte[] kluczPrywatny, byte[] dokumentDoPodpisu)
 		{

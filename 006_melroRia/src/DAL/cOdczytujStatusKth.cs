@@ -1,4 +1,3 @@
-using SYNORIX.Moduly.DAL;
 using System;
 using System.Data.SqlClient;
 using System.Data;

@@ -1,4 +1,3 @@
-using melroRia.Klasy;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -158,6 +157,49 @@ namespace melroRia.DAL
             cmd.ExecuteNonQuery();
 
             return cmd.Parameters["@P_WYNIK"].Value.ToString();
+        }
+
+        public string ZwrocParam_IFKDOKUMENTZWROC( string IdDok )
+        {
+            return ZwrocParam_IFKDOKUMENT( "EARCHIWUM_WS_PARAM_IFKDOKUMENTZWROC", IdDok );
+        }
+
+        public string ZwrocParam_IFKDOKUMENTKSEFZWROC( string IdDok )
+        {
+            return ZwrocParam_IFKDOKUMENT( "EARCHIWUM_WS_PARAM_IFKDOKUMENTKSEFZWROC", IdDok );
+        }
+
+        private string ZwrocParam_IFKDOKUMENT( string procedura, string IdDok )
+        {
+            SqlCommand cmd = new SqlCommand( procedura, conn );
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandTimeout = 0;
+            cmd.Parameters.Add( "@P_ID_DOK", SqlDbType.UniqueIdentifier ).Value = new Guid( IdDok );
+            cmd.Parameters.Add( "@P_WYNIK", SqlDbType.Xml, -1 ).Direction = ParameterDirection.Output;
+
+            cmd.ExecuteNonQuery();
+
+            return cmd.Parameters["@P_WYNIK"].Value.ToString();
+        }
+
+        /// <summary>
+        /// Proformy firmy z eArchiwum do przeniesienia do zaksięgowanych.
+        /// </summary>
+        public List<Guid> ProformyDoPrzeniesienia()
+        {
+            List<Guid> lista = new List<Guid>();
+            SqlCommand cmd = new SqlCommand( "EFAKT_PROFORMY_DO_PRZENIESIENIA", conn );
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.Parameters.Add( "@P_ID_FIRMY", SqlDbType.Decimal ).Value = idFirmy;
+
+            SqlDataReader dr = cmd.ExecuteReader();
+            while( dr.Read() )
+            {
+                lista.Add( dr.GetGuid(0) );
+            }
+            dr.Close();
+
+            return lista;
         }
     }
 }

@@ -3,6 +3,9 @@ namespace Dravodor.eDokumenty.ObslugaEDokumenty.Forms;
 using System.Linq;
 
 using Dravodor.eDokumenty.ObslugaEDokumenty.Klasy.XmlObj;
+using DokumentZwrocDaneXML = Dravodor.eDokumenty.ObslugaEDokumenty.Klasy.XmlObj.DokumentZwrocDaneXML;
+using DokPowiazaneListaPelnaPowiazanychWgNipXML = Dravodor.eDokumenty.ObslugaEDokumenty.Klasy.XmlObj.DokPowiazaneListaPelnaPowiazanychWgNipXML;
+using ZalacznikiListaPelnaDlaPaczkiFakturyWgNipXML = Dravodor.eDokumenty.ObslugaEDokumenty.Klasy.XmlObj.ZalacznikiListaPelnaDlaPaczkiFakturyWgNipXML;
 using Dravodor.eDokumenty.ObslugaEDokumenty.Controls;
 
 using Dravodor.Tools;
@@ -131,7 +134,7 @@ internal partial class FormDokumentyPowiazane : FormaBazowa
     {
         // Related documents are listed only for these type codes. For any other type, the top
         // split panel is collapsed, so its grid and buttons stay hidden and unbound.
-        if (new List<string> { "FV", "FK", "SD", "SK", "FZ", "FC", "FR" }.Contains(_dokument.TYP_DOKUMENTU))
+        if (new List<string> { "FV", "FK", "SD", "SK", "FZ", "FC", "FR" }.Contains(_dokument?.TYP_DOKUMENTU))
         {
             // A null or whitespace NIP selects the lookup by CSK company id; otherwise the lookup
             // goes by NIP. Both responses are parsed into the same WgNip result type.
@@ -155,7 +158,7 @@ internal partial class FormDokumentyPowiazane : FormaBazowa
     {
         // This list matches the one for related documents plus "NO", so attachments can show while
         // related documents are hidden.
-        if (new List<string> { "FV", "FK", "SD", "SK", "FZ", "FC", "FR", "NO" }.Contains(_dokument.TYP_DOKUMENTU))
+        if (new List<string> { "FV", "FK", "SD", "SK", "FZ", "FC", "FR", "NO" }.Contains(_dokument?.TYP_DOKUMENTU))
         {
             // The third argument is passed as an empty string in both branches.
             var xml = _nipFirmy.ExtIsNullOrWhitespace() 

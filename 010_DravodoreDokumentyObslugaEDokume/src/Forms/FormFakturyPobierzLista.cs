@@ -131,7 +131,7 @@ namespace Dravodor.eDokumenty.ObslugaEDokumenty.Forms
         {
             var idDokumentu = ZwrocBiezacyIdDokumentu();
             if (idDokumentu.ExtIsNullOrWhitespace() == false){
-                FormDokumentyPowiazane.Wyswietl(_eDokWS, idDokumentu);
+                FormDokumentyPowiazane.Wyswietl(_eDokWS, idDokumentu, _tryb == Tryb.CSK ? ZwrocBiezacyRekord()["ID_FIRMY_CSK_ODB"].ExtToString() : "", _nip);
 			}
         }
 
