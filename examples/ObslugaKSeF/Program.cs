@@ -1,14 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using Dravodor.KsefClient.Wspolne.Klasy;
 using Dravodor.ObslugaKSeF;
 using Dravodor.ObslugaKSeF.Units;
 using KSeF.Client.Core.Models.Authorization;
+using KSeF.Client.Core.Models.Invoices;
 using KSeF.Client.Core.Models.Sessions;
+using Newtonsoft.Json.Linq;
 
-// Użycie: ObslugaKSeF.exe [--api adres-API-KSeF] [--cert cert.pem klucz.pem hasło] [--podglad]
+// Użycie: ObslugaKSeF.exe [--api adres-API-KSeF] [--cert cert.pem klucz.pem hasło] [--online adres-API-KSeF] [--podglad]
 // Zadania bez serwera KSeF: kody QR, HTML, weryfikacja XSD, obiekt faktury, PDF, skrót, certyfikaty, kody formularzy, szyfrowanie.
+// Z --online (i --cert): logowanie, sesje interaktywna i wsadowa, statusy, listy, UPO, faktury, eksport, limity, plik z adresu.
 class Program
 {
     static void Main(string[] args)
@@ -64,8 +73,120 @@ class Program
             }
         }
 
+        string online = Argument(args, "--online", 0);
+        if (online != null && Argument(args, "--cert", 0) != null)
+            Online(online, uzytki, Argument(args, "--cert", 0), Argument(args, "--cert", 1), Argument(args, "--cert", 2), fa3, fa3Blad);
+
         if (Array.IndexOf(args, "--podglad") >= 0)
             uzytki.Faktura_PodgladHtml(fa3, null);
+    }
+
+    static void Online(string adres, KSeFUzytki uzytki, string certPem, string kluczPem, string haslo, byte[] fa3, byte[] fa3Blad)
+    {
+        var parametry = new ParametryKsef
+        {
+            KsefUrl = adres,
+            IdentyfikatorKontekstu_TypIdentyfikatora = AuthenticationTokenContextIdentifierType.Nip,
+            IdentyfikatorKontekstu_Wartosc = "5261040828"
+        };
+        var ct = CancellationToken.None;
+        var od = DateTimeOffset.Now.AddMinutes(-1);
+        string przebieg = DateTime.Now.ToString("HHmmss");
+        byte[] Faktura(int nr) => Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(fa3).Replace("FV/2026/02/002", $"FV/{przebieg}/{nr}"));
+        string odcisk = uzytki.Certyfikat_ImportujZPlikuDoMagazynu(certPem, kluczPem, haslo);
+        using (var ksef = new KSeFv2(parametry, null, null))
+        {
+            Zadanie("Limity API przed zalogowaniem (brak tokena)", () => Czekaj(ksef.LimityApi_ZwrocAsync(ct)));
+            Zadanie("Plik z adresu: certyfikaty KSeF", () => Czekaj(ksef.Plik_PobierzAsync(adres + "/v2/security/public-key-certificates")).Length + " B");
+            Zadanie("Plik z adresu wymagającego tokena", () => Czekaj(ksef.Plik_PobierzAsync(adres + "/v2/rate-limits")).Length + " B");
+            Zadanie("Logowanie certyfikatem z magazynu", () => { Czekaj(ksef.UwierzytelnijCertyfikatemZMagazynuAsync(odcisk, ct)); return "token dostępu do " + ksef.TokenDostepu.ValidUntil; });
+            string token = ksef.TokenDostepu?.Token;
+            Zadanie("Limity kontekstu", () => Czekaj(ksef.LimityKontekstu_ZwrocAsync(ct)).Pozostale["onlineSession"].ToString(Newtonsoft.Json.Formatting.None));
+            Zadanie("Token dostępu odświeżony", () => (token != ksef.TokenDostepu?.Token) + ", ważny do " + ksef.TokenDostepu?.ValidUntil);
+
+            EncryptionData klucz = null;
+            string sesja = null;
+            var faktury = new List<string>();
+            Zadanie("Klucz szyfrujący sesji", () => (klucz = Czekaj(ksef.KluczSzyfrujacy_WygenerujAsync(ct))).EncryptionInfo.EncryptedSymmetricKey.Length + " znaków Base64");
+            Zadanie("Otwarcie sesji interaktywnej FA(3)", () => sesja = Czekaj(ksef.SesjaInteraktywna_OtworzAsync(klucz, InvoiceFormCode.Fa3, ct)).ReferenceNumber);
+            foreach (var (nazwa, xml) in new[] { ("FA(3) nr 1", Faktura(1)), ("FA(3) nr 2", Faktura(2)), ("FA(3) nr 1 ponownie", Faktura(1)), ("FA3_blad.xml", fa3Blad) })
+                Zadanie("Wysłanie " + nazwa, () => { string nr = Czekaj(ksef.Faktura_WyslijInteraktywnieAsync(xml, sesja, klucz, ct)).ReferenceNumber; faktury.Add(nr); return nr; });
+            Zadanie("Status sesji", () => JObject.FromObject(Czekaj(ksef.Sesja_ZwrocStatusAsync(sesja, ct))).ToString(Newtonsoft.Json.Formatting.None));
+            foreach (string nr in faktury)
+                Zadanie("Status faktury " + nr, () => { var f = Czekaj(ksef.Sesja_ZwrocStatusFakturyAsync(sesja, nr, ct)); return $"{f.Status.Code} {f.Status.Description} {f.KsefNumber}"; });
+            Zadanie("Status nieznanej faktury", () => Czekaj(ksef.Sesja_ZwrocStatusFakturyAsync(sesja, "20260101-EE-0000000000-0000000000-00", ct)).Status.Code);
+            Zadanie("Zamknięcie sesji interaktywnej", () => { Czekaj(ksef.SesjaInteraktywna_ZamknijAsync(sesja, ct)); return JObject.FromObject(Czekaj(ksef.Sesja_ZwrocStatusAsync(sesja, ct))).ToString(Newtonsoft.Json.Formatting.None); });
+
+            string sesjaWsadowa = null;
+            var paczka = new[] { ("faktura3.xml", Faktura(3)), ("faktura4.xml", Faktura(4)), ("faktura5.xml", Faktura(5)) };
+            Zadanie("Sesja wsadowa: cała paczka jednym wywołaniem", () =>
+            {
+                var etapy = new List<string>();
+                Czekaj(ksef.Zintegrowane.Faktury_WyslijPaczkeAsync(paczka, odcisk, InvoiceFormCode.Fa3,
+                    (d, c) => { etapy.Add(d.Etap.ToString()); sesjaWsadowa = d.SessionReferenceNumber; return Task.CompletedTask; }, ct));
+                return string.Join(" → ", etapy) + "; " + Czekaj(ksef.Sesja_ZwrocStatusAsync(sesjaWsadowa, ct)).Status.Description;
+            });
+
+            Zadanie("Lista sesji interaktywnych", () => string.Join(", ", Czekaj(ksef.Sesje_ZwrocListeAsync(SessionType.Online, null, ct)).Select(s => s.ReferenceNumber + " " + s.Status.Code)));
+            Zadanie("Lista sesji wsadowych", () => Czekaj(ksef.Sesje_ZwrocListeAsync(SessionType.Batch, null, ct)).Count + " sesji");
+            Zadanie("Faktury sesji interaktywnej", () => string.Join(", ", Czekaj(ksef.Sesja_ZwrocListeFakturAsync(sesja, ct)).Select(f => f.Status.Code + " " + f.KsefNumber)));
+            Zadanie("Błędne faktury sesji", () => string.Join(" | ", Czekaj(ksef.Sesja_ZwrocListeBlednychFakturAsync(sesja, ct)).Select(f => f.Status.Code + " " + f.Status.Description + ": " + string.Join("; ", f.Status.Details))));
+            Zadanie("Faktury sesji wsadowej", () => string.Join(", ", Czekaj(ksef.Sesja_ZwrocListeFakturAsync(sesjaWsadowa, ct)).Select(f => f.Pozostale["invoiceFileName"] + " " + f.KsefNumber)));
+            Zadanie("Lista sesji nieznanego numeru", () => Czekaj(ksef.Sesja_ZwrocListeFakturAsync("20260101-SO-0000000000-0000000000-00", ct)).Count);
+
+            string ksefNr = null;
+            Zadanie("UPO sesji", () =>
+            {
+                string upoNr = (string)Czekaj(ksef.Sesja_ZwrocStatusAsync(sesja, ct)).Pozostale["upo"]["pages"][0]["referenceNumber"];
+                return Zapisz(wynikiOnline, "UPO_sesji.xml", Czekaj(ksef.Sesja_PobierzUpoAsync(sesja, upoNr, ct)));
+            });
+            Zadanie("UPO faktury wg numeru KSeF", () =>
+            {
+                ksefNr = Czekaj(ksef.Sesja_ZwrocStatusFakturyAsync(sesja, faktury[0], ct)).KsefNumber;
+                return Zapisz(wynikiOnline, "UPO_faktury_ksef.xml", Czekaj(ksef.Sesja_PobierzUpoFakturyWgNumeruKsefAsync(sesja, ksefNr, ct)));
+            });
+            Zadanie("UPO faktury wg numeru referencyjnego", () => Zapisz(wynikiOnline, "UPO_faktury_ref.xml", Czekaj(ksef.Sesja_PobierzUpoFakturyWgNumeruReferencyjnegoAsync(sesja, faktury[1], ct))));
+            Zadanie("UPO odrzuconej faktury", () => Czekaj(ksef.Sesja_PobierzUpoFakturyWgNumeruReferencyjnegoAsync(sesja, faktury[3], ct)));
+
+            Zadanie("Lista faktur (metadane)", () => string.Join(", ", ((JArray)Czekaj(ksef.Faktury_ZwrocListeAsync(0, 10, InvoiceSubjectType.Subject1, DateType.Invoicing, od, null, ct)).Pozostale["invoices"])
+                .Select(f => f["invoiceNumber"] + " " + f["grossAmount"] + " " + f["currency"])));
+            Zadanie("Pobranie treści faktury", () => Zapisz(wynikiOnline, "faktura_z_ksef.xml", Czekaj(ksef.Faktura_PobierzTrescAsync(ksefNr, ct))));
+            Zadanie("Pobranie nieznanej faktury", () => Czekaj(ksef.Faktura_PobierzTrescAsync("5261040828-20260101-000000000000-00", ct)).Length);
+
+            Zadanie("Eksport paczki faktur", () =>
+            {
+                var kluczEksportu = Czekaj(ksef.KluczSzyfrujacy_WygenerujAsync(ct));
+                string eksport = Czekaj(ksef.Faktury_PobieraniePaczek_InicjalizujAsync(kluczEksportu, InvoiceSubjectType.Subject1, DateType.PermanentStorage, od, null, ct));
+                InvoiceExportStatusResponse status;
+                while ((status = Czekaj(ksef.Faktury_PobieraniePaczek_ZwrocStatusAsync(eksport, ct))).Status.Code == 100)
+                    Thread.Sleep(200);
+                byte[] zip = Czekaj(ksef.Faktury_PobieraniePaczek_PobierzPaczkeAsync(status, kluczEksportu, ct));
+                using (var archiwum = new ZipArchive(new MemoryStream(zip)))
+                    return $"{status.Package.InvoiceCount} faktur, części {status.Package.Parts.Count}, ZIP {zip.Length} B: " + string.Join(", ", archiwum.Entries.Select(e => e.Name));
+            });
+            Zadanie("Status nieznanego eksportu", () => Czekaj(ksef.Faktury_PobieraniePaczek_ZwrocStatusAsync("20260101-EX-0000000000-0000000000-00", ct)).Status.Code);
+
+            Zadanie("Limity API", () => Czekaj(ksef.LimityApi_ZwrocAsync(ct)).Pozostale["invoiceDownload"].ToString(Newtonsoft.Json.Formatting.None));
+            Zadanie("Zmiana limitów API (środowisko testowe)", () =>
+            {
+                var limity = Czekaj(ksef.LimityApi_ZwrocAsync(ct));
+                limity.Pozostale["invoiceDownload"] = new JObject { ["perSecond"] = 1, ["perMinute"] = 2, ["perHour"] = 100 };
+                Czekaj(ksef.LimityApi_ZmienAsync(limity, ct));
+                return Czekaj(ksef.LimityApi_ZwrocAsync(ct)).Pozostale["invoiceDownload"].ToString(Newtonsoft.Json.Formatting.None);
+            });
+            Zadanie("Pobranie faktury ponad nowy limit", () => { Czekaj(ksef.Faktura_PobierzTrescAsync(ksefNr, ct)); return Czekaj(ksef.Faktura_PobierzTrescAsync(ksefNr, ct)).Length; });
+        }
+        Zadanie("Usunięcie certyfikatu", () => uzytki.Certyfikat_UsunZMagazynu(odcisk));
+    }
+
+    static string wynikiOnline => Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Wyniki")).FullName;
+
+    static T Czekaj<T>(Task<T> zadanie) => zadanie.GetAwaiter().GetResult();
+
+    static bool Czekaj(Task zadanie)
+    {
+        zadanie.GetAwaiter().GetResult();
+        return true;
     }
 
     static string Argument(string[] args, string nazwa, int nr)
