@@ -283,9 +283,9 @@ namespace obreRen.eDokumenty
                 listaStatusowXML = eArchiwum.EfaktDokumentyStatusyGwXml((decimal)ParametryFK.IdFirmy, ref maxLiczba);
                 statusGMWZwrocie = this.eDokumentyCOM.DokumentyZwrocDaneXML(listaStatusowXML, out isError, out errorMessage);
 
-                // This exit check comes before the error check, so an empty reply ends the loop
-                // quietly even when isError is set.
-                if (statusGMWZwrocie == "")
+                // On error the service reply is empty too, so the error is checked first; an empty
+                // reply without an error ends the loop.
+                if (!isError && statusGMWZwrocie == "")
                     return;
 
                 if (!isError)

@@ -512,10 +512,9 @@ namespace melroRia
                     string output = eDokumentyCOM.DokumentyZwrocDaneXML(Identyfikatorxml, out CzyBlad, out katalog);
                     while (true)
                     {
-                        // An empty answer means there is nothing to update. The error flag is
-                        // checked only when output is non-empty, so an error reported together
-                        // with an empty output is not raised.
-                        if (output == "") break;
+                        // An empty answer without an error means there is nothing to update. On
+                        // error the answer is empty too, so the error flag is checked first.
+                        if (!CzyBlad && output == "") break;
 
                         if (CzyBlad)
                         {
@@ -1092,7 +1091,7 @@ namespace melroRia
             bool CzyBlad = false;
             string blad = "";
 
-            // Only invoices in the POTWIERDZONY flow status are listed. An empty result string
+            // Only invoices sent to the recipient and not yet downloaded (flow status Wyslany) are listed. An empty result string
             // means there is nothing to fetch, and a service error throws.
             FakturyWynikStr = eDokumentyCOM.FakturyListaIdXML(NadawcaXML, OdbiorcaXML, obreRen.eDokumenty.EnumStatusEObiegu.dsoWyslany, 0, UzytkDodal, CechyDokXML, DataOd, DataDo, CzySamofakturowanie, out CzyBlad, out blad);
             if (!CzyBlad)
@@ -1918,8 +1917,9 @@ namespace melroRia
             return PobierzEFaktureZCOM(IdFaktury, ref zbedne);
         }
         /// <summary>
-        /// Errors are logged and swallowed, and the method then returns null. resxml may still hold
-        /// the service response even when deserialisation failed.
+        /// Errors are logged and rethrown with the service message, so that callers can tell the
+        /// service error codes apart. resxml may still hold the service response even when
+        /// deserialisation failed.
         /// </summary>
         private obreRen.eDokumenty.ObiektyXML.CEFAKTURA_XML.DocumentInvoice PobierzEFaktureZCOM(string IdFaktury, ref string resxml)
         {
@@ -1943,6 +1943,7 @@ namespace melroRia
             catch (Exception ex)
             {
                 ObslugaBledu(String.Format("PobierzEFaktureZCOM; {0}; [{1}]", ex.Message, IdFaktury));
+                throw;
             }
             return Faktura;
         }

@@ -33,6 +33,14 @@ namespace Dravodor.eDokumenty.ObslugaEDokumenty
 		private eDokWS_Parametry WS_Parametry { get; set; }
 
 		/// <summary>
+		/// Pośrednik SOAP z nagłówkiem logowania - dla operacji, których ta klasa nie udostępnia (obreRen.eDokumenty)
+		/// </summary>
+		internal eDokumentyWS.eDokumentyWS WS
+		{
+			get { return _WS; }
+		}
+
+		/// <summary>
 		/// eDok
 		/// </summary>
 		/// <param name="parametry">Parametry połączenia z webservice</param>

@@ -28,6 +28,10 @@ namespace eDokumentyWS
     public class Dokument
     {
         public string Id, Nr, Typ, StatusObiegu = "", StatusZgod = "", CzyPapier = "0", ZrodloPapieru = "", NumerSegregatora = "", KluczDod = "", DaneDod = "", DaneMod = "";
+        public string UzytkDodal = "", StatusGM = "";
+        public bool Samofakturowanie;
+        public DateTime? DataPotwierdzKorekty;
+        public Dictionary<string, string> Cechy = new Dictionary<string, string>();
         public Firma Nad, Odb;
         public DateTime DataWystawienia, DataWpisu;
         public DateTime? DataSprzedazy, DataWyslania;
@@ -35,6 +39,14 @@ namespace eDokumentyWS
         public List<string> Powiazane = new List<string>();
         public List<Zalacznik> Zalaczniki = new List<Zalacznik>();
         public List<string> Historia = new List<string>();
+    }
+
+    /// <summary>Zmiana statusu obiegu (lista zmian akceptacji)</summary>
+    public class Zmiana
+    {
+        public int Nr;
+        public string IdDokumentu, StatusObiegu, Uzytkownik, Uwagi;
+        public DateTime Data;
     }
 
     public static class Magazyn
@@ -45,6 +57,7 @@ namespace eDokumentyWS
         /// <summary>Szablony XSL wg typu dokumentu</summary>
         public static readonly Dictionary<string, byte[]> Szablony = new Dictionary<string, byte[]>();
         public static byte[] SzablonPodgladXml;
+        public static readonly List<Zmiana> Zmiany = new List<Zmiana>();
 
         public static readonly Dictionary<string, string> StatusyObiegu = new Dictionary<string, string>
         {
@@ -65,6 +78,8 @@ namespace eDokumentyWS
             ["00000003-0000-0000-0000-000000000000"] = "Zgodny",
             ["00000004-0000-0000-0000-000000000000"] = "Dopuszczalna niezgodność",
             ["00000005-0000-0000-0000-000000000000"] = "Niezgodny",
+            ["00000006-0000-0000-0000-000000000000"] = "Uzgodniony",
+            ["00000007-0000-0000-0000-000000000000"] = "Skorygowany",
         };
 
         public static readonly Dictionary<string, string> TypyDokumentow = new Dictionary<string, string>
@@ -106,8 +121,14 @@ namespace eDokumentyWS
                     StatusObiegu = d.GetAttribute("STATUS_OBIEGU"), StatusZgod = d.GetAttribute("STATUS_ZGOD"),
                     CzyPapier = d.GetAttribute("CZY_PAPIER"), ZrodloPapieru = d.GetAttribute("ZRODLO_PAPIERU"),
                     NumerSegregatora = d.GetAttribute("NUMER_SEGREGATORA"), DaneDod = "wczytane z Dane.xml",
+                    UzytkDodal = d.GetAttribute("UZYTK_DODAL"), StatusGM = d.GetAttribute("STATUS_GOSP_MAG"), Samofakturowanie = d.GetAttribute("SAMOFAKTUROWANIE") == "1",
+                    DataPotwierdzKorekty = d.GetAttribute("DATA_POTWIERDZ_KOREKTY") == "" ? (DateTime?)null : DateTime.Parse(d.GetAttribute("DATA_POTWIERDZ_KOREKTY")),
                     Tresc = Encoding.UTF8.GetBytes(d.SelectSingleNode("TRESC").InnerXml.Trim()),
                 };
+                foreach (XmlElement c in d.SelectNodes("CECHA"))
+                {
+                    dok.Cechy[c.GetAttribute("SYMBOL")] = c.GetAttribute("WARTOSC");
+                }
                 foreach (XmlElement p in d.SelectNodes("POWIAZANY"))
                 {
                     dok.Powiazane.Add(p.GetAttribute("ID"));
@@ -203,7 +224,7 @@ namespace eDokumentyWS
                 Nad = nad, Odb = odb, Tresc = tresc,
                 DataWpisu = DateTime.Now, DataWyslania = DateTime.Now,
                 StatusObiegu = "00000001-0000-0000-0000-000000000000", StatusZgod = "00000001-0000-0000-0000-000000000000",
-                DaneDod = uzytkownik + " " + Data(DateTime.Now),
+                DaneDod = uzytkownik + " " + Data(DateTime.Now), UzytkDodal = uzytkownik,
             };
             Dokumenty.Add(dok);
             return dok;

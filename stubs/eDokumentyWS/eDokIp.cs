@@ -129,6 +129,8 @@ namespace eDokumentyWS
             e.SetAttribute("TYP_DOKUMENTU", d.Typ);
             e.SetAttribute("NAZWA_STATUSU_ZGOD", Magazyn.NazwaStatusu(Magazyn.StatusyZgodnosci, d.StatusZgod));
             e.SetAttribute("CZY_PAPIER", d.CzyPapier);
+            e.SetAttribute("STATUS_GOSP_MAG", d.StatusGM);
+            if (d.DataPotwierdzKorekty != null) e.SetAttribute("DATA_POTWIERDZ_KOREKTY", Magazyn.Data(d.DataPotwierdzKorekty));
         }
 
         [WebMethod]
@@ -161,6 +163,8 @@ namespace eDokumentyWS
             {
                 idki = (listaIdDok ?? "").Split(new[] { ',', ';', ' ', '\n', '\r', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             }
+            // pusta lista identyfikatorów: pusta odpowiedź
+            if (!idki.Any()) return "";
             var korzen = Lista("DOKUMENTY_LISTA_PELNA", out var x);
             lock (Magazyn.Blokada)
                 foreach (var d in idki.Select(i => Magazyn.Dokumenty.FirstOrDefault(d => string.Equals(d.Id, i, StringComparison.OrdinalIgnoreCase))).Where(d => d != null))
@@ -375,6 +379,8 @@ namespace eDokumentyWS
         public string Execute(string methodId, string methodData)
         {
             var u = Zaloguj();
+            if (methodId == "Akceptacje.ListaZmian")
+                return AkceptacjeListaZmian(methodData);
             if (methodId != "PutDocument")
                 throw Magazyn.Blad($"Nieobsługiwana metoda '{methodId}'");
             var x = new XmlDocument();
@@ -417,6 +423,7 @@ namespace eDokumentyWS
                 d.StatusObiegu = idStatusuObiegu;
                 d.DaneMod = u + " " + Magazyn.Data(DateTime.Now);
                 d.Historia.Add($"{d.DaneMod}: {Magazyn.NazwaStatusu(Magazyn.StatusyObiegu, idStatusuObiegu)} {uwagi}");
+                Magazyn.Zmiany.Add(new Zmiana { Nr = Magazyn.Zmiany.Count + 1, IdDokumentu = d.Id, StatusObiegu = idStatusuObiegu, Uzytkownik = u, Uwagi = uwagi, Data = DateTime.Now });
             }
         }
 
@@ -434,6 +441,271 @@ namespace eDokumentyWS
         public void DokumentZmienStatusObiegu(string idDokumentu, string idStatusuObiegu, string uwagi)
         {
             ZmienStatusObiegu(idDokumentu, idStatusuObiegu, uwagi);
+        }
+
+        /// <summary>
+        /// Akceptacje.ListaZmian: zmiany statusów obiegu o numerze większym niż OD_ZMIANY z parametrów (&lt;PARAMETRY OD_ZMIANY=".."/&gt;)
+        /// </summary>
+        private string AkceptacjeListaZmian(string parametryXml)
+        {
+            var p = new XmlDocument();
+            try { p.LoadXml(parametryXml ?? ""); }
+            catch (XmlException ex) { throw Magazyn.Blad("Nieprawidłowe parametry Akceptacje.ListaZmian: " + ex.Message); }
+            int.TryParse(p.DocumentElement.GetAttribute("OD_ZMIANY"), out int od);
+            var korzen = Lista("ZMIANY", out var x);
+            lock (Magazyn.Blokada)
+            {
+                foreach (var z in Magazyn.Zmiany.Where(z => z.Nr > od))
+                    Element(korzen, "ZMIANA", "NR", z.Nr.ToString(), "ID_DOKUMENTU", z.IdDokumentu, "STATUS_NAZWA", Magazyn.NazwaStatusu(Magazyn.StatusyObiegu, z.StatusObiegu),
+                        "UZYTKOWNIK", z.Uzytkownik, "UWAGI", z.Uwagi, "DATA", Magazyn.Data(z.Data));
+                korzen.SetAttribute("NR_ZMIANY", Math.Max(od, Magazyn.Zmiany.Count).ToString());
+            }
+            return x.OuterXml;
+        }
+
+        // ---- obreRen.eDokumenty (003): listy identyfikatorów faktur ----
+        /// <summary>
+        /// Firmy z listy &lt;FIRMY&gt;&lt;FIRMA ID_CSK=".."/&gt; lub NIP=".."/&gt;&lt;/FIRMY&gt;; pusta lista = wszystkie
+        /// </summary>
+        private static Func<Firma, bool> FiltrFirm(string listaXml, string nazwa)
+        {
+            if (string.IsNullOrWhiteSpace(listaXml)) return f => true;
+            var x = new XmlDocument();
+            try { x.LoadXml(listaXml); }
+            catch (XmlException ex) { throw Magazyn.Blad($"Nieprawidłowa lista {nazwa} (oczekiwano <FIRMY><FIRMA ID_CSK=\"..\"/></FIRMY>): " + ex.Message); }
+            var firmy = x.SelectNodes("//FIRMA").Cast<XmlElement>().ToList();
+            return f => f != null && firmy.Any(e => (e.GetAttribute("ID_CSK") != "" && e.GetAttribute("ID_CSK") == f.Csk) || (e.GetAttribute("NIP") != "" && e.GetAttribute("NIP") == f.Nip));
+        }
+
+        /// <summary>
+        /// Filtr cech &lt;FILTR_CECHY_DOK&gt;&lt;CECHA SYMBOL WARTOSC/&gt;: każda CECHA (WARTOSC '*' = dowolna) musi być cechą dokumentu
+        /// </summary>
+        private static Func<Dokument, bool> FiltrCech(string filtrCechyXml)
+        {
+            if (string.IsNullOrWhiteSpace(filtrCechyXml)) return d => true;
+            var x = new XmlDocument();
+            try { x.LoadXml(filtrCechyXml); }
+            catch (XmlException ex) { throw Magazyn.Blad("Nieprawidłowy filtr cech: " + ex.Message); }
+            var cechy = x.SelectNodes("//CECHA").Cast<XmlElement>().Select(c => (Symbol: c.GetAttribute("SYMBOL"), Wartosc: c.GetAttribute("WARTOSC"))).ToList();
+            return d => cechy.All(c => d.Cechy.TryGetValue(c.Symbol, out var w) && (c.Wartosc == "*" || c.Wartosc == w));
+        }
+
+        private string ListaIdFaktur(string listaFirmNadawcowXML, string listaOdbiorcowXML, string idStatusuObiegu, string idStatusuZgodnosci,
+            string loginUzytkDodal, string filtrCechyXml, DateTime? od, DateTime? @do, bool? czySamofakt)
+        {
+            Zaloguj();
+            var nad = FiltrFirm(listaFirmNadawcowXML, "nadawców");
+            var odb = FiltrFirm(listaOdbiorcowXML, "odbiorców");
+            var cechy = FiltrCech(filtrCechyXml);
+            var korzen = Lista("DOKUMENTY", out var x);
+            lock (Magazyn.Blokada)
+                foreach (var d in Magazyn.Dokumenty.Where(d => nad(d.Nad) && odb(d.Odb) && cechy(d))
+                    .Where(d => string.IsNullOrEmpty(idStatusuObiegu) || d.StatusObiegu == idStatusuObiegu)
+                    .Where(d => string.IsNullOrEmpty(idStatusuZgodnosci) || d.StatusZgod == idStatusuZgodnosci)
+                    .Where(d => string.IsNullOrEmpty(loginUzytkDodal) || (loginUzytkDodal == "BRAK" ? d.UzytkDodal == "" : d.UzytkDodal == loginUzytkDodal))
+                    .Where(d => (od == null || d.DataWystawienia >= od.Value.Date) && (@do == null || d.DataWystawienia < @do.Value.Date.AddDays(1)))
+                    .Where(d => czySamofakt == null || d.Samofakturowanie == czySamofakt.Value)
+                    .OrderBy(d => d.DataWpisu))
+                    Element(korzen, "DOKUMENT", "ID", d.Id, "TYP", d.Typ, "CZY_PAPIER", d.CzyPapier);
+            return x.OuterXml;
+        }
+
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(GI + "FakturyListaIdXML", RequestNamespace = GI, ResponseNamespace = GI)]
+        [return: XmlElement("listaFakturXML")]
+        public string FakturyListaIdXML(string listaFirmNadawcowXML, string listaOdbiorcowXML, string idStatusuObiegu, string idStatusuZgodnosci, string loginUzytkDodal, string filtrCechyXml,
+            [XmlElement(IsNullable = true)] DateTime? dataWystawieniaOd, [XmlElement(IsNullable = true)] DateTime? dataWystawieniaDo)
+        {
+            return ListaIdFaktur(listaFirmNadawcowXML, listaOdbiorcowXML, idStatusuObiegu, idStatusuZgodnosci, loginUzytkDodal, filtrCechyXml, dataWystawieniaOd, dataWystawieniaDo, null);
+        }
+
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(GI + "FakturyListaIdXML_v5", RequestNamespace = GI, ResponseNamespace = GI)]
+        [return: XmlElement("listaFakturXML")]
+        public string FakturyListaIdXML_v5(string listaFirmNadawcowXML, string listaOdbiorcowXML, string idStatusuObiegu, string idStatusuZgodnosci, string loginUzytkDodal, string filtrCechyXml,
+            [XmlElement(IsNullable = true)] DateTime? dataWystawieniaOd, [XmlElement(IsNullable = true)] DateTime? dataWystawieniaDo, [XmlElement(IsNullable = true)] bool? czySamofakt)
+        {
+            return ListaIdFaktur(listaFirmNadawcowXML, listaOdbiorcowXML, idStatusuObiegu, idStatusuZgodnosci, loginUzytkDodal, filtrCechyXml, dataWystawieniaOd, dataWystawieniaDo, czySamofakt);
+        }
+
+        // ---- obreRen.eDokumenty (003): kontrahenci, etapy, istnienie, statusy ----
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(DO + "KontrahenciListaPelnaXML", RequestNamespace = DO, ResponseNamespace = DO)]
+        [return: XmlElement("listaKontrahentowXML")]
+        public string KontrahenciListaPelnaXML()
+        {
+            Zaloguj();
+            var korzen = Lista("KONTRAHENCI_LISTA_PELNA", out var x);
+            lock (Magazyn.Blokada)
+                foreach (var f in Magazyn.Firmy)
+                    Element(korzen, "KONTRAHENT", "ID_CSK", f.Csk, "NIP", f.Nip, "NAZWA_PELNA", f.Nazwa, "NAZWA_SKROCONA", f.Skrot);
+            return x.OuterXml;
+        }
+
+        /// <summary>
+        /// Etapy obiegu faktury: kolejne zmiany statusu obiegu z historii dokumentu
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(DO + "FakturaEtapyObieguListaXML", RequestNamespace = DO, ResponseNamespace = DO)]
+        [return: XmlElement("listaEtapowXML")]
+        public string FakturaEtapyObieguListaXML(string idFaktury)
+        {
+            Zaloguj();
+            var korzen = Lista("ETAPY_OBIEGU", out var x);
+            lock (Magazyn.Blokada)
+            {
+                var d = Magazyn.ZnajdzDokument(idFaktury);
+                Element(korzen, "ETAP", "LP", "0", "STATUS_NAZWA", "Wpis", "OPIS", d.DaneDod);
+                int lp = 0;
+                foreach (var h in d.Historia)
+                    Element(korzen, "ETAP", "LP", (++lp).ToString(), "OPIS", h);
+                korzen.SetAttribute("STATUS_NAZWA", Magazyn.NazwaStatusu(Magazyn.StatusyObiegu, d.StatusObiegu));
+            }
+            return x.OuterXml;
+        }
+
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(DO + "CzyIstniejeDokument", RequestNamespace = DO, ResponseNamespace = DO)]
+        [return: XmlElement("czyIstniejeDokument")]
+        public bool CzyIstniejeDokument(string idDokumentu)
+        {
+            Zaloguj();
+            lock (Magazyn.Blokada) return Magazyn.Dokumenty.Any(d => string.Equals(d.Id, idDokumentu, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Zmienia status zgodności dokumentu (i jego dokumentów powiązanych, gdy czyDokumentyPowiazane)
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(SD + "DokumentZmienStatusZgodnosci", RequestNamespace = SD, ResponseNamespace = SD)]
+        public void DokumentZmienStatusZgodnosci(string idDokumentu, string idStatusuZgodnosci, bool czyDokumentyPowiazane)
+        {
+            var u = Zaloguj();
+            if (string.IsNullOrEmpty(idStatusuZgodnosci) || !Magazyn.StatusyZgodnosci.ContainsKey(idStatusuZgodnosci))
+                throw Magazyn.Blad($"Nieznany status zgodności '{idStatusuZgodnosci}'");
+            lock (Magazyn.Blokada)
+            {
+                var d = Magazyn.ZnajdzDokument(idDokumentu);
+                foreach (var z in new[] { d }.Concat(czyDokumentyPowiazane ? d.Powiazane.Select(Magazyn.ZnajdzDokument) : Enumerable.Empty<Dokument>()))
+                {
+                    z.StatusZgod = idStatusuZgodnosci;
+                    z.DaneMod = u + " " + Magazyn.Data(DateTime.Now);
+                }
+            }
+        }
+
+        // ---- obreRen.eDokumenty (003): treść z translacją, CSV, załącznik po numerze ----
+        /// <summary>
+        /// Treść w układzie odbiorcy: nagłówek dokumentu z rejestru (numer, typ, strony) i jego treść
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(DS + "DokumentZwrocTrescZTranslacja", RequestNamespace = DS, ResponseNamespace = DS)]
+        [return: XmlElement("nazwaPliku")]
+        public string DokumentZwrocTrescZTranslacja(string idDokumentu, [XmlElement(DataType = "base64Binary")] out byte[] trescDokumentu, out string typKompresji)
+        {
+            Zaloguj();
+            lock (Magazyn.Blokada)
+            {
+                var d = Magazyn.ZnajdzDokument(idDokumentu);
+                var korzen = Lista("DOKUMENT", out var x);
+                DopiszDaneDokumentu(korzen, d);
+                var e = (XmlElement)korzen.FirstChild;
+                var tresc = new XmlDocument();
+                tresc.LoadXml(Encoding.UTF8.GetString(d.Tresc).TrimStart('\uFEFF'));
+                e.AppendChild(x.ImportNode(tresc.DocumentElement, true));
+                typKompresji = "ZLIB";
+                trescDokumentu = Magazyn.Kompresuj(Encoding.UTF8.GetBytes(e.OuterXml), typKompresji);
+                return NazwaPliku(d, ".xml");
+            }
+        }
+
+        private static string NazwaPliku(Dokument d, string rozszerzenie)
+        {
+            return string.Concat(d.Nr.Select(c => char.IsLetterOrDigit(c) ? c : '_')) + rozszerzenie;
+        }
+
+        /// <summary>
+        /// CSV (średniki): wiersz nagłówka dokumentu, potem ścieżka i wartość każdego pola treści
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(GI + "DokumentZwrocCSV", RequestNamespace = GI, ResponseNamespace = GI)]
+        [return: XmlElement("nazwaPliku")]
+        public string DokumentZwrocCSV(string idDokumentu, [XmlElement(DataType = "base64Binary")] out byte[] csv, out string typKompresji)
+        {
+            Zaloguj();
+            lock (Magazyn.Blokada)
+            {
+                var d = Magazyn.ZnajdzDokument(idDokumentu);
+                var sb = new StringBuilder("NR_DOK;TYP_DOKUMENTU;DATA_WYSTAWIENIA;NIP_NAD;NIP_ODB\r\n");
+                sb.Append($"{d.Nr};{d.Typ};{d.DataWystawienia:yyyy-MM-dd};{d.Nad?.Nip};{d.Odb?.Nip}\r\n");
+                var tresc = new XmlDocument();
+                tresc.LoadXml(Encoding.UTF8.GetString(d.Tresc).TrimStart('\uFEFF'));
+                foreach (XmlNode n in tresc.SelectNodes("//*[not(*)] | //@*"))
+                {
+                    var sciezka = n is XmlAttribute a ? Sciezka(a.OwnerElement) + "/@" + a.Name : Sciezka(n);
+                    sb.Append(sciezka).Append(';').Append((n.InnerText ?? "").Replace(";", ",")).Append("\r\n");
+                }
+                typKompresji = "DEFL";
+                csv = Magazyn.Kompresuj(Encoding.UTF8.GetBytes(sb.ToString()), typKompresji);
+                return NazwaPliku(d, ".csv");
+            }
+        }
+
+        private static string Sciezka(XmlNode n)
+        {
+            return n.ParentNode is XmlElement r ? Sciezka(r) + "/" + n.Name : n.Name;
+        }
+
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(SD + "ZalacznikZwroc", RequestNamespace = SD, ResponseNamespace = SD)]
+        [return: XmlElement("nazwaPliku")]
+        public string ZalacznikZwroc(int idZalacznika, out string typKompresji, [XmlElement(DataType = "base64Binary")] out byte[] trescZalacznika)
+        {
+            Zaloguj();
+            lock (Magazyn.Blokada)
+            {
+                var z = Magazyn.Dokumenty.SelectMany(d => d.Zalaczniki).FirstOrDefault(a => a.Id == idZalacznika.ToString())
+                    ?? throw Magazyn.Blad($"Nie znaleziono załącznika {idZalacznika}");
+                typKompresji = "DEFL";
+                trescZalacznika = Magazyn.Kompresuj(z.Tresc, typKompresji);
+                return z.NazwaPliku;
+            }
+        }
+
+        // ---- obreRen.eDokumenty (003): potwierdzenie korekty ----
+        /// <summary>
+        /// Potwierdza otrzymanie korekty (typ FK) przez odbiorcę: zapisuje datę potwierdzenia; wynik false i komunikat,
+        /// gdy dokumentu nie ma albo nie jest korektą
+        /// </summary>
+        [WebMethod]
+        [SoapHeader("ParametryLogowania")]
+        [SoapDocumentMethod(GI + "OBREREN_PotwierdzKorekte", RequestNamespace = GI, ResponseNamespace = GI)]
+        [return: XmlElement("komunikat")]
+        public string OBREREN_PotwierdzKorekte(string idDokumentu, [XmlElement(IsNullable = true)] DateTime? dataPotwierdzeniaKorekty, out bool wynik)
+        {
+            var u = Zaloguj();
+            wynik = false;
+            lock (Magazyn.Blokada)
+            {
+                var d = Magazyn.Dokumenty.FirstOrDefault(k => string.Equals(k.Id, idDokumentu, StringComparison.OrdinalIgnoreCase));
+                if (d == null)
+                    return $"Nie znaleziono dokumentu o identyfikatorze '{idDokumentu}'";
+                if (d.Typ != "FK")
+                    return $"Dokument {d.Nr} nie jest fakturą korygującą";
+                d.DataPotwierdzKorekty = dataPotwierdzeniaKorekty ?? DateTime.Today;
+                d.DaneMod = u + " " + Magazyn.Data(DateTime.Now);
+                wynik = true;
+                return "";
+            }
         }
     }
 }

@@ -25,14 +25,14 @@ namespace Dravodor.eDokumenty.Tests
             Assert.Equal(Zastepnik.FV1, wgNip.Element("DOKUMENT").Attribute("ID").Value);
             Assert.Single(wgNip.Elements());
 
-            // Wg CSK: zaznaczone wszystkie wiersze (FV/1 dla C2, FV/2 dla C3 i WZ/1)
+            // Wg CSK: zaznaczone wszystkie wiersze (FV/1, WZ/1, FV/20, FK/20 dla C2, FV/2 i FV/21 dla C3)
             Zastepnik.Robot(("FormFakturyPobierzLista", f =>
             {
                 Zastepnik.Kliknij(f, "button_ZaznaczWszystkie");
                 Zastepnik.Kliknij(f, "button_Pobierz");
             }));
             var wgCsk = XElement.Parse(_z.Dok.OknoWybierzFakturyDoPobrania("<FIRMY><FIRMA ID_CSK=\"C2\"/><FIRMA ID_CSK=\"C3\"/></FIRMY>", "Wybierz"));
-            Assert.Equal(new[] { "0", "1", "1" }, wgCsk.Elements("DOKUMENT").Select(d => d.Attribute("CZY_PAPIER").Value).OrderBy(p => p));
+            Assert.Equal(new[] { "0", "0", "0", "1", "1", "1" }, wgCsk.Elements("DOKUMENT").Select(d => d.Attribute("CZY_PAPIER").Value).OrderBy(p => p));
             Assert.Contains(wgCsk.Elements("DOKUMENT"), d => d.Attribute("ID").Value == Zastepnik.FV2 && d.Attribute("TYP").Value == "FV");
 
             // Anulowanie daje pusty tekst

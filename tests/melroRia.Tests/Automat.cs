@@ -1,53 +1,58 @@
 using System;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Xml.Linq;
+using obreRen.Utils;
 using Xunit;
+using ZalvaLixUslugi;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace melroRia.Tests
 {
     /// <summary>
-    /// Uruchamia automat (mono melroRia.exe) w katalogu roboczym z Konfiguracja.xml,
-    /// z plikiem konfiguracyjnym kierującym raport do zastępcy SMTP (stubs/SmtpSink) na 127.0.0.1.
+    /// Zastępcy dla automatu, raz na klasę testów: SQL Server (stubs/SqlServer, katalog FK), usługa eDokumentyWS na hoście ASMX
+    /// i serwer SMTP (stubs/ZalvaLixUslugi); Uruchom startuje mono melroRia.exe w osobnym katalogu roboczym z Konfiguracja.xml,
+    /// k.dat i plikiem konfiguracyjnym kierującym raport do zastępcy SMTP.
     /// </summary>
-    public sealed class Automat : IDisposable
+    public class Automat : IDisposable
     {
-        private readonly Process _smtp;
-        private readonly string Exe;
-        public string Katalog { get; }
-        public string Poczta { get; }
+        private readonly Process _sql, _ws;
+        private readonly SerwerSmtp _smtp;
+        private readonly string _repo, _poczta;
+        public int PortSql { get; }
 
         public Automat()
         {
-            Katalog = Path.Combine(Path.GetTempPath(), "melroRia-" + Guid.NewGuid().ToString("N"));
-            Poczta = Path.Combine(Katalog, "poczta");
-            Directory.CreateDirectory(Katalog);
+            _repo = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(_repo, "Dravodor.slnx")))
+                _repo = Path.GetDirectoryName(_repo);
+            _poczta = Path.Combine(Path.GetTempPath(), "melroRia-" + Guid.NewGuid().ToString("N"));
+            _smtp = new SerwerSmtp(0, _poczta, "obreRen-automat", "<SMTP_PASSWORD>");
+            PortSql = WolnyPort();
+            _sql = Start("dotnet", $"\"{Path.Combine(_repo, "stubs/SqlServer/bin/Debug/SqlServer.dll")}\" {PortSql}");
+            int portWs = WolnyPort();
+            _ws = Start("mono", $"\"{Path.Combine(_repo, "stubs/AsmxHost/bin/Debug/AsmxHost.exe")}\" \"{Path.Combine(_repo, "stubs/eDokumentyWS")}\" {portWs}");
+            Czekaj(PortSql);
+            Czekaj(portWs);
+            foreach (int firma in new[] { 1, 2 })
+                Sql($"UPDATE WARTOSCI_DOMYSLNE SET WARTOSC = 'http://127.0.0.1:{portWs}/eDokIp.asmx' WHERE NAZWA = 'EFAKT_ADRES_WEBSERVICE' AND ID_FIRMY = {firma}");
+        }
 
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(repo, "Dravodor.slnx")))
-                repo = Path.GetDirectoryName(repo);
-            Exe = Path.Combine(repo, "006_melroRia/bin/Debug/melroRia.exe");
-            int port = WolnyPort();
-            _smtp = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(repo, "stubs/SmtpSink/bin/Debug/SmtpSink.exe")}\" {port} \"{Poczta}\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            _smtp.StandardOutput.ReadLine();
-
-            // konfiguracja programu: serwer SMTP z ustawienia SerwerSMTP, port z system.net/mailSettings
-            XDocument cfg = XDocument.Load(Exe + ".config");
-            foreach (XElement s in cfg.Descendants("setting"))
-                if ((string)s.Attribute("name") == "SerwerSMTP")
-                    s.Element("value").Value = "127.0.0.1";
-            cfg.Root.Add(new XElement("system.net", new XElement("mailSettings", new XElement("smtp",
-                new XElement("network", new XAttribute("host", "127.0.0.1"), new XAttribute("port", port))))));
-            cfg.Save(Path.Combine(Katalog, "melroRia.exe.config"));
+        private static Process Start(string program, string argumenty)
+        {
+            var psi = new ProcessStartInfo(program, argumenty) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process p = Process.Start(psi);
+            p.OutputDataReceived += (s, e) => { };
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            return p;
         }
 
         private static int WolnyPort()
@@ -59,38 +64,75 @@ namespace melroRia.Tests
             return port;
         }
 
-        public void Uruchom(XElement konfiguracja)
+        private static void Czekaj(int port)
         {
-            konfiguracja.Save(Path.Combine(Katalog, "Konfiguracja.xml"));
-            foreach (string plik in Directory.GetFiles(Path.GetDirectoryName(Exe)))
-                if (!plik.EndsWith(".config"))
-                    File.Copy(plik, Path.Combine(Katalog, Path.GetFileName(plik)), true);
-            var psi = new ProcessStartInfo("mono", "melroRia.exe") { UseShellExecute = false, WorkingDirectory = Katalog, RedirectStandardOutput = true, RedirectStandardError = true };
+            for (int i = 0; i < 300; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) return; } catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new Exception("Zastępca na porcie " + port + " nie wystartował");
+        }
+
+        /// <summary>Wykonuje SQL w katalogu FK; zwraca pierwszą kolumnę pierwszego wiersza.</summary>
+        public object Sql(string polecenie)
+        {
+            using (var c = new SqlConnection($"Data Source=127.0.0.1,{PortSql};Initial Catalog=FK;User ID=obreren;Password=x"))
+            using (var cmd = new SqlCommand(polecenie, c))
+            {
+                c.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Uruchamia automat w nowym katalogu roboczym; zwraca ten katalog.</summary>
+        public string Uruchom(XElement konfiguracja)
+        {
+            string katalog = Path.Combine(_poczta, Guid.NewGuid().ToString("N"));
+            string exe = Path.Combine(_repo, "006_melroRia/bin/Debug/melroRia.exe");
+            Directory.CreateDirectory(katalog);
+            foreach (string plik in Directory.GetFiles(Path.GetDirectoryName(exe)))
+                File.Copy(plik, Path.Combine(katalog, Path.GetFileName(plik)), true);
+            // serwer SMTP z ustawienia SerwerSMTP, port z system.net/mailSettings
+            XDocument cfg = XDocument.Load(exe + ".config");
+            foreach (XElement s in cfg.Descendants("setting"))
+                if ((string)s.Attribute("name") == "SerwerSMTP")
+                    s.Element("value").Value = "127.0.0.1";
+            cfg.Root.Add(new XElement("system.net", new XElement("mailSettings", new XElement("smtp",
+                new XElement("network", new XAttribute("host", "127.0.0.1"), new XAttribute("port", _smtp.Port))))));
+            cfg.Save(Path.Combine(katalog, "melroRia.exe.config"));
+            File.WriteAllText(Path.Combine(katalog, "k.dat"), new Crypt("<CRYPT_KEY_1>", "<CRYPT_KEY_2>", 32).Encrypt("haslo-fk"));
+            konfiguracja.Save(Path.Combine(katalog, "Konfiguracja.xml"));
+            var psi = new ProcessStartInfo("mono", "melroRia.exe") { UseShellExecute = false, WorkingDirectory = katalog, RedirectStandardOutput = true, RedirectStandardError = true };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process p = Process.Start(psi))
             {
                 Wyjscie = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
                 p.WaitForExit();
             }
+            return katalog;
         }
 
         public string Wyjscie { get; private set; }
 
+        /// <summary>Zapisane listy (ostatni na końcu).</summary>
         public string Listy()
         {
             string wynik = "";
-            for (int i = 0; i < 50 && !Directory.Exists(Poczta); i++) Thread.Sleep(100);
-            foreach (string plik in Directory.GetFiles(Poczta, "*.eml"))
-                wynik += File.ReadAllText(plik);
+            foreach (SerwerSmtp.Wiadomosc w in _smtp.Wiadomosci.ToArray())
+                wynik += string.Join(",", w.Do) + "\n" + w.Dane + "\n";
             return wynik;
         }
 
         public void Dispose()
         {
-            if (!_smtp.HasExited)
-                _smtp.Kill();
-            _smtp.WaitForExit(5000);
-            Directory.Delete(Katalog, true);
+            foreach (Process p in new[] { _sql, _ws })
+            {
+                if (!p.HasExited)
+                    p.Kill();
+                p.WaitForExit(5000);
+            }
+            _smtp.Dispose();
+            Directory.Delete(_poczta, true);
         }
     }
 }

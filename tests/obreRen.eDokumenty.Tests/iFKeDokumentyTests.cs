@@ -97,6 +97,73 @@ namespace obreRen.eDokumenty.Tests
         }
 
         [Fact]
+        public void ListyIdFakturWgFiltrow()
+        {
+            bool blad;
+            string komunikat;
+            var klient = _ws.Klient();
+            string v4 = klient.FakturyListaIdXML("<FIRMY><FIRMA ID_CSK=\"C1\"/></FIRMY>", "<FIRMY><FIRMA NIP=\"3333333333\"/></FIRMY>", EnumStatusEObiegu.dsoWyslany, 0,
+                out blad, out komunikat);
+            Assert.False(blad, komunikat);
+            Assert.Contains("20000000-0000-0000-0000-000000000003", v4);
+            Assert.DoesNotContain("20000000-0000-0000-0000-000000000001", v4);
+            string v5 = klient.FakturyListaIdXML(null, "<FIRMY><FIRMA ID_CSK=\"C2\"/></FIRMY>", EnumStatusEObiegu.dsoWyslany, 0, "", "", new DateTime(2024, 4, 1), null, false,
+                out blad, out komunikat);
+            Assert.Contains("FK", v5);
+            Assert.DoesNotContain(FV1, v5);
+            Assert.DoesNotContain("<DOKUMENT ", klient.FakturyListaIdXML(null, null, EnumStatusEObiegu.dsoWyslany, 0, "", "", null, null, true, out blad, out komunikat));
+        }
+
+        [Fact]
+        public void KontrahenciEtapyIIstnienieDokumentu()
+        {
+            bool blad;
+            string komunikat;
+            var klient = _ws.Klient();
+            Assert.Contains("Apteka Gamma", klient.KontrahenciListaPelnaXML(out blad, out komunikat));
+            Assert.Contains("<ETAP ", klient.FakturaEtapyObieguListaXML(FV1, out blad, out komunikat));
+            Assert.True(klient.CzyIstniejeDokument(FV1, out blad, out komunikat));
+            Assert.False(klient.CzyIstniejeDokument("10000000-0000-0000-0000-0000000000FF", out blad, out komunikat));
+            Assert.False(blad, komunikat);
+        }
+
+        [Fact]
+        public void ZmianaStatusuZgodnosci()
+        {
+            bool blad;
+            string komunikat;
+            var klient = _ws.Klient();
+            klient.DokumentZmienStatusZgodnosci("10000000-0000-0000-0000-000000000005", "DN", out blad, out komunikat);
+            Assert.False(blad, komunikat);
+            Assert.Equal("DN", klient.DokumentZwrocStatusZgodnosciStr("10000000-0000-0000-0000-000000000005", out blad, out komunikat));
+        }
+
+        [Fact]
+        public void TrescZTranslacjaCsvIZalacznik()
+        {
+            bool blad;
+            string komunikat, plik;
+            var klient = _ws.Klient();
+            Assert.Contains("<Faktura NR_DOK=\"FV/1/2024\">", klient.ZwrocDokumentXML(FV1, out plik, out blad, out komunikat));
+            Assert.Equal("FV_1_2024.xml", plik);
+            Assert.Contains("FV/1/2024;FV;2024-03-01", klient.ZwrocDokumentCSV(FV1, out plik, out blad, out komunikat));
+            Assert.False(blad, komunikat);
+            Assert.StartsWith("Specyfikacja", System.Text.Encoding.UTF8.GetString(eDokumentyCOM.StrumienCOM.ZwrocBajty(klient.ZalacznikZwrocStream(1, out blad, out komunikat))));
+        }
+
+        [Fact]
+        public void PotwierdzenieKorekty()
+        {
+            bool blad;
+            string komunikat;
+            var klient = _ws.Klient();
+            Assert.True(klient.PotwierdzKorekteWedokumentach("10000000-0000-0000-0000-000000000003", new DateTime(2024, 3, 6), out blad, out komunikat));
+            Assert.Contains("DATA_POTWIERDZ_KOREKTY=\"2024-03-06", klient.DokumentyZwrocDaneXML("10000000-0000-0000-0000-000000000003", out blad, out komunikat));
+            Assert.False(klient.PotwierdzKorekteWedokumentach(FV1, null, out blad, out komunikat));
+            Assert.Contains("nie jest fakturą korygującą", komunikat);
+        }
+
+        [Fact]
         public void Ping()
         {
             string komunikat;

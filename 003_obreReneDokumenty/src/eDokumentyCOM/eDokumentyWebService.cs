@@ -6,7 +6,6 @@ namespace eDokumentyCOM
 	using System;
 	using System.IO;
 	using System.Net;
-	using System.Reflection;
 	using System.Runtime.InteropServices;
 	using ComTypes = System.Runtime.InteropServices.ComTypes;
 	using Dravodor.Tools;
@@ -66,7 +65,7 @@ namespace eDokumentyCOM
 		/// </summary>
 		private WS.eDokumentyWS WSProxy
 		{
-			get { return (WS.eDokumentyWS)typeof(eDokWS).GetField("_WS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(eDokWS); }
+			get { return eDokWS.WS; }
 		}
 
 		/// <summary>
