@@ -20,9 +20,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 
         public CSKObsluga()
         {
-            // The COM object is created by CLSID before parameters are checked, so a failed check
+            // The COM object (CLSID 70F783B7-0D48-43BB-A917-1D765B45C747; bez COM na Mono - klasa ComObslugaCSK2Class
+            // z ObslugaCSK2.dll) is created before parameters are checked, so a failed check
             // must drop the reference before rethrowing.
-            csk2 = (ObslugaCSK2.ComObslugaCSK2)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("70F783B7-0D48-43BB-A917-1D765B45C747")));
+            csk2 = (ObslugaCSK2.ComObslugaCSK2)Activator.CreateInstance(Type.GetType("ObslugaCSK2.ComObslugaCSK2Class, ObslugaCSK2", true));
             try
             {
                 SprawdzParametry();
@@ -43,7 +44,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
         /// </summary>
         public CSKObsluga(bool czySprawdzacIuCSKPracownika)
         {
-            csk2 = (ObslugaCSK2.ComObslugaCSK2)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("70F783B7-0D48-43BB-A917-1D765B45C747")));
+            csk2 = (ObslugaCSK2.ComObslugaCSK2)Activator.CreateInstance(Type.GetType("ObslugaCSK2.ComObslugaCSK2Class, ObslugaCSK2", true));
             try
             {
                 SprawdzParametry(czySprawdzacIuCSKPracownika);

@@ -366,10 +366,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             // The full names are cut to 70 characters.
             kontrah.NAZWA_PELNA_1 = elKontrahent.Attribute("NAZWA_PELNA")?.Value.ExtLeft(70);
             kontrah.NAZWA_PELNA_2 = elKontrahent.Attribute("NAZWA_PELNA_2")?.Value.ExtLeft(70);
-            // NIP stores the cleaned value from Nip.OczyszczonyBezPl, while CNIP keeps the raw
-            // attribute value.
-            kontrah.NIP = new Nip(elKontrahent.Attribute("NIP")?.Value).OczyszczonyBezPl();
-            kontrah.CNIP = elKontrahent.Attribute("NIP")?.Value;
+            // NIP keeps the raw attribute value and CNIP the cleaned one from Nip.OczyszczonyBezPl,
+            // as in the other import paths.
+            kontrah.NIP = elKontrahent.Attribute("NIP")?.Value;
+            kontrah.CNIP = new Nip(elKontrahent.Attribute("NIP")?.Value).OczyszczonyBezPl();
             kontrah.REGON = elKontrahent.Attribute("REGON")?.Value;
             kontrah.EURO_NIP = elKontrahent.Attribute("EURONIP")?.Value;
             kontrah.KOD_POCZTOWY = elKontrahent.Attribute("KOD_POCZT")?.Value;

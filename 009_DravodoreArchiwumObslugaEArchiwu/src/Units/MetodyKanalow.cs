@@ -12,6 +12,15 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
         }
     }
 
+    public static class Automat
+    {
+        public static class MetodaNazwa
+        {
+            public const string KsefKodQrLinkCertyfikatuGeneruj = "KsefKodQrLinkCertyfikatuGeneruj";
+            public const string KsefKodQrLinkFakturyGeneruj = "KsefKodQrLinkFakturyGeneruj";
+        }
+    }
+
     public static class ISD
     {
         public static class MetodaNazwa

@@ -11,7 +11,7 @@ using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 {
-    internal partial class ObslugaEArchiwumFacade
+    public partial class ObslugaEArchiwumFacade
     {
 
         #region ICRM

@@ -12,13 +12,14 @@ using System.Xml.XPath;
 
 namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 {
-    internal partial class ObslugaEArchiwumFacade
+    [System.Runtime.InteropServices.ComVisible(true)]
+    public partial class ObslugaEArchiwumFacade
     {
         /// <summary>
         /// Carries an optional callback the document windows receive as their _CallbackInfoZwrotne;
         /// null by default, so a caller that sets nothing gets no feedback.
         /// </summary>
-        internal class CallbackInfoZwrotne
+        public class CallbackInfoZwrotne
         {
             public System.Action<string> InfoZwrotne = null;
             

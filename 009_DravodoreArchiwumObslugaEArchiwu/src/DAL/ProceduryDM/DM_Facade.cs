@@ -649,6 +649,23 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 
         }
 
+        /// <summary>
+        /// Metody kanału Automat, których fasada nie obsługuje w C#: [dbo].[AUTOMAT_METODA_WYKONAJ].
+        /// </summary>
+        public static string AutomatMetodaWykonaj(SqlConnection con, string metodaXml)
+        {
+            var paramResultXml = new System.Data.SqlClient.SqlParameter("@P_RESULT_XML", System.Data.SqlDbType.Xml) { Direction = System.Data.ParameterDirection.Output };
+            var param = new System.Data.SqlClient.SqlParameter[]
+            {
+                new System.Data.SqlClient.SqlParameter("@P_METODA_XML", System.Data.SqlDbType.Xml) { Value = (object)metodaXml ?? DBNull.Value },
+                paramResultXml
+            };
+
+            DAL.ProceduryDM.UzytkiDM.ExecuteNonQuery("[dbo].[AUTOMAT_METODA_WYKONAJ]", true, param, con, null);
+
+            return paramResultXml.Value == DBNull.Value ? null : (string)paramResultXml.Value;
+        }
+
         public static string IAPIMetodaWykonaj(SqlConnection con, string metodaXml)
         {
             return IAPIMetodaWykonaj(con, (SqlTransaction)null, metodaXml);

@@ -28,7 +28,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 				          " join UZYTK_MIEJSCA_ARCH uma on uma.UMA_ID_MIEJSCA_ARCH = mar.MAR_ID_MIEJSCA_ARCH " +
 				          " join S_RODZ_DOK_S_MIEJSC_ARCH sra on sra.SRA_ID_S_MIEJSC_ARCH = sma.SMA_ID_S_MIEJSC_ARCH " +
 					      " join S_RODZAJOW_DOK srd on srd.ID_S_RODZAJOW_DOK = sra.SRA_ID_S_RODZAJOW_DOK ";
-			string where = " sma.SMA_ID_FIRMY = @P_SMA_ID_FIRMY and sra.SRA_ID_S_RODZAJOW_DOK = @P_ID_S_RODZAJOW_DOK and MAR.MAR_CZY_OTWARTY= 1 ";
+			string where = " where sma.SMA_ID_FIRMY = @P_SMA_ID_FIRMY and sra.SRA_ID_S_RODZAJOW_DOK = @P_ID_S_RODZAJOW_DOK and MAR.MAR_CZY_OTWARTY= 1 ";
 			string orderBy = " ORDER BY mar.MAR_DATA_UTW ";
 
 			// A row passes if the location is marked as a user's default, or if the whole joined

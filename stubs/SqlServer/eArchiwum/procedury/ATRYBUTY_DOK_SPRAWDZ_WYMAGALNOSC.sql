@@ -1,0 +1,10 @@
+-- Czy XML atrybutów (<Atrybuty><Atrybut nazwa|wyroznik wartosc/>) ma niepuste wartości wszystkich wymaganych atrybutów rodzaju.
+@O_CZY_WYMAGANE BIT = NULL OUTPUT,
+@O_NAZWA_ATRYBUTU VARCHAR(50) = NULL OUTPUT,
+@P_ID_S_RODZAJOW_DOK INT,
+@P_ATRYBUTY_XML VARCHAR(MAX) = NULL
+AS
+SET @O_NAZWA_ATRYBUTU = (SELECT NAZWA FROM S_ATRYBUTOW_DOK WHERE ID_S_RODZAJOW_DOK = @P_ID_S_RODZAJOW_DOK AND CZY_AKTYWNY = 1 AND CZY_WYMAGANY = 1
+    AND ifnull(XML_WARTOSC(@P_ATRYBUTY_XML, 'Atrybut', 'nazwa', NAZWA, 'wartosc'), ifnull(XML_WARTOSC(@P_ATRYBUTY_XML, 'Atrybut', 'wyroznik', WYROZNIK, 'wartosc'), '')) = ''
+    ORDER BY KOLEJNOSC LIMIT 1);
+SET @O_CZY_WYMAGANE = CASE WHEN @O_NAZWA_ATRYBUTU IS NULL THEN 1 ELSE 0 END;

@@ -1,0 +1,14 @@
+-- Dane wybranych dokumentów (<LISTA_ID><ID>id</ID>...</LISTA_ID>) firmy sesji jako XML, w kształcie COM_OBREREN_DOKUMENT_DANE.
+@P_LISTA_ID_XML VARCHAR(MAX)
+AS
+DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
+DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
+DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+SELECT '<Dokumenty>' || ifnull(group_concat('<Dokument idDokumentu="' || d.ALT_DOK || '" rodzajDok="' || replace(r.NAZWA, '"', '&quot;') || '" opis="'
+    || replace(replace(ifnull(d.POLE_OPISOWE, ''), '&', '&amp;'), '"', '&quot;') || '" nipKontrahenta="' || ifnull(k.NIP, '') || '" kodMpz="' || ifnull(m.KOD_FK_MPK, '') || '"><Atrybuty>'
+    || ifnull((SELECT group_concat('<Atrybut nazwa="' || replace(sa.NAZWA, '"', '&quot;') || '" wartosc="' || replace(replace(ifnull(a.WARTOSC, ''), '&', '&amp;'), '"', '&quot;') || '" />', '')
+               FROM ATRYBUTY_DOK a JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK WHERE a.ID_DOK = d.ID_DOK), '') || '</Atrybuty></Dokument>', ''), '')
+    || '</Dokumenty>' AS WYNIK
+FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK LEFT JOIN KONTRAH k ON k.ID_KONTRAH = d.ID_KONTRAH
+LEFT JOIN MPZ m ON m.ID_MPZ_INT = d.ID_MPZ_INT
+WHERE r.ID_FIRMY = @ID_FIRMY_SESJI AND instr(@P_LISTA_ID_XML, '<ID>' || d.ID_DOK || '</ID>') > 0;

@@ -1,0 +1,17 @@
+-- Dane dokumentu (parametr IdDokumentu = ALT_DOK) z atrybutami i statusami jako XML; dokument spoza firmy sesji = błąd.
+@P_PARAMETRY_XML VARCHAR(MAX)
+AS
+DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
+DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
+DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+DECLARE @ALT VARCHAR(40) = XML_WARTOSC(@P_PARAMETRY_XML, '/*/IdDokumentu');
+DECLARE @ID INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK WHERE d.ALT_DOK = @ALT AND r.ID_FIRMY = @ID_FIRMY_SESJI);
+IF @ID IS NULL RAISERROR('Nie znaleziono dokumentu %s', 16, 1, @ALT);
+SELECT '<Dokument idDokumentu="' || d.ALT_DOK || '" rodzajDok="' || replace(r.NAZWA, '"', '&quot;') || '" czyGotowy="' || d.CZY_GOTOWY || '" czyAnulowany="'
+    || d.CZY_ANULOWANY || '" nipKontrahenta="' || ifnull(k.NIP, '') || '" kodMpz="' || ifnull(m.KOD_FK_MPK, '') || '"><Atrybuty>'
+    || ifnull((SELECT group_concat('<Atrybut nazwa="' || replace(sa.NAZWA, '"', '&quot;') || '" wartosc="' || replace(replace(ifnull(a.WARTOSC, ''), '&', '&amp;'), '"', '&quot;') || '" />', '')
+               FROM ATRYBUTY_DOK a JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK WHERE a.ID_DOK = d.ID_DOK), '') || '</Atrybuty><Statusy>'
+    || ifnull((SELECT group_concat('<Status nazwa="' || rs.NAZWA || '" wartosc="' || ds.STATUS || '" />', '')
+               FROM DOK_STATUSY ds JOIN S_RODZ_STATUSOW rs ON rs.ID_S_RODZ_STATUSOW = ds.ID_S_RODZ_STATUSOW WHERE ds.ID_DOK = d.ID_DOK), '') || '</Statusy></Dokument>' AS WYNIK
+FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK LEFT JOIN KONTRAH k ON k.ID_KONTRAH = d.ID_KONTRAH
+LEFT JOIN MPZ m ON m.ID_MPZ_INT = d.ID_MPZ_INT WHERE d.ID_DOK = @ID;

@@ -1,0 +1,21 @@
+-- Metody kanału ICE wykonywane w bazie (XML metody: NazwaMetody, Parametry/Parametr[Nazwa, Wartosc]); inna nazwa = błąd SQL.
+@P_METODA_XML XML,
+@P_RESULT_XML XML = NULL OUTPUT
+AS
+DECLARE @NAZWA VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/NazwaMetody');
+DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
+DECLARE @ID_UZYTK_SESJI INT = CAST(NULLIF(substr(@KTX, 1, instr(@KTX, char(59)) - 1), '') AS INT);
+DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
+DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+IF @NAZWA = 'ICEDokZmienStatus'
+BEGIN
+  -- Zmiana statusu dokumentu: IdDokumentu, NazwaStatusu, WartoscStatusu, Komentarz.
+  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
+    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
+  IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
+  EXEC DOK_ZMIEN_STATUS @P_ID_DOK = @ID_DOK, @P_NAZWA_STATUSU = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''NazwaStatusu'']/Wartosc'), @P_WARTOSC_STATUSU = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''WartoscStatusu'']/Wartosc'),
+    @P_KOMENTARZ = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Komentarz'']/Wartosc');
+  SET @P_RESULT_XML = '<Wynik />';
+  RETURN 0;
+END;
+RAISERROR('Nieobsługiwana metoda ''%s'' kanału ICE', 16, 1, @NAZWA);

@@ -1,0 +1,20 @@
+-- Metody kanału OBREREN wykonywane w bazie (XML metody: NazwaMetody, Parametry/Parametr[Nazwa, Wartosc]); inna nazwa = błąd SQL.
+@P_METODA_XML XML,
+@P_RESULT_XML XML = NULL OUTPUT
+AS
+DECLARE @NAZWA VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/NazwaMetody');
+DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
+DECLARE @ID_UZYTK_SESJI INT = CAST(NULLIF(substr(@KTX, 1, instr(@KTX, char(59)) - 1), '') AS INT);
+DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
+DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+IF @NAZWA = 'OBRERENAtrybutyRodzDokZmienNazwaImport'
+BEGIN
+  -- Nazwa importu atrybutu rodzaju dokumentu: IdRodzajuDok (ALT), NazwaAtrybutu, NazwaImport.
+  DECLARE @ID_ATR INT = (SELECT sa.ID_S_ATRYBUTOW_DOK FROM S_ATRYBUTOW_DOK sa JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = sa.ID_S_RODZAJOW_DOK
+    WHERE r.ALT_S_RODZAJOW_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdRodzajuDok'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI AND sa.NAZWA = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''NazwaAtrybutu'']/Wartosc'));
+  IF @ID_ATR IS NULL RAISERROR('Brak atrybutu ''%s'' rodzaju dokumentu', 16, 1, XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''NazwaAtrybutu'']/Wartosc'));
+  UPDATE S_ATRYBUTOW_DOK SET NAZWA_IMPORT = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''NazwaImport'']/Wartosc'), DATA_MOD = GETDATE() WHERE ID_S_ATRYBUTOW_DOK = @ID_ATR;
+  SET @P_RESULT_XML = '<Wynik />';
+  RETURN 0;
+END;
+RAISERROR('Nieobsługiwana metoda ''%s'' kanału OBREREN', 16, 1, @NAZWA);

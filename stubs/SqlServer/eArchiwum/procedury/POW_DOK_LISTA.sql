@@ -1,0 +1,9 @@
+-- Dokumenty powiązane z dokumentem (powiązanie działa w obie strony); z @P_POMIN_DOK = 1 bez samego dokumentu.
+@P_ID_DOK INT,
+@P_POMIN_DOK INT = 0
+AS
+SELECT d.ID_DOK, d.POLE_OPISOWE, d.DATA_DOD, p.ID_POW_DOK, r.NAZWA
+FROM POW_DOK p JOIN DOK d ON d.ID_DOK = CASE WHEN p.ID_DOK1 = @P_ID_DOK THEN p.ID_DOK2 ELSE p.ID_DOK1 END
+JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
+WHERE (p.ID_DOK1 = @P_ID_DOK OR p.ID_DOK2 = @P_ID_DOK) AND d.CZY_USUNIETY = 0 AND (ifnull(@P_POMIN_DOK, 0) = 0 OR d.ID_DOK <> @P_ID_DOK)
+ORDER BY d.DATA_DOD DESC;

@@ -1,0 +1,5 @@
+-- Usunięcie powiązania dokumentu.
+@P_ID_DOK INT,
+@P_ID_POW_DOK INT
+AS
+DELETE FROM POW_DOK WHERE ID_POW_DOK = @P_ID_POW_DOK AND (ID_DOK1 = @P_ID_DOK OR ID_DOK2 = @P_ID_DOK);

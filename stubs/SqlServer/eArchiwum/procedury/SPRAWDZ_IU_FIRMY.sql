@@ -1,0 +1,6 @@
+-- Sprawdza firmę kontekstową po IU_FIRMY; nieznana firma = błąd SQL.
+@P_IU_FIRMY UNIQUEIDENTIFIER = NULL OUTPUT
+AS
+DECLARE @IU UNIQUEIDENTIFIER = (SELECT IU_FIRMY FROM FIRMY WHERE IU_FIRMY = @P_IU_FIRMY);
+IF @IU IS NULL RAISERROR('Brak firmy o identyfikatorze %s', 16, 1, @P_IU_FIRMY);
+SET @P_IU_FIRMY = @IU;

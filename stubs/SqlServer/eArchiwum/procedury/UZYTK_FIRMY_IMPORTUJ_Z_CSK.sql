@@ -1,0 +1,45 @@
+-- Import praw użytkownika z CSK: XML <Uprawnienia><GrupaUprawnien NazwaGrupy IuGrupy IuFirmy>...</Uprawnienia>.
+-- Brak użytkownika → dopisany z loginu (CZY_DODANY_Z_CSK); każda grupa firmy znanej w FIRMY (po IU_FIRMY) staje się
+-- grupą uprawnień użytkownika w tej firmie. Wynik: ID_FIRMY (0 = firmy brak) i KOMUNIKAT dla każdej grupy z XML.
+@P_DANE_XML NVARCHAR(MAX),
+@P_ID_UZYTK INT = NULL,
+@P_NADPISUJ_DOD_RECZNE BIT = 0,
+@P_LOGIN VARCHAR(100) = NULL
+AS
+IF @P_ID_UZYTK IS NULL SELECT @P_ID_UZYTK = ID_UZYTK FROM UZYTK WHERE LOGIN = @P_LOGIN;
+IF @P_ID_UZYTK IS NULL
+BEGIN
+    INSERT INTO UZYTK (LOGIN, CZY_DODANY_Z_CSK) VALUES (@P_LOGIN, 1);
+    SET @P_ID_UZYTK = SCOPE_IDENTITY();
+END
+CREATE TABLE #WYNIK (ID_FIRMY INT, KOMUNIKAT VARCHAR(500));
+DECLARE @I INT = 1;
+DECLARE @IU_FIRMY VARCHAR(36);
+DECLARE @NAZWA VARCHAR(100);
+DECLARE @ID_FIRMY INT;
+DECLARE @ID_GRUPY INT;
+WHILE XML_WARTOSC(@P_DANE_XML, '/Uprawnienia/GrupaUprawnien[' || @I || ']/@NazwaGrupy') IS NOT NULL
+BEGIN
+    SET @NAZWA = XML_WARTOSC(@P_DANE_XML, '/Uprawnienia/GrupaUprawnien[' || @I || ']/@NazwaGrupy');
+    SET @IU_FIRMY = XML_WARTOSC(@P_DANE_XML, '/Uprawnienia/GrupaUprawnien[' || @I || ']/@IuFirmy');
+    SET @ID_FIRMY = NULL;
+    SELECT @ID_FIRMY = ID_FIRMY FROM FIRMY WHERE IU_FIRMY = upper(@IU_FIRMY);
+    IF @ID_FIRMY IS NULL
+        INSERT INTO #WYNIK VALUES (0, 'Grupa ' || @NAZWA || ': brak firmy ' || ifnull(@IU_FIRMY, '') || ' w eArchiwum');
+    ELSE
+    BEGIN
+        SET @ID_GRUPY = NULL;
+        SELECT @ID_GRUPY = ID_GRUPY_UPRAWNIEN FROM GRUPY_UPRAWNIEN WHERE NAZWA = @NAZWA;
+        IF @ID_GRUPY IS NULL
+        BEGIN
+            INSERT INTO GRUPY_UPRAWNIEN (NAZWA) VALUES (@NAZWA);
+            SET @ID_GRUPY = SCOPE_IDENTITY();
+        END
+        INSERT OR IGNORE INTO UZYTK_FIRMY (ID_UZYTK, ID_FIRMY) VALUES (@P_ID_UZYTK, @ID_FIRMY);
+        UPDATE UZYTK_FIRMY SET ID_GRUPY_UPRAWNIEN = @ID_GRUPY WHERE ID_UZYTK = @P_ID_UZYTK AND ID_FIRMY = @ID_FIRMY;
+        INSERT INTO #WYNIK VALUES (@ID_FIRMY, 'Grupa ' || @NAZWA || ' przypisana');
+    END
+    SET @I = @I + 1;
+END
+SELECT ID_FIRMY, KOMUNIKAT, CAST(NULL AS VARCHAR(500)) AS LINK_DO_SZKOLEN_PBI FROM #WYNIK;
+DROP TABLE #WYNIK;

@@ -1,0 +1,23 @@
+-- Import kontrahenta z XML <DANE><KONTRAHENCI><row NAZWA_PELNA NAZWA_PELNA_2 SKROT NIP/></KONTRAHENCI>
+-- <ADRESY><row ADRES_1 ADRES_2/></ADRESY></DANE> (RODZAJ_XML = 1). Nadaje kolejne ID_KONTRAHENTA i ID_CSK,
+-- ID_CSK wraca w parametrze wyjściowym. Kontrahent o tym samym NIP już istnieje → jego ID_CSK, bez dopisywania.
+@XML TEXT,
+@RODZAJ_XML TINYINT = 1,
+@CZY_TRYB_MS BIT = 0,
+@ID_CSK VARCHAR(12) = NULL OUTPUT
+AS
+DECLARE @NIP VARCHAR(20) = XML_WARTOSC(@XML, '/DANE/KONTRAHENCI/row/@NIP');
+DECLARE @SKROT VARCHAR(40) = XML_WARTOSC(@XML, '/DANE/KONTRAHENCI/row/@SKROT');
+IF @RODZAJ_XML <> 1 RAISERROR('IE_IMP_KONTRAHENTA: nieobsługiwany rodzaj XML %d', 16, 1, @RODZAJ_XML);
+IF ifnull(@SKROT, '') = '' RAISERROR('IE_IMP_KONTRAHENTA: brak nazwy skróconej kontrahenta', 16, 1);
+SET @ID_CSK = NULL;
+SELECT @ID_CSK = ID_CSK FROM KONTRAHENCI
+WHERE ifnull(@NIP, '') <> '' AND replace(replace(upper(NIP), '-', ''), ' ', '') = replace(replace(upper(@NIP), '-', ''), ' ', '');
+IF @ID_CSK IS NOT NULL RETURN 0;
+DECLARE @NR INT = (SELECT count(*) + 1 FROM KONTRAHENCI);
+SET @ID_CSK = substr('000000' || (900000 + @NR), -6) || '000000';
+INSERT INTO KONTRAHENCI (ID_KONTRAHENTA, ID_CSK, SKROT, NAZWA_PELNA, NAZWA_PELNA_2, NIP, ADRES_1, ADRES_2)
+VALUES ('H' || substr('000000' || (100000 + @NR), -6), @ID_CSK, @SKROT,
+    XML_WARTOSC(@XML, '/DANE/KONTRAHENCI/row/@NAZWA_PELNA'), XML_WARTOSC(@XML, '/DANE/KONTRAHENCI/row/@NAZWA_PELNA_2'), @NIP,
+    XML_WARTOSC(@XML, '/DANE/ADRESY/row/@ADRES_1'), XML_WARTOSC(@XML, '/DANE/ADRESY/row/@ADRES_2'));
+RETURN 0;
