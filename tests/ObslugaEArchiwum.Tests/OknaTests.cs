@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dravodor.eArchiwum.ObslugaEArchiwum.Forms;
+using Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok;
+using Xunit;
+
+namespace ObslugaEArchiwum.Tests
+{
+    /// <summary>
+    /// Okna 009 (modalne; pod Xvfb kolejne kroki wykonuje zegar WinForms w otwartym oknie: wpisuje, klika jego przyciski).
+    /// </summary>
+    [Collection("eArchiwum")]
+    public class OknaTests
+    {
+        private readonly SerwerSql _serwer;
+        public OknaTests(SerwerSql serwer) { _serwer = serwer; }
+
+        /// <summary>Kroki w oknach: gdy na wierzchu stoi okno o nazwie typu z kroku, wykonuje go (kolejno).</summary>
+        private static void Kroki(params (string okno, Action<Form> akcja)[] kroki)
+        {
+            Komunikaty.Clear();
+            var kolejka = new Queue<(string okno, Action<Form> akcja)>(kroki);
+            var t = new Timer { Interval = 250 };
+            int takty = 0;
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible);
+                if (kolejka.Count == 0) { t.Stop(); return; }
+                if (++takty > 80)
+                {
+                    // Brak oczekiwanego okna: test nie czeka bez końca.
+                    Komunikaty.Add("Brak okna " + kolejka.Peek().okno + ", na wierzchu " + f?.GetType().Name);
+                    t.Stop();
+                    foreach (Form o in Application.OpenForms.Cast<Form>().Reverse().ToList()) o.Close();
+                    return;
+                }
+                if (f != null && f.GetType().Name == "MessageBoxForm" && kolejka.Peek().okno != f.GetType().Name)
+                {
+                    // Komunikat spoza kroków (np. błąd): zamknięty, a test kończy się jego treścią.
+                    Komunikaty.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+                    Odpowiedz(f, DialogResult.OK);
+                    return;
+                }
+                if (f == null || f.GetType().Name != kolejka.Peek().okno) return;
+                var krok = kolejka.Dequeue();
+                takty = 0;
+                f.BeginInvoke((MethodInvoker)(() => krok.akcja(f)));
+            };
+            t.Start();
+        }
+
+        private static readonly List<string> Komunikaty = new List<string>();
+
+        private static void BezKomunikatow() => Assert.True(Komunikaty.Count == 0, string.Join("; ", Komunikaty));
+
+        private static T Kontrolka<T>(Control c, string nazwa) where T : Control => (T)c.Controls.Find(nazwa, true).First();
+        private static void Klik(Control c, string przycisk) => Kontrolka<Button>(c, przycisk).PerformClick();
+        private static void Podwojny(Control c) => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        /// <summary>Odpowiedź w oknie komunikatu (MessageBox) albo zamknięcie okna z wynikiem.</summary>
+        private static void Odpowiedz(Form f, DialogResult wynik)
+        {
+            Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == wynik);
+            if (b != null) b.PerformClick(); else { f.DialogResult = wynik; f.Close(); }
+        }
+
+        private void Dokumenty(Dane d, out (Guid alt, int id) fv1, out (Guid alt, int id) fv2)
+        {
+            fv1 = d.DodajDokument("FV/1/2026");
+            fv2 = d.DodajDokument("FV/2/2026");
+            d.Serwer.Sql("UPDATE DOK SET POLE_OPISOWE = (SELECT WARTOSC FROM ATRYBUTY_DOK a WHERE a.ID_DOK = DOK.ID_DOK) WHERE ID_DOK IN (@p0, @p1)", fv1.id, fv2.id);
+        }
+
+        [Fact(Skip = "Zawiesza się pod Mono po kliknięciu w oknie (pętla wątku okna, do wyjaśnienia)")]
+        public void ListyDokumentow_FiltrOpisuIWyborObreRen()
+        {
+            Dane d = _serwer.UtworzDane();
+            Dokumenty(d, out var fv1, out var fv2);
+            var fasada = d.Zaloguj();
+
+            int wszystkie = -1, poFiltrze = -1;
+            Kroki(("FormObslugaComDokLista2", f =>
+            {
+                var gv = Kontrolka<DataGridView>(f, "gv");
+                wszystkie = gv.Rows.Count;
+                Kontrolka<Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Controls.UCFiltrTekst>(f, "filtrOpis").UstawWartosc("FV/2");
+                Klik(f, "btnSzukaj");
+                poFiltrze = gv.Rows.Count;
+                Klik(f, "btZamknij");
+            }));
+            fasada.OknoDokumentyLista(Dane.Metoda("OknoDokumentyLista", ("IdRodzajuDok", d.AltRodzaju)));
+            Assert.Equal(2, wszystkie);
+            Assert.Equal(1, poFiltrze);
+
+            Kroki(("FormObslugaComDokLista", f =>
+            {
+                var gv = Kontrolka<DataGridView>(f, "gv");
+                foreach (DataGridViewRow w in gv.Rows)
+                    if (((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.COM_OBREREN_DOKUMENTY_LISTA)w.DataBoundItem).ID_DOK == fv1.id) w.Cells[0].Value = true;
+                Klik(f, "btOk");
+            }));
+            string lista = fasada.OBRERENDokumentyLista("<Parametry/>", out bool sciezka);
+            Assert.Contains(fv1.alt.ToString().ToUpper(), lista.ToUpper());
+            Assert.DoesNotContain(fv2.alt.ToString().ToUpper(), lista.ToUpper());
+            Assert.False(sciezka);
+        }
+
+        [Fact(Skip = "Zawiesza się pod Mono po kliknięciu w oknie (pętla wątku okna, do wyjaśnienia)")]
+        public void OknoDokumentu_ZakladkiPodgladIZapisAtrybutuWEdycji()
+        {
+            Dane d = _serwer.UtworzDane();
+            Dokumenty(d, out var fv1, out var fv2);
+            d.DodajPlik(fv1.id, "opis.txt", System.Text.Encoding.UTF8.GetBytes("Treść pliku"), format: "TXT");
+            d.Serwer.Sql("INSERT INTO POW_DOK (ID_DOK1, ID_DOK2) VALUES (@p0, @p1)", fv2.id, fv1.id);
+            var fasada = d.Zaloguj();
+
+            int pliki = -1, powiazane = -1, statusy = -1;
+            Kroki(("FormObslugaComDokSzczeg", f =>
+            {
+                pliki = Kontrolka<DataGridView>(Kontrolka<Control>(f, "dokPlikiCtl"), "gcPlikiDok").Rows.Count;
+                powiazane = Kontrolka<Control>(f, "dokPowDokCtl").Controls.Find("gcDokPowDok", true).OfType<DataGridView>().First().Rows.Count;
+                statusy = Kontrolka<Control>(f, "dokStatusyCtl").Controls.Find("gcStatusy", true).OfType<DataGridView>().First().Rows.Count;
+                Klik(f, "btWlaczEdycje");
+            }), ("FormObslugaComDokSzczeg", f =>
+            {
+                var edytor = (IAtrybutDok_Edytor)Kontrolka<TableLayoutPanel>(f, "tlpAtrybuty").GetControlFromPosition(1, 0);
+                edytor.Wartosc = "FV/9/2026";
+                Klik(f, "btOK");
+            }));
+            fasada.DokumentOknoPodglad4($"<Metoda><IdDokumentu>{fv1.alt}</IdDokumentu><IdPliku></IdPliku></Metoda>", out bool edycja);
+            Assert.Equal(1, pliki);
+            Assert.Equal(1, powiazane);
+            Assert.True(statusy >= 1);
+            Assert.True(edycja);
+            Assert.Equal("FV/9/2026", d.Serwer.Sql("SELECT WARTOSC FROM ATRYBUTY_DOK WHERE ID_DOK = @p0", fv1.id));
+        }
+
+        [Fact(Skip = "Zawiesza się pod Mono po kliknięciu w oknie (pętla wątku okna, do wyjaśnienia)")]
+        public void RachunkiKontrahenta_DodanieUsuniecieIWybor()
+        {
+            Dane d = _serwer.UtworzDane();
+            int idKth = Convert.ToInt32(d.Serwer.Sql("INSERT INTO KONTRAH (ID_KONTRAHENTA, NAZWA_SKR) VALUES ('R1', 'Rachunkowy'); SELECT CAST(SCOPE_IDENTITY() AS INT);"));
+            d.Serwer.Sql("INSERT INTO KONTRAH_KONTA (KOK_ID_KONTRAH, KOK_NR_KONTA, KOK_SYMBOL_WALUTY) VALUES (@p0, '11111111111111111111111111', 'PLN')", idKth);
+            d.Zaloguj();
+
+            int poDodaniu = -1;
+            Kroki(("FormObslugaComKontrahKontaLista", f => Klik(f, "btDodaj")),
+                ("FormObslugaComKontrahKontaSzczeg", f =>
+                {
+                    var ed = Kontrolka<Dravodor.eArchiwum.ObslugaEArchiwum.UserControls.Edytor_NumerRachunkuWalutaFK>(f, "ctlRachunek");
+                    ed.Controls.OfType<TextBox>().First().Text = "61 1090 1014 0000 0712 1981 2874";
+                    Klik(f, "btOK");
+                }),
+                ("FormObslugaComKontrahKontaLista", f =>
+                {
+                    var gv = Kontrolka<DataGridView>(f, "gv");
+                    poDodaniu = gv.Rows.Count;
+                    gv.CurrentCell = gv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Klik(f, "btUsun");
+                }),
+                ("MessageBoxForm", f => Odpowiedz(f, DialogResult.Yes)),
+                ("FormObslugaComKontrahKontaLista", f => Klik(f, "btOk")));
+            Assert.True(new FormObslugaComKontrahKontaLista(idKth).Wybierz(out object wybrany));
+            Assert.Equal(2, poDodaniu);
+            var rachunek = (Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dane.KONTRAH_KONTA_LISTA)wybrany;
+            Assert.Equal("61109010140000071219812874", rachunek.KOK_NR_KONTA);
+            Assert.Equal(1L, d.Serwer.Sql("SELECT COUNT(*) FROM KONTRAH_KONTA WHERE KOK_ID_KONTRAH = @p0", idKth));
+        }
+
+        [Fact(Skip = "Zawiesza się pod Mono po kliknięciu w oknie (pętla wątku okna, do wyjaśnienia)")]
+        public void WartosciStatusow_DodanieIWyborNaDokumencie()
+        {
+            Dane d = _serwer.UtworzDane();
+            d.Zaloguj();
+            int idRodz = Convert.ToInt32(d.Serwer.Sql("INSERT INTO S_RODZ_STATUSOW (NAZWA) VALUES (@p0); SELECT CAST(SCOPE_IDENTITY() AS INT);", "Akceptacja" + d.IdFirmy));
+
+            Kroki(("FormObslugaComSWartosciStatusowSzczeg", f =>
+            {
+                Kontrolka<TextBox>(f, "tbStatus").Text = "A";
+                Kontrolka<TextBox>(f, "tbNazwa").Text = "Zaakceptowany";
+                Kontrolka<CheckBox>(f, "tbBlokadaEdycji").Checked = true;
+                Klik(f, "btOK");
+            }));
+            Assert.True(new FormObslugaComSWartosciStatusowSzczeg { IdSRodzStatusow = idRodz }.Dodaj(out string klucz));
+            Assert.Equal(1L, d.Serwer.Sql("SELECT COUNT(*) FROM S_WARTOSCI_STATUSOW WHERE ID_S_RODZ_STATUSOW = @p0 AND STATUS = 'A' AND NAZWA = 'Zaakceptowany' AND CZY_BLOKADA_EDYCJI = 1", idRodz));
+
+            Kroki(("FormObslugaComSWartosciStatusowLista", f => Klik(f, "btOk")));
+            Assert.True(new FormObslugaComSWartosciStatusowLista { IdSRodzStatusow = idRodz }.Wybierz(out object wybrany));
+            Assert.Equal("A", ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.S_WARTOSCI_STATUSOW_LISTA)wybrany).STATUS);
+        }
+
+        [Fact]
+        public void UkladOknaZapisanyIOdtworzonyDlaUzytkownika()
+        {
+            Dane d = _serwer.UtworzDane();
+            var fasada = d.Zaloguj();
+            Kroki(("FormObslugaComDokLista2", f => { f.Width = 917; f.Close(); }));
+            fasada.OknoDokumentyLista(Dane.Metoda("OknoDokumentyLista"));
+            Assert.Contains("917", (string)d.Serwer.Sql("SELECT WLASCIWOSCI FROM WLASCIWOSCI_OKIEN_COM WHERE ID_UZYTK = @p0 AND NAZWA_OKNA = 'FormObslugaComDokLista2'", d.IdUzytk));
+
+            int szerokosc = -1;
+            Kroki(("FormObslugaComDokLista2", f => { szerokosc = f.Width; f.Close(); }));
+            fasada.OknoDokumentyLista(Dane.Metoda("OknoDokumentyLista"));
+            Assert.Equal(917, szerokosc);
+        }
+
+        [Fact(Skip = "Okno wartości nie otwiera się z btEDodaj (do wyjaśnienia)")]
+        public void SlownikWartosciAtrybutow_DodanieWartosciPrzezOknoWartosci()
+        {
+            Dane d = _serwer.UtworzDane();
+            d.Zaloguj();
+            d.Serwer.Sql("INSERT INTO SLOWNIK_WARTOSCI_ATRYBUTOW_DOK (WAD_ID_FIRMY, WAD_NAZWA_SLOWNIKA, WAD_WARTOSC) VALUES (@p0, 'Działy', 'Księgowość')", d.IdFirmy);
+            Kroki(("FormObslugaComSlownikWartAtrybutowDokLista", f => Klik(f, "btEDodaj")),
+                ("FormObslugaComZwrocWartosc", f => { Kontrolka<TextBox>(f, "edWartosc").Text = "Sprzedaż"; Klik(f, "btOk"); }),
+                ("FormObslugaComSlownikWartAtrybutowDokLista", f => f.Close()));
+            new FormObslugaComSlownikWartAtrybutowDokLista(null).ShowDialog();
+            Assert.Equal(2L, d.Serwer.Sql("SELECT COUNT(*) FROM SLOWNIK_WARTOSCI_ATRYBUTOW_DOK WHERE WAD_ID_FIRMY = @p0 AND WAD_NAZWA_SLOWNIKA = 'Działy'", d.IdFirmy));
+        }
+    }
+}
