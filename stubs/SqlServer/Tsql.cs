@@ -221,6 +221,7 @@ namespace Zastepcy.SqlServer
             "LTRIM", "RTRIM", "TRIM", "UPPER", "LOWER", "SUBSTRING", "SUBSTR", "T_LEFT", "T_RIGHT", "REPLACE", "REPLICATE",
             "SPACE", "APP_NAME", "NEWID", "DB_NAME", "SUSER_SNAME", "XML_WARTOSC" };
         static readonly HashSet<string> TypyNapisowe = new HashSet<string> { "VARCHAR", "NVARCHAR", "CHAR", "NCHAR", "TEXT", "NTEXT", "XML", "UNIQUEIDENTIFIER" };
+        const string TabeleTymczasowe = "( SELECT name AS id FROM sqlite_temp_master WHERE type = 'table' )";
         const string Tabele = "( SELECT name AS TABLE_NAME , 'BASE TABLE' AS TABLE_TYPE , 'dbo' AS TABLE_SCHEMA FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%' )";
 
         public static int Para(List<Tok> t, int i)
@@ -247,6 +248,9 @@ namespace Zastepcy.SqlServer
                 if (g == "DBO" && nast?.T == ".") { t.RemoveRange(i, 2); i--; continue; }
                 if (g == "INFORMATION_SCHEMA" && nast?.T == "." && i + 2 < t.Count && t[i + 2].T.Equals("TABLES", StringComparison.OrdinalIgnoreCase))
                 { t.RemoveRange(i, 3); t.InsertRange(i, Tokeny(Tabele)); i--; continue; }
+                // tempdb..sysobjects: tabele tymczasowe sesji (id = nazwa, jak zwraca OBJECT_ID)
+                if (g == "TEMPDB" && nast?.T == "." && i + 3 < t.Count && t[i + 2].T == "." && t[i + 3].T.Equals("SYSOBJECTS", StringComparison.OrdinalIgnoreCase))
+                { t.RemoveRange(i, 4); t.InsertRange(i, Tokeny(TabeleTymczasowe)); i--; continue; }
                 if (x.R == R.Zmienna && x.T.StartsWith("@@"))
                 {
                     if (x.T.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) { t[i] = new Tok(R.Slowo, "last_insert_rowid()"); continue; }

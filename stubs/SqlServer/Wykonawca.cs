@@ -81,6 +81,8 @@ namespace Zastepcy.SqlServer
             c.CreateFunction("SPACE", (object n) => new string(' ', Convert.ToInt32(n)));
             c.CreateFunction<object>("RAISERROR", a => { bladFunkcji = Komunikat(a); throw bladFunkcji; });
             c.CreateFunction("XML_WARTOSC", (object[] a) => XmlWartosc(a));
+            // OBJECT_ID('tempdb..#T') = nazwa tabeli (id w tempdb..sysobjects)
+            c.CreateFunction("OBJECT_ID", (object n) => Pusta(n) ? null : Tekst(n).Substring(Tekst(n).LastIndexOf('.') + 1));
             c.CreateFunction("DATEADD", (object cz, object n, object d) => Pusta(d) || Pusta(n) ? null : Tekst(DodajDate(Tekst(cz), Convert.ToInt32(n), Data(d))));
             c.CreateFunction("DATEDIFF", (object cz, object d1, object d2) => Pusta(d1) || Pusta(d2) ? null : (object)RoznicaDat(Tekst(cz), Data(d1), Data(d2)));
             c.CreateFunction("YEAR", (object d) => Pusta(d) ? null : (object)(long)Data(d).Year);

@@ -43,7 +43,7 @@ namespace obreRen.eArchiwum
 
         /// <summary>
         /// Otwiera połączenie dla firmy i ustawia klienta web-serwisu wg parametrów firmy
-        /// (EARCHIWUM_ADRES_WEBSERVICE, EARCHIWUM_LOGIN, EARCHIWUM_HASLO).
+        /// (EARCHIWUM_ADRES_WEBSERVICE, EARCHIWUM_BAZA, EARCHIWUM_LOGIN, EARCHIWUM_HASLO, EARCHIWUM_ID_FIRMY).
         /// </summary>
         public void Konfiguruj(int idFirmy)
         {
@@ -54,13 +54,16 @@ namespace obreRen.eArchiwum
             SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder(cs);
             client = new eArchiwumKlient(db);
             client.Url = dbeArchiwum.PobierzWD("EARCHIWUM_ADRES_WEBSERVICE", idFirmy);
+            // baza eArchiwum na serwerze FK; bez wartości ta sama baza co FK
+            string bazaArchiwum = dbeArchiwum.PobierzWD("EARCHIWUM_BAZA", idFirmy);
             client.ParametryLogowaniaValue = new ParametryLogowania
             {
                 Serwer = csb.DataSource,
-                Baza = csb.InitialCatalog,
+                Baza = String.IsNullOrEmpty(bazaArchiwum) ? csb.InitialCatalog : bazaArchiwum,
                 Login = dbeArchiwum.PobierzWD("EARCHIWUM_LOGIN", idFirmy),
                 Haslo = dbeArchiwum.PobierzWD("EARCHIWUM_HASLO", idFirmy),
-                FirmaKontekstowaID = idFirmy.ToString(),
+                // eArchiwum rozpoznaje firmę po jej identyfikatorze (GUID IU_FIRMY), nie po numerze firmy FK
+                FirmaKontekstowaID = dbeArchiwum.PobierzWD("EARCHIWUM_ID_FIRMY", idFirmy),
                 AplikacjaNazwa = csb.ApplicationName,
                 AplikacjaWersja = typeof(iFKeArchiwum).Assembly.GetName().Version.ToString()
             };

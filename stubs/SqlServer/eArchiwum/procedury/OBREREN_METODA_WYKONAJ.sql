@@ -17,4 +17,14 @@ BEGIN
   SET @P_RESULT_XML = '<Wynik />';
   RETURN 0;
 END;
+IF @NAZWA = 'OBRERENAutoDokumentyLista'
+BEGIN
+  -- Dokumenty firmy sesji do pobrania przez automat kancelarii FK: gotowe, nieanulowane, bez statusu pobrania/zaksięgowania (P, Z).
+  SET @P_RESULT_XML = (SELECT '<OBREREN_DOKUMENTY_LISTA>' || ifnull(group_concat('<DOKUMENT ALT_DOK="' || d.ALT_DOK || '" RODZAJ_DOK="'
+      || replace(r.NAZWA, '"', '&quot;') || '" />', ''), '') || '</OBREREN_DOKUMENTY_LISTA>'
+    FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
+    WHERE r.ID_FIRMY = @ID_FIRMY_SESJI AND d.CZY_GOTOWY = 1 AND d.CZY_ANULOWANY = 0 AND d.CZY_USUNIETY = 0
+      AND NOT EXISTS (SELECT 1 FROM DOK_STATUSY ds WHERE ds.ID_DOK = d.ID_DOK AND ds.STATUS IN ('P', 'Z')));
+  RETURN 0;
+END;
 RAISERROR('Nieobsługiwana metoda ''%s'' kanału OBREREN', 16, 1, @NAZWA);
