@@ -24,6 +24,7 @@ namespace melroRia.Tests
         private readonly Process _sql, _ws;
         private readonly SerwerSmtp _smtp;
         private readonly string _repo, _poczta;
+        public string Repo => _repo;
         public int PortSql { get; }
 
         public Automat()
@@ -43,7 +44,7 @@ namespace melroRia.Tests
                 Sql($"UPDATE WARTOSCI_DOMYSLNE SET WARTOSC = 'http://127.0.0.1:{portWs}/eDokIp.asmx' WHERE NAZWA = 'EFAKT_ADRES_WEBSERVICE' AND ID_FIRMY = {firma}");
         }
 
-        private static Process Start(string program, string argumenty)
+        internal static Process Start(string program, string argumenty)
         {
             var psi = new ProcessStartInfo(program, argumenty) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -55,7 +56,7 @@ namespace melroRia.Tests
             return p;
         }
 
-        private static int WolnyPort()
+        internal static int WolnyPort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -64,9 +65,9 @@ namespace melroRia.Tests
             return port;
         }
 
-        private static void Czekaj(int port)
+        internal static void Czekaj(int port, int proby = 300)
         {
-            for (int i = 0; i < 300; i++)
+            for (int i = 0; i < proby; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) return; } catch (SocketException) { Thread.Sleep(100); }
             }

@@ -23,22 +23,9 @@ namespace melroRia.Tests
             string iuFirmy = Guid.NewGuid().ToString("D"), altDok = Guid.NewGuid().ToString("D").ToUpper();
             using (var a = new Automat())
             {
-                string repo = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(repo, "Dravodor.slnx")))
-                    repo = Path.GetDirectoryName(repo);
-                var l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                int port = ((IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
-                var psi = new ProcessStartInfo("mono", $"\"{Path.Combine(repo, "stubs/AsmxHost/bin/Debug/AsmxHost.exe")}\" \"{Path.Combine(repo, "002_DravodoreArchiwumWS/web")}\" {port}")
-                    { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-                psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-                using (Process host = Process.Start(psi))
+                int port = Automat.WolnyPort();
+                using (Process host = Automat.Start("mono", $"\"{Path.Combine(a.Repo, "stubs/AsmxHost/bin/Debug/AsmxHost.exe")}\" \"{Path.Combine(a.Repo, "002_DravodoreArchiwumWS/web")}\" {port}"))
                 {
-                    host.OutputDataReceived += (s, e) => { };
-                    host.ErrorDataReceived += (s, e) => { };
-                    host.BeginOutputReadLine();
-                    host.BeginErrorReadLine();
                     try
                     {
                         string haslo;
@@ -56,7 +43,7 @@ namespace melroRia.Tests
                         a.Sql($"UPDATE WARTOSCI_DOMYSLNE SET WARTOSC = 'http://127.0.0.1:{port}/obreRen.asmx' WHERE NAZWA = 'EARCHIWUM_ADRES_WEBSERVICE' AND ID_FIRMY = 1");
                         a.Sql("INSERT INTO WARTOSCI_DOMYSLNE VALUES (1, 'EARCHIWUM_BAZA', 'eArchiwum'), (1, 'EARCHIWUM_LOGIN', 'JAN'), (1, 'EARCHIWUM_HASLO', 'Tajne.Haslo1'), " +
                             $"(1, 'EARCHIWUM_ID_FIRMY', '{iuFirmy}'), (1, 'EARCHIWUM_NAZWA_STATUSU', 'Pobranie do FK')");
-                        Czekaj(port);
+                        Automat.Czekaj(port, 600);
 
                         a.Uruchom(new XElement("Konfiguracja", new XAttribute("UslugaWlaczona", "T"), new XAttribute("EDokumentyWebService", ""),
                             new XElement("Serwery", new XElement("Serwer", new XAttribute("NazwaSerwera", "127.0.0.1," + a.PortSql), new XAttribute("NazwaBazy", "FK"),
@@ -87,15 +74,6 @@ namespace melroRia.Tests
                 c.Open();
                 return cmd.ExecuteScalar();
             }
-        }
-
-        private static void Czekaj(int port)
-        {
-            for (int i = 0; i < 600; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return; } catch (SocketException) { Thread.Sleep(100); }
-            }
-            throw new Exception("Host ASMX na porcie " + port + " nie wystartował");
         }
     }
 }
