@@ -25,33 +25,58 @@ namespace ObslugaEArchiwum.Tests
             var kolejka = new Queue<(string okno, Action<Form> akcja)>(kroki);
             var t = new Timer { Interval = 250 };
             int takty = 0;
+            przerwano = false;
             t.Tick += (s, e) =>
             {
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible);
-                if (kolejka.Count == 0) { t.Stop(); return; }
+                if (f != null && f.GetType().Name == "MessageBoxForm" && (kolejka.Count == 0 || kolejka.Peek().okno != f.GetType().Name))
+                {
+                    // Komunikat spoza kroków (np. błąd albo pytanie przy zamykaniu): zapisany i zamknięty odpowiedzią "Tak";
+                    // dalsze kroki przepadają, a okna są zamykane.
+                    Komunikaty.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+                    Odpowiedz(f, DialogResult.Yes);
+                    przerwano = true;
+                    return;
+                }
+                if (przerwano) kolejka.Clear();
+                if (kolejka.Count == 0)
+                {
+                    // Po krokach (albo po ich przerwaniu) zegar zamyka to, co zostało otwarte, aż do ostatniego okna.
+                    if (f == null || !przerwano) t.Stop();
+                    else Wykonaj(f.Close);
+                    return;
+                }
                 if (++takty > 80)
                 {
                     // Brak oczekiwanego okna: test nie czeka bez końca.
                     Komunikaty.Add("Brak okna " + kolejka.Peek().okno + ", na wierzchu " + f?.GetType().Name);
-                    t.Stop();
-                    foreach (Form o in Application.OpenForms.Cast<Form>().Reverse().ToList()) o.Close();
-                    return;
-                }
-                if (f != null && f.GetType().Name == "MessageBoxForm" && kolejka.Peek().okno != f.GetType().Name)
-                {
-                    // Komunikat spoza kroków (np. błąd): zamknięty, a test kończy się jego treścią.
-                    Komunikaty.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
-                    Odpowiedz(f, DialogResult.OK);
+                    przerwano = true;
                     return;
                 }
                 if (f == null || f.GetType().Name != kolejka.Peek().okno) return;
                 var krok = kolejka.Dequeue();
                 takty = 0;
-                f.BeginInvoke((MethodInvoker)(() => krok.akcja(f)));
+                Wykonaj(() => krok.akcja(f));
             };
             t.Start();
         }
 
+        /// <summary>Krok wykonuje osobny, jednorazowy zegar: okno modalne otwarte w kroku blokuje tylko jego takt, a zegar
+        /// kroków dalej obsługuje kolejne okna (pod Mono BeginInvoke z zagnieżdżonej pętli okna modalnego nie dochodzi).</summary>
+        private static void Wykonaj(Action akcja)
+        {
+            var t = new Timer { Interval = 1 };
+            t.Tick += (s, e) =>
+            {
+                t.Stop();
+                t.Dispose();
+                try { akcja(); }
+                catch (Exception ex) { Komunikaty.Add(ex.ToString()); przerwano = true; }
+            };
+            t.Start();
+        }
+
+        private static bool przerwano;
         private static readonly List<string> Komunikaty = new List<string>();
 
         private static void BezKomunikatow() => Assert.True(Komunikaty.Count == 0, string.Join("; ", Komunikaty));
@@ -73,7 +98,7 @@ namespace ObslugaEArchiwum.Tests
             d.Serwer.Sql("UPDATE DOK SET POLE_OPISOWE = (SELECT WARTOSC FROM ATRYBUTY_DOK a WHERE a.ID_DOK = DOK.ID_DOK) WHERE ID_DOK IN (@p0, @p1)", fv1.id, fv2.id);
         }
 
-        [Fact(Skip = "Zawiesza się pod Mono po kliknięciu w oknie (pętla wątku okna, do wyjaśnienia)")]
+        [Fact]
         public void ListyDokumentow_FiltrOpisuIWyborObreRen()
         {
             Dane d = _serwer.UtworzDane();
@@ -98,16 +123,20 @@ namespace ObslugaEArchiwum.Tests
             {
                 var gv = Kontrolka<DataGridView>(f, "gv");
                 foreach (DataGridViewRow w in gv.Rows)
-                    if (((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.COM_OBREREN_DOKUMENTY_LISTA)w.DataBoundItem).ID_DOK == fv1.id) w.Cells[0].Value = true;
+                {
+                    var dok = (Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.COM_OBREREN_DOKUMENTY_LISTA)w.DataBoundItem;
+                    if (dok.ID_DOK == fv1.id) dok.X_ZAZNACZENIE = true;
+                }
                 Klik(f, "btOk");
             }));
             string lista = fasada.OBRERENDokumentyLista("<Parametry/>", out bool sciezka);
+            BezKomunikatow();
             Assert.Contains(fv1.alt.ToString().ToUpper(), lista.ToUpper());
             Assert.DoesNotContain(fv2.alt.ToString().ToUpper(), lista.ToUpper());
             Assert.False(sciezka);
         }
 
-        [Fact(Skip = "Zawiesza się pod Mono po kliknięciu w oknie (pętla wątku okna, do wyjaśnienia)")]
+        [Fact]
         public void OknoDokumentu_ZakladkiPodgladIZapisAtrybutuWEdycji()
         {
             Dane d = _serwer.UtworzDane();
@@ -130,6 +159,7 @@ namespace ObslugaEArchiwum.Tests
                 Klik(f, "btOK");
             }));
             fasada.DokumentOknoPodglad4($"<Metoda><IdDokumentu>{fv1.alt}</IdDokumentu><IdPliku></IdPliku></Metoda>", out bool edycja);
+            BezKomunikatow();
             Assert.Equal(1, pliki);
             Assert.Equal(1, powiazane);
             Assert.True(statusy >= 1);
@@ -137,7 +167,7 @@ namespace ObslugaEArchiwum.Tests
             Assert.Equal("FV/9/2026", d.Serwer.Sql("SELECT WARTOSC FROM ATRYBUTY_DOK WHERE ID_DOK = @p0", fv1.id));
         }
 
-        [Fact(Skip = "Zawiesza się pod Mono po kliknięciu w oknie (pętla wątku okna, do wyjaśnienia)")]
+        [Fact]
         public void RachunkiKontrahenta_DodanieUsuniecieIWybor()
         {
             Dane d = _serwer.UtworzDane();
@@ -150,7 +180,7 @@ namespace ObslugaEArchiwum.Tests
                 ("FormObslugaComKontrahKontaSzczeg", f =>
                 {
                     var ed = Kontrolka<Dravodor.eArchiwum.ObslugaEArchiwum.UserControls.Edytor_NumerRachunkuWalutaFK>(f, "ctlRachunek");
-                    ed.Controls.OfType<TextBox>().First().Text = "61 1090 1014 0000 0712 1981 2874";
+                    Kontrolka<TextBox>(ed, "txtKonto").Text = "61 1090 1014 0000 0712 1981 2874";
                     Klik(f, "btOK");
                 }),
                 ("FormObslugaComKontrahKontaLista", f =>
@@ -162,14 +192,16 @@ namespace ObslugaEArchiwum.Tests
                 }),
                 ("MessageBoxForm", f => Odpowiedz(f, DialogResult.Yes)),
                 ("FormObslugaComKontrahKontaLista", f => Klik(f, "btOk")));
-            Assert.True(new FormObslugaComKontrahKontaLista(idKth).Wybierz(out object wybrany));
+            bool wybrano = new FormObslugaComKontrahKontaLista(idKth).Wybierz(out object wybrany);
+            BezKomunikatow();
+            Assert.True(wybrano);
             Assert.Equal(2, poDodaniu);
             var rachunek = (Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dane.KONTRAH_KONTA_LISTA)wybrany;
             Assert.Equal("61109010140000071219812874", rachunek.KOK_NR_KONTA);
-            Assert.Equal(1L, d.Serwer.Sql("SELECT COUNT(*) FROM KONTRAH_KONTA WHERE KOK_ID_KONTRAH = @p0", idKth));
+            Assert.Equal(1, d.Serwer.Sql("SELECT COUNT(*) FROM KONTRAH_KONTA WHERE KOK_ID_KONTRAH = @p0", idKth));
         }
 
-        [Fact(Skip = "Zawiesza się pod Mono po kliknięciu w oknie (pętla wątku okna, do wyjaśnienia)")]
+        [Fact]
         public void WartosciStatusow_DodanieIWyborNaDokumencie()
         {
             Dane d = _serwer.UtworzDane();
@@ -184,7 +216,7 @@ namespace ObslugaEArchiwum.Tests
                 Klik(f, "btOK");
             }));
             Assert.True(new FormObslugaComSWartosciStatusowSzczeg { IdSRodzStatusow = idRodz }.Dodaj(out string klucz));
-            Assert.Equal(1L, d.Serwer.Sql("SELECT COUNT(*) FROM S_WARTOSCI_STATUSOW WHERE ID_S_RODZ_STATUSOW = @p0 AND STATUS = 'A' AND NAZWA = 'Zaakceptowany' AND CZY_BLOKADA_EDYCJI = 1", idRodz));
+            Assert.Equal(1, d.Serwer.Sql("SELECT COUNT(*) FROM S_WARTOSCI_STATUSOW WHERE ID_S_RODZ_STATUSOW = @p0 AND STATUS = 'A' AND NAZWA = 'Zaakceptowany' AND CZY_BLOKADA_EDYCJI = 1", idRodz));
 
             Kroki(("FormObslugaComSWartosciStatusowLista", f => Klik(f, "btOk")));
             Assert.True(new FormObslugaComSWartosciStatusowLista { IdSRodzStatusow = idRodz }.Wybierz(out object wybrany));
@@ -206,8 +238,8 @@ namespace ObslugaEArchiwum.Tests
             Assert.Equal(917, szerokosc);
         }
 
-        [Fact(Skip = "Okno wartości nie otwiera się z btEDodaj (do wyjaśnienia)")]
-        public void SlownikWartosciAtrybutow_DodanieWartosciPrzezOknoWartosci()
+        [Fact]
+        public void SlownikWartosciAtrybutowIWyborSciezkiObiegu()
         {
             Dane d = _serwer.UtworzDane();
             d.Zaloguj();
@@ -215,8 +247,26 @@ namespace ObslugaEArchiwum.Tests
             Kroki(("FormObslugaComSlownikWartAtrybutowDokLista", f => Klik(f, "btEDodaj")),
                 ("FormObslugaComZwrocWartosc", f => { Kontrolka<TextBox>(f, "edWartosc").Text = "Sprzedaż"; Klik(f, "btOk"); }),
                 ("FormObslugaComSlownikWartAtrybutowDokLista", f => f.Close()));
-            new FormObslugaComSlownikWartAtrybutowDokLista(null).ShowDialog();
-            Assert.Equal(2L, d.Serwer.Sql("SELECT COUNT(*) FROM SLOWNIK_WARTOSCI_ATRYBUTOW_DOK WHERE WAD_ID_FIRMY = @p0 AND WAD_NAZWA_SLOWNIKA = 'Działy'", d.IdFirmy));
+            new FormObslugaComSlownikWartAtrybutowDokLista("Działy").ShowDialog();
+            BezKomunikatow();
+            Assert.Equal(2, d.Serwer.Sql("SELECT COUNT(*) FROM SLOWNIK_WARTOSCI_ATRYBUTOW_DOK WHERE WAD_ID_FIRMY = @p0 AND WAD_NAZWA_SLOWNIKA = 'Działy'", d.IdFirmy));
+
+            // Wybór ścieżki obiegu spośród ścieżek rodzaju dokumentu.
+            var dok = d.DodajDokument("FV/3/2026");
+            d.Serwer.Sql("INSERT INTO OBIEG_SCIEZKI (OBS_NAZWA, OBS_ID_S_RODZAJOW_DOK) VALUES ('Akceptacja', @p0), ('Zwykła', @p0)", d.IdRodzaju);
+            int sciezki = -1;
+            Kroki(("FormObslugaComWyborSciezkiDokLista", f =>
+            {
+                var gv = Kontrolka<DataGridView>(f, "gcLista");
+                sciezki = gv.Rows.Count;
+                gv.CurrentCell = gv.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Klik(f, "btOk");
+            }));
+            bool wybrano = new FormObslugaComWyborSciezkiDokLista(dok.id).Wybierz(out object sciezka);
+            BezKomunikatow();
+            Assert.True(wybrano);
+            Assert.Equal(2, sciezki);
+            Assert.Equal("Zwykła", ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.OBIEG_ZWROC_PASUJACE_SCIEZKI_DLA_DOK)sciezka).OBS_NAZWA);
         }
     }
 }

@@ -533,13 +533,17 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 			try
 			{
 				bool pustePola = true;
-				foreach (Control ctrl in control.Controls)
+				// Kopia listy kontrolek: pod Mono ErrorProvider.SetError dokłada do rodzica kontrolkę ikony błędu, a pętla po
+				// zmieniającej się liście nie kończyłaby się.
+				foreach (Control ctrl in new ArrayList(control.Controls))
 				{
 					try 
 					{
 						// Clears the previous error icon so fields that are now filled stop
 						// showing the warning.
-						errorProvider1.SetError(ctrl, "");
+						// Pod Mono ikona błędu trafia do rodzica kontrolki, a TabControl przyjmuje tylko zakładki.
+						if (!(ctrl is TabPage))
+							errorProvider1.SetError(ctrl, "");
 						foreach (System.Windows.Forms.Binding binding in ctrl.DataBindings)
 						{
 							// Bindings whose source holds no rows are not checked.
