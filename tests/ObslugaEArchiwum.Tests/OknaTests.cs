@@ -13,7 +13,7 @@ namespace ObslugaEArchiwum.Tests
     /// Okna 009 (modalne; pod Xvfb kolejne kroki wykonuje zegar WinForms w otwartym oknie: wpisuje, klika jego przyciski).
     /// </summary>
     [Collection("eArchiwum")]
-    public class OknaTests
+    public partial class OknaTests
     {
         private readonly SerwerSql _serwer;
         public OknaTests(SerwerSql serwer) { _serwer = serwer; }
