@@ -181,16 +181,19 @@ namespace ObslugaEArchiwum.Tests
             Assert.Contains("Wiśniewska", csk.PobierzPracownika("000900000002"));
         }
 
-        [Fact(Skip = "Sam przechodzi; uruchomiony po innym teście tej klasy w jednym procesie zawiesza się na Mono (przyczyna nieznana)")]
+        [Fact]
         public void KursWalutyZNBP_ZDniaZKursem_IBrakKursuWNiedziele()
         {
+            // Okno komunikatu czyta układ okna z bazy zalogowanego użytkownika (stan zalogowania wątku zostaje po innych testach).
+            Uzytkownik("kasjer", "Kasa#2024");
+            Zaloguj("kasjer", "Kasa#2024");
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             WebRequest.DefaultWebProxy = new WebProxy($"http://127.0.0.1:{port + 4}/");
             try
             {
                 Assert.Equal(4.3213m, UzytkiNBP.PobierzKursWaluty("EUR", new DateTime(2024, 5, 6)));
                 using (WybierzWOknie(-1))
-                    Assert.Contains("Brak danych", Assert.ThrowsAny<Exception>(() => UzytkiNBP.PobierzKursWaluty("EUR", new DateTime(2024, 5, 5))).Message);
+                    Assert.StartsWith("Brak danych", Komunikaty(Assert.ThrowsAny<Exception>(() => UzytkiNBP.PobierzKursWaluty("EUR", new DateTime(2024, 5, 5)))));
             }
             finally
             {
@@ -203,17 +206,20 @@ namespace ObslugaEArchiwum.Tests
         /// </summary>
         private static IDisposable WybierzWOknie(int pozycja)
         {
-            return new System.Threading.Timer(_ =>
+            // Zegar WinForms wątku testu: tyka w pętli okna modalnego (zegar z puli wątków pod Mono do okna nie dochodził).
+            var t = new System.Windows.Forms.Timer { Interval = 500 };
+            t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
-                    f.BeginInvoke(new Action(() =>
-                    {
-                        foreach (Control c in f.Controls)
-                            if (c is ListBox l && pozycja >= 0 && pozycja < l.Items.Count)
-                                l.SelectedIndex = pozycja;
-                        f.DialogResult = pozycja >= 0 ? DialogResult.OK : DialogResult.Cancel;
-                    }));
-            }, null, 500, 500);
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    foreach (Control c in f.Controls)
+                        if (c is ListBox l && pozycja >= 0 && pozycja < l.Items.Count)
+                            l.SelectedIndex = pozycja;
+                    f.DialogResult = pozycja >= 0 ? DialogResult.OK : DialogResult.Cancel;
+                }
+            };
+            t.Start();
+            return t;
         }
 
         private static string Komunikaty(Exception ex)
