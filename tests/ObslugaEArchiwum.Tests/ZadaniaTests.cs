@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Xml.Linq;
+using Dravodor.eArchiwum.ObslugaEArchiwum;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hasla;
 using Org.BouncyCastle.Asn1.X509;
@@ -67,6 +68,27 @@ namespace ObslugaEArchiwum.Tests
             var wynik = XElement.Parse(f.IAPIWykonaj(Dane.Metoda("WyszukajPlikiDokWgIndeksu", ("Indeks", "IDX-" + d.IdFirmy))));
             Assert.Equal(plik.ToString(), wynik.Descendants("PlikDok").Single().Attribute("idPliku").Value, StringComparer.OrdinalIgnoreCase);
             Assert.Equal("<Wynik><WyszukajPlikiDokWgIndeksu><PlikiDok></PlikiDok></WyszukajPlikiDokWgIndeksu></Wynik>", f.IAPIWykonaj(Dane.Metoda("WyszukajPlikiDokWgIndeksu", ("Indeks", "BRAK"))));
+        }
+
+        [Fact]
+        public void WyszukajPlikiDokWgIndeksu_ZGrupaArtykuluZIProd()
+        {
+            Dane d = _serwer.UtworzDane();
+            var dok = d.DodajDokument("FV/1", "GR-FILTRY");
+            Guid plik = d.DodajPlik(dok.id, "filtry.pdf", new byte[] { 1 });
+            int port = UslugiEArchiwum.SerwerHttp.WolnyPort();
+            using (new UslugiEArchiwum.IProdHurt(port, XElement.Load(Path.Combine(SerwerSql.Repo, "stubs/UslugiEArchiwum/Dane.xml"))))
+            {
+                foreach (var (nazwa, wartosc) in new[] { ("Adres", $"http://127.0.0.1:{port}/"), ("Login", "hurt"), ("Haslo", "Hurt2024"), ("Serwer", "SQLHURT"), ("Baza", "iHurt"), ("SymbolFirmy", "DRAVO") })
+                    _serwer.Sql("INSERT OR REPLACE INTO KONFIG (NAZWA, WARTOSC, TYP) VALUES (@p0, @p1, 'N')", "IProd_WebService_" + nazwa, wartosc);
+                ObslugaEArchiwumFacade f = d.Zaloguj();
+                // Indeks artykułu bez dokumentów: szukane są pliki grupy artykułu; artykuł bez grupy daje pustą listę.
+                var wynik = XElement.Parse(f.ICRMWykonaj(Dane.Metoda("WyszukajPlikiDokWgIndeksu", ("Indeks", "ART-0001"))));
+                Assert.Equal(plik.ToString(), wynik.Descendants("PlikDok").Single().Attribute("idPliku").Value, StringComparer.OrdinalIgnoreCase);
+                wynik = XElement.Parse(f.IProdWykonaj(Dane.Metoda("WyszukajPlikiDokWgIndeksu", ("Indeks", "ART-0002"))));
+                Assert.Equal(plik.ToString(), wynik.Descendants("PlikDok").Single().Attribute("idPliku").Value, StringComparer.OrdinalIgnoreCase);
+                Assert.Empty(XElement.Parse(f.IProdWykonaj(Dane.Metoda("WyszukajPlikiDokWgIndeksu", ("Indeks", "ART-0999")))).Descendants("PlikDok"));
+            }
         }
 
         [Fact]
