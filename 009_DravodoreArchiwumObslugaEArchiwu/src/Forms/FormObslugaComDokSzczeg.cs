@@ -102,6 +102,14 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
             btWlaczEdycje.Visible = _czyPrzegladanie && !CzyEdycjaZabroniona && _Dokument.CzyBlokadaEdycji != true;
         }
 
+        /// <summary>
+        /// Zakładka plików tylko wyświetla pliki i ich podgląd, więc w trybie podglądu dokumentu zostaje włączona.
+        /// </summary>
+        protected override bool WylaczKontrolki_Pomijanie(Control control)
+        {
+            return control == dokPlikiCtl || base.WylaczKontrolki_Pomijanie(control);
+        }
+
         private string ZwrocOpisKontrahenta()
         {
             if (_Dokument.IdKontrah == null)

@@ -72,7 +72,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
             // into the current document instead.
             if (webBrowser.DocumentText.Length == 0)
             {
-                webBrowser.Document.Write(html);
+                webBrowser.Document?.Write(html);
             }
         }
     }

@@ -49,7 +49,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
             // A placeholder document is loaded so Document exists. OpenNew then empties it, ready
             // for a later Document.Write.
             this.webBrowser_XML.DocumentText = "<b/>";
-            this.webBrowser_XML.Document.OpenNew(true);
+            this.webBrowser_XML.Document?.OpenNew(true);
         }
 
         private void WpiszHtmlDoWebBrowsera(WebBrowser webBrowser, string html)
@@ -59,7 +59,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
             // current document.
             if (webBrowser.DocumentText.Length == 0)
             {
-                webBrowser.Document.Write(html);
+                webBrowser.Document?.Write(html);
             }
         }
 
