@@ -92,7 +92,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
                     }
                     tlpAtrybuty.RowCount++;
                     tlpAtrybuty.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-                    tlpAtrybuty.Controls.Add(new Label { Text = (atrybut.CZY_WYMAGANY ? "* " : "") + atrybut.SAD_NAZWA, AutoSize = true, Anchor = AnchorStyles.Left }, 0, tlpAtrybuty.RowCount - 1);
+                    tlpAtrybuty.Controls.Add(new Label { Text = (atrybut.CZY_WYMAGANY ? "* " : "") + atrybut.SAD_NAZWA, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top }, 0, tlpAtrybuty.RowCount - 1);
                     tlpAtrybuty.Controls.Add(kontrolka, 1, tlpAtrybuty.RowCount - 1);
                 }
             }
