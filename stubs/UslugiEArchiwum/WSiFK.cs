@@ -1,6 +1,7 @@
 // Zastępstwo usługi WSiFK_public systemu FK obreRen (ASMX, SOAP 1.1 "http://tempuri.org/", akcja Execute z nagłówkiem
 // HeaderWSiFK/Login). Polecenie KontrahenciLista podaje kontrahenta CSKU o danym CSK (z filiami przy FilieKth=1)
 // z tych samych danych kontrahentów co usługa CSK (Dane.xml: <Csk><Kontrahenci>); loginy: <WSiFK>.
+// FKRachunkiKontrahenta podaje rachunki kontrahenta o danym CSK (<WSiFK><Rachunek>), FKWaluty słownik walut (<WSiFK><Waluta>).
 using System;
 using System.Linq;
 using System.Xml.Linq;
@@ -30,6 +31,15 @@ namespace UslugiEArchiwum
                 XElement polecenie = XElement.Parse(Arg(z, "dane"));
                 if (polecenie.Name.LocalName == "KontrahenciLista")
                     wynik = KontrahenciLista((string)polecenie.Element("CSK"), (string)polecenie.Element("FilieKth") == "1").ToString(SaveOptions.DisableFormatting);
+                else if (polecenie.Name.LocalName == "FKRachunkiKontrahenta")
+                    wynik = new XElement("Rachunki", dane.Element("WSiFK").Elements("Rachunek").Where(r => (string)r.Attribute("Csk") == (string)polecenie.Element("CSK"))
+                        .Select(r => new XElement("Rachunek", new XElement("Numer", (string)r.Attribute("Numer")),
+                            new XElement("NumerWysw", string.Join(" ", Enumerable.Range(0, 7).Select(i => ((string)r.Attribute("Numer")).Substring(i == 0 ? 0 : 4 * i - 2, i == 0 ? 2 : 4)))),
+                            new XElement("SymbolWaluty", (string)r.Attribute("Waluta")), new XElement("Podstawowy", (string)r.Attribute("Podstawowy")),
+                            new XElement("Nazwa", (string)r.Attribute("Nazwa")), new XElement("NazwaBanku", (string)r.Attribute("Bank"))))).ToString(SaveOptions.DisableFormatting);
+                else if (polecenie.Name.LocalName == "FKWaluty")
+                    wynik = new XElement("FKWaluty", dane.Element("WSiFK").Elements("Waluta").Select(w => new XElement("Waluta",
+                        new XElement("Symbol", (string)w.Attribute("Symbol")), new XElement("Nazwa", (string)w.Attribute("Nazwa"))))).ToString(SaveOptions.DisableFormatting);
                 else
                     bledy = "Nieobsługiwane polecenie: " + polecenie.Name.LocalName;
             }

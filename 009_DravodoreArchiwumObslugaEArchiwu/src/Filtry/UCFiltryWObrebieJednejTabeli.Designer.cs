@@ -38,6 +38,14 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Filtry
             this.pnPrzyciski.Location = new System.Drawing.Point(422, 0);
             this.pnPrzyciski.Size = new System.Drawing.Size(171, 31);
             // 
+            // btnSzukaj
+            // 
+            this.btnSzukaj.Click += new System.EventHandler(this.btnSzukaj_Click);
+            // 
+            // btnCzyscFiltry
+            // 
+            this.btnCzyscFiltry.Click += new System.EventHandler(this.btnCzyscFiltry_Click);
+            // 
             // flpFiltry
             // 
             this.flpFiltry.AutoScroll = true;
