@@ -19,7 +19,9 @@ namespace ObslugaEArchiwum.Tests
     /// <summary>
     /// Zadania 009 wołające usługi innych programów (LDAP, CSK, CSKU/WSiFK, iHurt, serwer COM CSK2, NBP) na zastępcach
     /// ze stubs/UslugiEArchiwum i stubs/SqlServer (katalogi eArchiwum i iHurt). Wiersze KONFIG ustawia każdy test.
+    /// W kolekcji "eArchiwum": okna WinForms testów są w jednym procesie i nie mogą działać równolegle.
     /// </summary>
+    [Collection("eArchiwum")]
     public sealed class UslugiZewnetrzneTests : IDisposable
     {
         private const string IuFirmy = "5D1E7A00-0000-4000-8000-000000000001";
