@@ -168,6 +168,67 @@ namespace ObslugaEArchiwum.Tests
         }
 
         [Fact]
+        public void OknoDokumentu_PowiazanieDokumentuIWartoscStatusuWEdycji()
+        {
+            Dane d = _serwer.UtworzDane();
+            Dokumenty(d, out var fv1, out var fv2);
+            var fv3 = d.DodajDokument("FV/3/2026");
+            d.Serwer.Sql("INSERT INTO POW_DOK (ID_DOK1, ID_DOK2) VALUES (@p0, @p1)", fv2.id, fv1.id);
+            d.Serwer.Sql("INSERT INTO GRUPY_UPRAWNIEN_PRAWA (ID_GRUPY_UPRAWNIEN, ID_S_PRAW, DOSTEP, DODAWANIE, ZMIANA, USUWANIE) " +
+                "SELECT ID_GRUPY_UPRAWNIEN, 'S_RODZ_STATUSOW/EDYCJA_STATUSU_DOK', 1, 1, 1, 0 FROM UZYTK_FIRMY WHERE ID_UZYTK = @p0 AND ID_FIRMY = @p1", d.IdUzytk, d.IdFirmy);
+            var fasada = d.Zaloguj();
+
+            // Zakładka z kontrolką staje się bieżąca (przyciski zakładki ukrytej nie reagują).
+            Control Zakladka(Form f, string kontrolka)
+            {
+                Kontrolka<TabControl>(f, "tabs").SelectedTab = Kontrolka<TabPage>(f, "tp" + kontrolka);
+                return Kontrolka<Control>(f, kontrolka);
+            }
+            DataGridView Siatka(Form f, string kontrolka, string siatka) => Zakladka(f, kontrolka).Controls.Find(siatka, true).OfType<DataGridView>().First();
+            void Wybierz(DataGridView gv, Func<object, bool> warunek) =>
+                gv.CurrentCell = gv.Rows.Cast<DataGridViewRow>().First(w => warunek(w.DataBoundItem)).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            int powiazane = -1, poUsunieciu = -1;
+            Kroki(("FormObslugaComDokSzczeg", f => Klik(f, "btWlaczEdycje")),
+                ("FormObslugaComDokSzczeg", f => Klik(Zakladka(f, "dokPowDokCtl"), "btDodaj")),
+                ("FormObslugaComDokLista2", f =>
+                {
+                    Wybierz(Kontrolka<DataGridView>(f, "gv"), w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.DOK_LISTA)w).ID_DOK == fv3.id);
+                    Klik(f, "btOk");
+                }),
+                ("FormObslugaComDokSzczeg", f =>
+                {
+                    var gv = Siatka(f, "dokPowDokCtl", "gcDokPowDok");
+                    powiazane = gv.Rows.Count;
+                    Wybierz(gv, w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.POW_DOK_LISTA)w).ID_DOK == fv2.id);
+                    Klik(Kontrolka<Control>(f, "dokPowDokCtl"), "btUsun");
+                }),
+                ("MessageBoxForm", f => Odpowiedz(f, DialogResult.Yes)),
+                ("FormObslugaComDokSzczeg", f =>
+                {
+                    poUsunieciu = Siatka(f, "dokPowDokCtl", "gcDokPowDok").Rows.Count;
+                    // Kliknięcie w kolumnę edycji wiersza statusu "Płatność" otwiera wybór wartości.
+                    var gv = Siatka(f, "dokStatusyCtl", "gcStatusy");
+                    var wiersz = gv.Rows.Cast<DataGridViewRow>().First(w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.DOK_STATUSY_LISTA)w.DataBoundItem).NAZWA_RODZ_STATUSU == "Płatność");
+                    gv.CurrentCell = wiersz.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    var kolumna = gv.Columns.OfType<DataGridViewImageColumn>().First();
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gv, new object[] { new DataGridViewCellEventArgs(kolumna.Index, wiersz.Index) });
+                }),
+                ("FormObslugaComSWartosciStatusowLista", f =>
+                {
+                    Wybierz(Kontrolka<DataGridView>(f, "gcLista"), w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.S_WARTOSCI_STATUSOW_LISTA)w).STATUS == "O");
+                    Klik(f, "btOk");
+                }),
+                ("FormObslugaComDokSzczeg", f => Klik(f, "btOK")));
+            fasada.DokumentOknoPodglad4($"<Metoda><IdDokumentu>{fv1.alt}</IdDokumentu><IdPliku></IdPliku></Metoda>", out bool edycja);
+            BezKomunikatow();
+            Assert.Equal(2, powiazane);
+            Assert.Equal(1, poUsunieciu);
+            Assert.Equal(1, d.Serwer.Sql("SELECT COUNT(*) FROM POW_DOK WHERE (ID_DOK1 = @p0 AND ID_DOK2 = @p1) OR (ID_DOK1 = @p1 AND ID_DOK2 = @p0)", fv1.id, fv3.id));
+            Assert.Equal(0, d.Serwer.Sql("SELECT COUNT(*) FROM POW_DOK WHERE (ID_DOK1 = @p0 AND ID_DOK2 = @p1) OR (ID_DOK1 = @p1 AND ID_DOK2 = @p0)", fv1.id, fv2.id));
+            Assert.Equal("O", d.Serwer.Sql("SELECT ds.STATUS FROM DOK_STATUSY ds JOIN S_RODZ_STATUSOW rs ON rs.ID_S_RODZ_STATUSOW = ds.ID_S_RODZ_STATUSOW WHERE ds.ID_DOK = @p0 AND rs.NAZWA = 'Płatność'", fv1.id));
+        }
+
+        [Fact]
         public void RachunkiKontrahenta_DodanieUsuniecieIWybor()
         {
             Dane d = _serwer.UtworzDane();
