@@ -305,11 +305,17 @@ namespace ObslugaEArchiwum.Tests
             Dane d = _serwer.UtworzDane();
             d.Zaloguj();
             d.Serwer.Sql("INSERT INTO SLOWNIK_WARTOSCI_ATRYBUTOW_DOK (WAD_ID_FIRMY, WAD_NAZWA_SLOWNIKA, WAD_WARTOSC) VALUES (@p0, 'Działy', 'Księgowość')", d.IdFirmy);
-            Kroki(("FormObslugaComSlownikWartAtrybutowDokLista", f => Klik(f, "btEDodaj")),
+            object pokazana = null;
+            Kroki(("FormObslugaComSlownikWartAtrybutowDokLista", f =>
+                {
+                    pokazana = Kontrolka<DataGridView>(f, "gcWartosci").Rows[0].Cells["WAD_WARTOSC"].Value;
+                    Klik(f, "btEDodaj");
+                }),
                 ("FormObslugaComZwrocWartosc", f => { Kontrolka<TextBox>(f, "edWartosc").Text = "Sprzedaż"; Klik(f, "btOk"); }),
                 ("FormObslugaComSlownikWartAtrybutowDokLista", f => f.Close()));
             new FormObslugaComSlownikWartAtrybutowDokLista("Działy").ShowDialog();
             BezKomunikatow();
+            Assert.Equal("Księgowość", pokazana);
             Assert.Equal(2, d.Serwer.Sql("SELECT COUNT(*) FROM SLOWNIK_WARTOSCI_ATRYBUTOW_DOK WHERE WAD_ID_FIRMY = @p0 AND WAD_NAZWA_SLOWNIKA = 'Działy'", d.IdFirmy));
 
             // Wybór ścieżki obiegu spośród ścieżek rodzaju dokumentu.

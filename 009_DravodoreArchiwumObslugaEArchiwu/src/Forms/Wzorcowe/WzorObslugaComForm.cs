@@ -212,6 +212,11 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
       gridView.AutoGenerateColumns = false;
 
       gridView.BackgroundColor = Color.White;
+      // Pod Mono kolumny dodane do siatki, zanim miała kontekst wiązania, nie wiążą się ze źródłem danych;
+      // ponowne ustawienie źródła wiąże je (w .NET nic nie zmienia).
+      object zrodlo = gridView.DataSource;
+      gridView.DataSource = null;
+      gridView.DataSource = zrodlo;
     }
 
     private void WzorForm_FormClosed(object sender, FormClosedEventArgs e)
