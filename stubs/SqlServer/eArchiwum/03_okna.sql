@@ -12,10 +12,10 @@ INSERT INTO S_STAWEK_VAT (NAZWA_VAT, STAWKA_VAT, OPIS) VALUES ('5', 5, 'Stawka o
 INSERT INTO S_STAWEK_VAT (NAZWA_VAT, STAWKA_VAT, OPIS) VALUES ('0', 0, 'Stawka zerowa');
 INSERT INTO S_STAWEK_VAT (NAZWA_VAT, STAWKA_VAT, OPIS) VALUES ('zw', 0, 'Zwolniony');
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (4, 'Data z czasem', 'Data i godzina', 'DateTimePicker', 0, NULL);
-INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (5, 'Godzina', 'Godzina', 'TextBox', 0, NULL);
+INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (5, 'Godzina', 'Godzina', 'TextBox', 0, '^(?:[01][0-9]|2[0-3]):[0-5][0-9]$');
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (6, 'Kwota4', 'Liczba z czterema miejscami', 'TextBox', 0, NULL);
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (7, 'LiczbaCalkowita', 'Liczba całkowita', 'TextBox', 0, '^-?[0-9]+$');
-INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (8, 'Liczba rzeczywista', 'Liczba rzeczywista', 'TextBox', 0, NULL);
+INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (8, 'Liczba rzeczywista', 'Liczba rzeczywista', 'TextBox', 0, '^-?[0-9]+([.,][0-9]+)?$');
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (9, 'Tak/Nie', 'Tak albo nie', 'CheckBox', 0, NULL);
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (10, 'Lista wyboru', 'Lista wyboru', 'ComboBox', 0, NULL);
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (11, 'Słownik', 'Wartość ze słownika', 'ComboBox', 0, NULL);
@@ -23,3 +23,5 @@ INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (12, 'Numeracja', 'Numer kolejny', 'Tex
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (13, 'Rachunek bankowy', 'Rachunek bankowy z walutą', 'TextBox', 0, NULL);
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (14, 'Stopka VAT', 'Stopka VAT', 'Grid', 0, NULL);
 INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (15, 'Lista Wartości', 'Lista wartości', 'ComboBox', 0, NULL);
+INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (16, 'Wyróżnik obreRen', 'Wyróżnik obreRen', 'ComboBox', 0, NULL);
+INSERT INTO S_TYPOW_ATRYBUTOW_DOK VALUES (17, 'Wyróżnik O/U', 'Wyróżnik O/U', 'ComboBox', 0, NULL);

@@ -110,7 +110,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.Godzina
             }
             set
             {
-                textEdit1.Text = value;
+                // Pusta wartość jako "" (MaskedTextBox pod Mono nie przyjmuje null).
+                textEdit1.Text = value ?? "";
             }
         }
         #endregion

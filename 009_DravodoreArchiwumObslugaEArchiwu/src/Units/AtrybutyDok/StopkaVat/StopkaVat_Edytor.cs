@@ -110,8 +110,9 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.StopkaVat
         {
             bs_WartoscBrutto.Clear();
             bs_WartoscBrutto.Add(_dane);
-            bindingSourceStawkiVat.Clear();
+            // Pozycji się nie czyści (przy Load to pozycje bieżących danych); DataMember ponownie, bo Mono zeruje go przy zmianie DataSource.
             bindingSourceStawkiVat.DataSource = _dane;
+            bindingSourceStawkiVat.DataMember = "Pozycje";
         }
 
         private void StopkaVat_Edytor_Load(object sender, EventArgs e)

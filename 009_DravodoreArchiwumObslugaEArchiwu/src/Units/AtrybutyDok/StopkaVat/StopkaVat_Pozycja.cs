@@ -9,6 +9,9 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.StopkaVat
 {
     public class StopkaVat_Pozycja
     {
+        // Pierwsza w klasie: zapis XML podaje stawkę przed KwotaNetto, której ustawienie przy wczytaniu ją czyta.
+        public string StawkaVat { get; set; }
+
         private decimal? _KwotaNetto;
         public decimal? KwotaNetto 
         {
@@ -62,6 +65,5 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.StopkaVat
             }
         }
         private IList<S_STAWEK_VAT_LISTA> _stawkiVat;
-        public string StawkaVat { get; set; }
     }
 }
