@@ -3,21 +3,9 @@
 @P_RESULT_XML XML = NULL OUTPUT
 AS
 DECLARE @NAZWA VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/NazwaMetody');
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @ID_UZYTK_SESJI INT = CAST(NULLIF(substr(@KTX, 1, instr(@KTX, char(59)) - 1), '') AS INT);
-DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
-DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
 IF @NAZWA = 'WyszukajPlikiDokWgIndeksu'
 BEGIN
-  -- Pliki gotowych dokumentów firmy, których atrybut o wyróżniku INDEKS (albo nazwie Indeks) ma podaną wartość; nic nie znaleziono = NULL.
-  DECLARE @INDEKS VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Indeks'']/Wartosc');
-  IF ifnull(@INDEKS, '') = '' RAISERROR('Brak wymaganego parametru: ''Indeks''', 16, 1);
-  SET @P_RESULT_XML = (SELECT '<Wynik><WyszukajPlikiDokWgIndeksu><PlikiDok>' || group_concat('<PlikDok idPliku="' || p.ALT_PLIKI_DOK || '" idDokumentu="' || d.ALT_DOK
-      || '" nazwa="' || replace(replace(p.NAZWA, '&', '&amp;'), '"', '&quot;') || '" />', '') || '</PlikiDok></WyszukajPlikiDokWgIndeksu></Wynik>'
-    FROM ATRYBUTY_DOK a JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK JOIN DOK d ON d.ID_DOK = a.ID_DOK
-    JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK JOIN PLIKI_DOK p ON p.ID_DOK = d.ID_DOK
-    WHERE (sa.WYROZNIK = 'INDEKS' OR sa.NAZWA = 'Indeks') AND a.WARTOSC = @INDEKS AND r.ID_FIRMY = @ID_FIRMY_SESJI AND d.CZY_GOTOWY = 1
-      AND d.CZY_ANULOWANY = 0 AND ifnull(p.CZY_NIEAKTYWNY, 0) = 0);
+  EXEC PLIKI_DOK_WYSZUKAJ_WG_INDEKSU @P_METODA_XML, @P_RESULT_XML OUTPUT;
   RETURN 0;
 END;
 RAISERROR('Nieobsługiwana metoda ''%s'' kanału ICRM', 16, 1, @NAZWA);
