@@ -20,8 +20,7 @@ namespace ObslugaEArchiwum.Tests
         private static Control Podglad(Form f, string nazwa)
         {
             var pliki = Kontrolka<Control>(f, "dokPlikiCtl");
-            var gv = Kontrolka<DataGridView>(pliki, "gcPlikiDok");
-            gv.CurrentCell = gv.Rows.Cast<DataGridViewRow>().First(w => ((PLIKI_DOK_LISTA)w.DataBoundItem).NAZWA == nazwa).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Wskaz(Kontrolka<DataGridView>(pliki, "gcPlikiDok"), w => ((PLIKI_DOK_LISTA)w).NAZWA == nazwa);
             Klik(pliki, "simpleButton1");
             return Kontrolka<KontrolkaPodgladPlikow>(pliki, "kontrolkaPodgladPlikow").Controls.Cast<Control>().SingleOrDefault(c => c is IKontrolkaPodgladuIntf);
         }

@@ -28,8 +28,7 @@ namespace ObslugaEArchiwum.Tests
         /// <summary>Wskazuje wiersz listy (bieżąca komórka) i zatwierdza wybór.</summary>
         private static void WybierzWiersz(Form f, int wiersz, string lista = "gv")
         {
-            var gv = Kontrolka<DataGridView>(f, lista);
-            gv.CurrentCell = gv.Rows[wiersz].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Wskaz(Kontrolka<DataGridView>(f, lista).Rows[wiersz]);
             Klik(f, "btOk");
         }
 

@@ -83,7 +83,9 @@ namespace ObslugaEArchiwum.Tests
 
         private static T Kontrolka<T>(Control c, string nazwa) where T : Control => (T)c.Controls.Find(nazwa, true).First();
         private static void Klik(Control c, string przycisk) => Kontrolka<Button>(c, przycisk).PerformClick();
-        private static void Podwojny(Control c) => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        /// <summary>Wiersz siatki (pierwszy, którego dane spełniają warunek) staje się bieżący.</summary>
+        private static void Wskaz(DataGridView gv, Func<object, bool> warunek) => Wskaz(gv.Rows.Cast<DataGridViewRow>().First(w => warunek(w.DataBoundItem)));
+        private static void Wskaz(DataGridViewRow w) => w.DataGridView.CurrentCell = w.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         /// <summary>Odpowiedź w oknie komunikatu (MessageBox) albo zamknięcie okna z wynikiem.</summary>
         private static void Odpowiedz(Form f, DialogResult wynik)
         {
@@ -185,21 +187,19 @@ namespace ObslugaEArchiwum.Tests
                 return Kontrolka<Control>(f, kontrolka);
             }
             DataGridView Siatka(Form f, string kontrolka, string siatka) => Zakladka(f, kontrolka).Controls.Find(siatka, true).OfType<DataGridView>().First();
-            void Wybierz(DataGridView gv, Func<object, bool> warunek) =>
-                gv.CurrentCell = gv.Rows.Cast<DataGridViewRow>().First(w => warunek(w.DataBoundItem)).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             int powiazane = -1, poUsunieciu = -1;
             Kroki(("FormObslugaComDokSzczeg", f => Klik(f, "btWlaczEdycje")),
                 ("FormObslugaComDokSzczeg", f => Klik(Zakladka(f, "dokPowDokCtl"), "btDodaj")),
                 ("FormObslugaComDokLista2", f =>
                 {
-                    Wybierz(Kontrolka<DataGridView>(f, "gv"), w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.DOK_LISTA)w).ID_DOK == fv3.id);
+                    Wskaz(Kontrolka<DataGridView>(f, "gv"), w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.DOK_LISTA)w).ID_DOK == fv3.id);
                     Klik(f, "btOk");
                 }),
                 ("FormObslugaComDokSzczeg", f =>
                 {
                     var gv = Siatka(f, "dokPowDokCtl", "gcDokPowDok");
                     powiazane = gv.Rows.Count;
-                    Wybierz(gv, w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.POW_DOK_LISTA)w).ID_DOK == fv2.id);
+                    Wskaz(gv, w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.POW_DOK_LISTA)w).ID_DOK == fv2.id);
                     Klik(Kontrolka<Control>(f, "dokPowDokCtl"), "btUsun");
                 }),
                 ("MessageBoxForm", f => Odpowiedz(f, DialogResult.Yes)),
@@ -209,13 +209,13 @@ namespace ObslugaEArchiwum.Tests
                     // Kliknięcie w kolumnę edycji wiersza statusu "Płatność" otwiera wybór wartości.
                     var gv = Siatka(f, "dokStatusyCtl", "gcStatusy");
                     var wiersz = gv.Rows.Cast<DataGridViewRow>().First(w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.DOK_STATUSY_LISTA)w.DataBoundItem).NAZWA_RODZ_STATUSU == "Płatność");
-                    gv.CurrentCell = wiersz.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Wskaz(wiersz);
                     var kolumna = gv.Columns.OfType<DataGridViewImageColumn>().First();
                     typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gv, new object[] { new DataGridViewCellEventArgs(kolumna.Index, wiersz.Index) });
                 }),
                 ("FormObslugaComSWartosciStatusowLista", f =>
                 {
-                    Wybierz(Kontrolka<DataGridView>(f, "gcLista"), w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.S_WARTOSCI_STATUSOW_LISTA)w).STATUS == "O");
+                    Wskaz(Kontrolka<DataGridView>(f, "gcLista"), w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.S_WARTOSCI_STATUSOW_LISTA)w).STATUS == "O");
                     Klik(f, "btOk");
                 }),
                 ("FormObslugaComDokSzczeg", f => Klik(f, "btOK")));
@@ -248,7 +248,7 @@ namespace ObslugaEArchiwum.Tests
                 {
                     var gv = Kontrolka<DataGridView>(f, "gv");
                     poDodaniu = gv.Rows.Count;
-                    gv.CurrentCell = gv.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Wskaz(gv.Rows[0]);
                     Klik(f, "btUsun");
                 }),
                 ("MessageBoxForm", f => Odpowiedz(f, DialogResult.Yes)),
@@ -326,7 +326,7 @@ namespace ObslugaEArchiwum.Tests
             {
                 var gv = Kontrolka<DataGridView>(f, "gcLista");
                 sciezki = gv.Rows.Count;
-                gv.CurrentCell = gv.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Wskaz(gv.Rows[1]);
                 Klik(f, "btOk");
             }));
             bool wybrano = new FormObslugaComWyborSciezkiDokLista(dok.id).Wybierz(out object sciezka);
