@@ -7,14 +7,6 @@ using System.Xml.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hasla;
-using Org.BouncyCastle.Asn1.X509;
-using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Generators;
-using Org.BouncyCastle.Crypto.Operators;
-using Org.BouncyCastle.Crypto.Parameters;
-using Org.BouncyCastle.Math;
-using Org.BouncyCastle.Security;
-using Org.BouncyCastle.X509;
 using Xunit;
 using EA = Dravodor.eArchiwum.ObslugaEArchiwum.ObslugaEArchiwum;
 
@@ -121,31 +113,8 @@ namespace ObslugaEArchiwum.Tests
         /// <summary>Certyfikat offline z kluczem RSA w magazynie użytkownika (przez magazyn certyfikatów 007); zwraca odcisk palca.</summary>
         private static string CertyfikatDoMagazynu(Dravodor.CertificateStore.CertificateStore magazyn)
         {
-            var gen = new RsaKeyPairGenerator();
-            gen.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
-            AsymmetricCipherKeyPair para;
-            // Mono 6.8 gubi zapisany klucz, którego wykładnik prywatny jest o bajt krótszy niż moduł.
-            do para = gen.GenerateKeyPair();
-            while (((RsaKeyParameters)para.Private).Exponent.BitLength <= 2040);
-            var nazwa = new X509Name("CN=Wystawca KSeF offline " + Guid.NewGuid().ToString("N").Substring(0, 8));
-            var cg = new X509V3CertificateGenerator();
-            cg.SetSerialNumber(BigInteger.ValueOf(DateTime.Now.Ticks));
-            cg.SetIssuerDN(nazwa);
-            cg.SetSubjectDN(nazwa);
-            cg.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-            cg.SetNotAfter(DateTime.UtcNow.AddDays(30));
-            cg.SetPublicKey(para.Public);
-            var cert = cg.Generate(new Asn1SignatureFactory("SHA256WITHRSA", para.Private));
-            return magazyn.ImportCertificateFromPemText(Pem(cert), Pem(para.Private), "", StoreLocation.CurrentUser);
-        }
-
-        private static string Pem(object o)
-        {
-            using (var sw = new StringWriter())
-            {
-                new Org.BouncyCastle.OpenSsl.PemWriter(sw).WriteObject(o);
-                return sw.ToString();
-            }
+            var (certPem, kluczPem, _) = Dravodor.ObslugaKSeF.Tests.Pomocnicze.UtworzCertyfikatPem(null);
+            return magazyn.ImportCertificateFromPemText(certPem, kluczPem, "", StoreLocation.CurrentUser);
         }
 
         [Fact]
