@@ -1,12 +1,9 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum;
@@ -26,22 +23,17 @@ namespace ObslugaEArchiwum.Tests
     {
         private const string IuFirmy = "5D1E7A00-0000-4000-8000-000000000001";
         private const string TypAdresuSiedziba = "727D246D-674F-4491-A19D-B0A7C1DBB479";
-        private static readonly string Repo = ZnajdzRepo();
-        private readonly Process sql;
-        private readonly int portSql, port;
+        private static readonly string Repo = SerwerSql.Repo;
+        // Własny zastępca SQL Server na teście: testy zakładają te same firmy i użytkowników.
+        private readonly SerwerSql sql = new SerwerSql();
+        private readonly int port;
         private readonly IDisposable[] uslugi;
 
         public UslugiZewnetrzneTests()
         {
-            portSql = SerwerHttp.WolnyPort();
-            sql = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(Repo, "stubs/SqlServer/bin/Debug/SqlServer.dll")}\" {portSql}") { UseShellExecute = false });
             XElement dane = XElement.Load(Path.Combine(Repo, "stubs/UslugiEArchiwum/Dane.xml"));
             port = SerwerHttp.WolnyPort();
             uslugi = new IDisposable[] { new Ldap(port, dane), new Csk(port + 1, dane), new IProdHurt(port + 2, dane), new WSiFK(port + 3, dane), new Nbp(port + 4, dane) };
-            for (int i = 0; i < 300; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", portSql)) break; } catch (SocketException) { Thread.Sleep(100); }
-            }
             Sql("INSERT INTO FIRMY (NAZWA_SKR, NAZWA, IU_FIRMY, ID_CSK) VALUES ('DRAVO', 'Dravo Serwis Sp. z o.o.', @p0, '000100000000')", IuFirmy);
             Sql("INSERT INTO MPZ (ID_FIRMY, NAZWA, KOD, KOD_FK_MPK) VALUES ((SELECT ID_FIRMY FROM FIRMY WHERE IU_FIRMY = @p0), 'Centrala', 'C', '100')", IuFirmy);
             Sql("INSERT INTO GRUPY_UPRAWNIEN (NAZWA) VALUES ('Grupa bazowa')");
@@ -49,7 +41,7 @@ namespace ObslugaEArchiwum.Tests
             Konfig("LDAP_Serwer", "DC01");
         }
 
-        private string Serwer => "127.0.0.1," + portSql;
+        private string Serwer => sql.Serwer;
 
         private object Sql(string polecenie, params object[] wartosci) => SqlW("eArchiwum", polecenie, wartosci);
 
@@ -231,18 +223,10 @@ namespace ObslugaEArchiwum.Tests
             return s;
         }
 
-        private static string ZnajdzRepo()
-        {
-            string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(d, "Dravodor.slnx"))) d = Path.GetDirectoryName(d);
-            return d;
-        }
-
         public void Dispose()
         {
             foreach (IDisposable u in uslugi) u.Dispose();
             SqlConnection.ClearAllPools();
-            try { sql.Kill(); } catch { }
             sql.Dispose();
         }
     }
