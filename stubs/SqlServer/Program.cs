@@ -88,6 +88,7 @@ namespace Zastepcy.SqlServer
             }
             string folder = args.Length > 1 ? Path.GetFullPath(args[1]) : FolderProjektu();
             string tmp = Path.Combine(Path.GetTempPath(), "SqlServer-" + Environment.ProcessId);
+            Usun(tmp); // folder zabitego (SIGKILL) procesu o tym samym numerze: stare bazy psułyby budowę katalogów
             Directory.CreateDirectory(tmp);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Usun(tmp);
             sygnaly = new[] { PosixSignal.SIGTERM, PosixSignal.SIGINT }.Select(x => PosixSignalRegistration.Create(x, k => Usun(tmp))).ToArray();
