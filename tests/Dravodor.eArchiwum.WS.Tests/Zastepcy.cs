@@ -4,10 +4,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Xml.Linq;
+using Testy;
 
 namespace Dravodor.eArchiwum.WS.Tests
 {
@@ -16,20 +15,19 @@ namespace Dravodor.eArchiwum.WS.Tests
 	/// </summary>
 	public sealed class Zastepcy : IDisposable
 	{
-		public static readonly string KatalogRepo = ZnajdzRepo();
-		public static readonly string FolderWeb = Path.Combine(KatalogRepo, "002_DravodoreArchiwumWS", "web");
+		public static readonly string FolderWeb = Path.Combine(Procesy.Repo, "002_DravodoreArchiwumWS", "web");
 		private readonly Process _sql, _host;
 		public readonly int PortSql, PortHost;
 		private static readonly HttpClient _http = new HttpClient { Timeout = TimeSpan.FromMinutes(3) };
 
 		public Zastepcy()
 		{
-			PortSql = WolnyPort();
-			PortHost = WolnyPort();
-			_sql = Uruchom("dotnet", $"\"{Path.Combine(KatalogRepo, "stubs/SqlServer/bin/Debug/SqlServer.dll")}\" {PortSql}");
-			_host = Uruchom("mono", $"\"{Path.Combine(KatalogRepo, "stubs/AsmxHost/bin/Debug/AsmxHost.exe")}\" \"{FolderWeb}\" {PortHost}");
-			CzekajNaPort(PortSql);
-			CzekajNaPort(PortHost);
+			PortSql = Procesy.WolnyPort();
+			PortHost = Procesy.WolnyPort();
+			_sql = Procesy.SerwerSql(PortSql);
+			_host = Procesy.HostAsmx(FolderWeb, PortHost);
+			Procesy.Czekaj(PortSql);
+			Procesy.Czekaj(PortHost);
 		}
 
 		public string Serwer => "127.0.0.1," + PortSql;
@@ -86,52 +84,6 @@ namespace Dravodor.eArchiwum.WS.Tests
 
 		public string Pobierz(string sciezka) => _http.GetStringAsync($"http://127.0.0.1:{PortHost}/{sciezka}").Result;
 
-		public void Dispose()
-		{
-			foreach (var p in new[] { _host, _sql })
-			{
-				if (!p.HasExited) p.Kill();
-				p.WaitForExit(5000);
-			}
-		}
-
-		private static Process Uruchom(string program, string argumenty)
-		{
-			var psi = new ProcessStartInfo(program, argumenty) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-			psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-			var p = Process.Start(psi);
-			p.OutputDataReceived += (s, e) => { };
-			p.ErrorDataReceived += (s, e) => { };
-			p.BeginOutputReadLine();
-			p.BeginErrorReadLine();
-			return p;
-		}
-
-		private static int WolnyPort()
-		{
-			var l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return port;
-		}
-
-		private static void CzekajNaPort(int port)
-		{
-			for (int i = 0; i < 600; i++)
-			{
-				try { using (new TcpClient("127.0.0.1", port)) return; }
-				catch (SocketException) { Thread.Sleep(100); }
-			}
-			throw new Exception("Zastępca nie wystartował na porcie " + port);
-		}
-
-		private static string ZnajdzRepo()
-		{
-			string katalog = AppDomain.CurrentDomain.BaseDirectory;
-			while (!File.Exists(Path.Combine(katalog, "Dravodor.slnx")))
-				katalog = Path.GetDirectoryName(katalog);
-			return katalog;
-		}
+		public void Dispose() => Procesy.Zatrzymaj(_host, _sql);
 	}
 }

@@ -1,12 +1,9 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using Dravodor.eDokumenty.ObslugaEDokumenty;
+using Testy;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -26,25 +23,16 @@ namespace Dravodor.eDokumenty.Tests
 
         public Zastepnik()
         {
-            var katalog = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(katalog, "Dravodor.slnx"))) katalog = Path.GetDirectoryName(katalog);
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            var psi = new ProcessStartInfo("mono", $"\"{Path.Combine(katalog, "stubs/AsmxHost/bin/Debug/AsmxHost.exe")}\" \"{Path.Combine(katalog, "stubs/eDokumentyWS")}\" {port}")
-            { UseShellExecute = false, RedirectStandardOutput = true };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            _host = Process.Start(psi);
-            _host.StandardOutput.ReadLine();
+            var port = Procesy.WolnyPort();
+            _host = Procesy.HostAsmx("stubs/eDokumentyWS", port);
+            Procesy.Czekaj(port);
             WS = new eDokWS(new eDokWS_Parametry { WS_Url = $"http://127.0.0.1:{port}/eDokIp.asmx", WS_UserName = "jan", WS_Password = "Hasło", AplikacjaKlienta_Nazwa = "Testy" });
             Dok = new eDok(WS);
         }
 
         public void Dispose()
         {
-            _host.Kill();
-            _host.WaitForExit();
+            Procesy.Zatrzymaj(_host);
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ using Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.ListaWartosci;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units.WSiFK_public_Wrapper_Klasy;
 using Dravodor.eArchiwum.ObslugaEArchiwum.UserControls;
 using UslugiEArchiwum;
+using Testy;
 using Xunit;
 
 namespace ObslugaEArchiwum.Tests
@@ -103,7 +104,7 @@ namespace ObslugaEArchiwum.Tests
 
             // Rachunek i waluta z FK (usługa WSiFK_public na zastępcy), jak w Edytor_NumerRachunkuWalutaFK.
             int port = SerwerHttp.WolnyPort();
-            using (new WSiFK(port, XElement.Load(System.IO.Path.Combine(SerwerSql.Repo, "stubs/UslugiEArchiwum/Dane.xml"))))
+            using (new WSiFK(port, XElement.Load(System.IO.Path.Combine(Procesy.Repo, "stubs/UslugiEArchiwum/Dane.xml"))))
             {
                 var konfig = new Dictionary<string, string> { { "OBREREN_WebService_Wlaczone", "T" }, { "OBREREN_WebService_Adres", $"http://127.0.0.1:{port}/" },
                     { "OBREREN_WebService_Login", "earchiwum" }, { "OBREREN_WebService_IdFirmy", "1" } };
@@ -182,7 +183,7 @@ namespace ObslugaEArchiwum.Tests
             // Kurs waluty pobrany z NBP (zastępca jako proxy dla api.nbp.pl).
             IWebProxy domyslne = WebRequest.DefaultWebProxy;
             int port = SerwerHttp.WolnyPort();
-            using (new Nbp(port, XElement.Load(System.IO.Path.Combine(SerwerSql.Repo, "stubs/UslugiEArchiwum/Dane.xml"))))
+            using (new Nbp(port, XElement.Load(System.IO.Path.Combine(Procesy.Repo, "stubs/UslugiEArchiwum/Dane.xml"))))
             {
                 WebRequest.DefaultWebProxy = new WebProxy($"http://127.0.0.1:{port}/");
                 try

@@ -9,6 +9,7 @@ using System.Xml.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
 using UslugiEArchiwum;
+using Testy;
 using Xunit;
 
 namespace ObslugaEArchiwum.Tests
@@ -23,7 +24,6 @@ namespace ObslugaEArchiwum.Tests
     {
         private const string IuFirmy = "5D1E7A00-0000-4000-8000-000000000001";
         private const string TypAdresuSiedziba = "727D246D-674F-4491-A19D-B0A7C1DBB479";
-        private static readonly string Repo = SerwerSql.Repo;
         // Własny zastępca SQL Server na teście: testy zakładają te same firmy i użytkowników.
         private readonly SerwerSql sql = new SerwerSql();
         private readonly int port;
@@ -31,7 +31,7 @@ namespace ObslugaEArchiwum.Tests
 
         public UslugiZewnetrzneTests()
         {
-            XElement dane = XElement.Load(Path.Combine(Repo, "stubs/UslugiEArchiwum/Dane.xml"));
+            XElement dane = XElement.Load(Path.Combine(Procesy.Repo, "stubs/UslugiEArchiwum/Dane.xml"));
             port = SerwerHttp.WolnyPort();
             uslugi = new IDisposable[] { new Ldap(port, dane), new Csk(port + 1, dane), new IProdHurt(port + 2, dane), new WSiFK(port + 3, dane), new Nbp(port + 4, dane) };
             Sql("INSERT INTO FIRMY (NAZWA_SKR, NAZWA, IU_FIRMY, ID_CSK) VALUES ('DRAVO', 'Dravo Serwis Sp. z o.o.', @p0, '000100000000')", IuFirmy);

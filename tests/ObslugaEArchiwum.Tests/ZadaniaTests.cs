@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units.Hasla;
+using Testy;
 using Xunit;
 using EA = Dravodor.eArchiwum.ObslugaEArchiwum.ObslugaEArchiwum;
 
@@ -69,7 +70,7 @@ namespace ObslugaEArchiwum.Tests
             var dok = d.DodajDokument("FV/1", "GR-FILTRY");
             Guid plik = d.DodajPlik(dok.id, "filtry.pdf", new byte[] { 1 });
             int port = UslugiEArchiwum.SerwerHttp.WolnyPort();
-            using (new UslugiEArchiwum.IProdHurt(port, XElement.Load(Path.Combine(SerwerSql.Repo, "stubs/UslugiEArchiwum/Dane.xml"))))
+            using (new UslugiEArchiwum.IProdHurt(port, XElement.Load(Path.Combine(Procesy.Repo, "stubs/UslugiEArchiwum/Dane.xml"))))
             {
                 foreach (var (nazwa, wartosc) in new[] { ("Adres", $"http://127.0.0.1:{port}/"), ("Login", "hurt"), ("Haslo", "Hurt2024"), ("Serwer", "SQLHURT"), ("Baza", "iHurt"), ("SymbolFirmy", "DRAVO") })
                     _serwer.Sql("INSERT OR REPLACE INTO KONFIG (NAZWA, WARTOSC, TYP) VALUES (@p0, @p1, 'N')", "IProd_WebService_" + nazwa, wartosc);

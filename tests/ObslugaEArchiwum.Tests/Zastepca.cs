@@ -1,16 +1,14 @@
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
+using Testy;
 using Xunit;
 
 namespace ObslugaEArchiwum.Tests
@@ -24,7 +22,6 @@ namespace ObslugaEArchiwum.Tests
     /// </summary>
     public sealed class SerwerSql : IDisposable
     {
-        public static readonly string Repo = ZnajdzRepo();
         private readonly Process _sql;
         private int _licznik;
         public readonly int Port;
@@ -32,16 +29,9 @@ namespace ObslugaEArchiwum.Tests
 
         public SerwerSql()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            Port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            _sql = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(Repo, "stubs/SqlServer/bin/Debug/SqlServer.dll")}\" {Port}") { UseShellExecute = false });
-            for (int i = 0; i < 300; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", Port)) return; } catch (SocketException) { Thread.Sleep(100); }
-            }
-            throw new Exception("Zastępca SQL Server nie wystartował");
+            Port = Procesy.WolnyPort();
+            _sql = Procesy.SerwerSql(Port);
+            Procesy.Czekaj(Port);
         }
 
         public object Sql(string polecenie, params object[] wartosci)
@@ -87,17 +77,9 @@ namespace ObslugaEArchiwum.Tests
             return d;
         }
 
-        private static string ZnajdzRepo()
-        {
-            string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(d, "Dravodor.slnx"))) d = Path.GetDirectoryName(d);
-            return d;
-        }
-
         public void Dispose()
         {
-            try { _sql.Kill(); } catch (InvalidOperationException) { }
-            _sql.Dispose();
+            Procesy.Zatrzymaj(_sql);
         }
     }
 

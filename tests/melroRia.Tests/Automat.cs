@@ -2,11 +2,9 @@ using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Xml.Linq;
 using obreRen.Utils;
+using Testy;
 using Xunit;
 using ZalvaLixUslugi;
 
@@ -23,55 +21,21 @@ namespace melroRia.Tests
     {
         private readonly Process _sql, _ws;
         private readonly SerwerSmtp _smtp;
-        private readonly string _repo, _poczta;
-        public string Repo => _repo;
+        private readonly string _poczta;
         public int PortSql { get; }
 
         public Automat()
         {
-            _repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(_repo, "Dravodor.slnx")))
-                _repo = Path.GetDirectoryName(_repo);
             _poczta = Path.Combine(Path.GetTempPath(), "melroRia-" + Guid.NewGuid().ToString("N"));
             _smtp = new SerwerSmtp(0, _poczta, "obreRen-automat", "<SMTP_PASSWORD>");
-            PortSql = WolnyPort();
-            _sql = Start("dotnet", $"\"{Path.Combine(_repo, "stubs/SqlServer/bin/Debug/SqlServer.dll")}\" {PortSql}");
-            int portWs = WolnyPort();
-            _ws = Start("mono", $"\"{Path.Combine(_repo, "stubs/AsmxHost/bin/Debug/AsmxHost.exe")}\" \"{Path.Combine(_repo, "stubs/eDokumentyWS")}\" {portWs}");
-            Czekaj(PortSql);
-            Czekaj(portWs);
+            PortSql = Procesy.WolnyPort();
+            _sql = Procesy.SerwerSql(PortSql);
+            int portWs = Procesy.WolnyPort();
+            _ws = Procesy.HostAsmx("stubs/eDokumentyWS", portWs);
+            Procesy.Czekaj(PortSql);
+            Procesy.Czekaj(portWs);
             foreach (int firma in new[] { 1, 2 })
                 Sql($"UPDATE WARTOSCI_DOMYSLNE SET WARTOSC = 'http://127.0.0.1:{portWs}/eDokIp.asmx' WHERE NAZWA = 'EFAKT_ADRES_WEBSERVICE' AND ID_FIRMY = {firma}");
-        }
-
-        internal static Process Start(string program, string argumenty)
-        {
-            var psi = new ProcessStartInfo(program, argumenty) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            Process p = Process.Start(psi);
-            p.OutputDataReceived += (s, e) => { };
-            p.ErrorDataReceived += (s, e) => { };
-            p.BeginOutputReadLine();
-            p.BeginErrorReadLine();
-            return p;
-        }
-
-        internal static int WolnyPort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        internal static void Czekaj(int port, int proby = 300)
-        {
-            for (int i = 0; i < proby; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return; } catch (SocketException) { Thread.Sleep(100); }
-            }
-            throw new Exception("Zastępca na porcie " + port + " nie wystartował");
         }
 
         /// <summary>Wykonuje SQL w katalogu FK; zwraca pierwszą kolumnę pierwszego wiersza.</summary>
@@ -89,7 +53,7 @@ namespace melroRia.Tests
         public string Uruchom(XElement konfiguracja)
         {
             string katalog = Path.Combine(_poczta, Guid.NewGuid().ToString("N"));
-            string exe = Path.Combine(_repo, "006_melroRia/bin/Debug/melroRia.exe");
+            string exe = Path.Combine(Procesy.Repo, "006_melroRia/bin/Debug/melroRia.exe");
             Directory.CreateDirectory(katalog);
             foreach (string plik in Directory.GetFiles(Path.GetDirectoryName(exe)))
                 File.Copy(plik, Path.Combine(katalog, Path.GetFileName(plik)), true);
@@ -126,12 +90,7 @@ namespace melroRia.Tests
 
         public void Dispose()
         {
-            foreach (Process p in new[] { _sql, _ws })
-            {
-                if (!p.HasExited)
-                    p.Kill();
-                p.WaitForExit(5000);
-            }
+            Procesy.Zatrzymaj(_sql, _ws);
             _smtp.Dispose();
             Directory.Delete(_poczta, true);
         }

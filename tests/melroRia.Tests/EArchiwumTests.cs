@@ -1,13 +1,10 @@
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 using System.Xml.Linq;
+using Testy;
 using Xunit;
 
 namespace melroRia.Tests
@@ -23,8 +20,8 @@ namespace melroRia.Tests
             string iuFirmy = Guid.NewGuid().ToString("D"), altDok = Guid.NewGuid().ToString("D").ToUpper();
             using (var a = new Automat())
             {
-                int port = Automat.WolnyPort();
-                using (Process host = Automat.Start("mono", $"\"{Path.Combine(a.Repo, "stubs/AsmxHost/bin/Debug/AsmxHost.exe")}\" \"{Path.Combine(a.Repo, "002_DravodoreArchiwumWS/web")}\" {port}"))
+                int port = Procesy.WolnyPort();
+                using (Process host = Procesy.HostAsmx("002_DravodoreArchiwumWS/web", port))
                 {
                     try
                     {
@@ -43,7 +40,7 @@ namespace melroRia.Tests
                         a.Sql($"UPDATE WARTOSCI_DOMYSLNE SET WARTOSC = 'http://127.0.0.1:{port}/obreRen.asmx' WHERE NAZWA = 'EARCHIWUM_ADRES_WEBSERVICE' AND ID_FIRMY = 1");
                         a.Sql("INSERT INTO WARTOSCI_DOMYSLNE VALUES (1, 'EARCHIWUM_BAZA', 'eArchiwum'), (1, 'EARCHIWUM_LOGIN', 'JAN'), (1, 'EARCHIWUM_HASLO', 'Tajne.Haslo1'), " +
                             $"(1, 'EARCHIWUM_ID_FIRMY', '{iuFirmy}'), (1, 'EARCHIWUM_NAZWA_STATUSU', 'Pobranie do FK')");
-                        Automat.Czekaj(port, 600);
+                        Procesy.Czekaj(port, 600);
 
                         a.Uruchom(new XElement("Konfiguracja", new XAttribute("UslugaWlaczona", "T"), new XAttribute("EDokumentyWebService", ""),
                             new XElement("Serwery", new XElement("Serwer", new XAttribute("NazwaSerwera", "127.0.0.1," + a.PortSql), new XAttribute("NazwaBazy", "FK"),
@@ -56,9 +53,7 @@ namespace melroRia.Tests
                     }
                     finally
                     {
-                        if (!host.HasExited)
-                            host.Kill();
-                        host.WaitForExit(5000);
+                        Procesy.Zatrzymaj(host);
                     }
                 }
             }

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using obreRen.Utils;
 using obreRen.Utils.Services;
+using Testy;
 using Xunit;
 
 namespace obreRen.eDokumenty.Tests
@@ -24,16 +21,9 @@ namespace obreRen.eDokumenty.Tests
 
         public ZastepcyFK()
         {
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(repo, "Dravodor.slnx")))
-                repo = Path.GetDirectoryName(repo);
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            _port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            _sql = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(repo, "stubs/SqlServer/bin/Debug/SqlServer.dll")}\" {_port}")
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            _sql.StandardOutput.ReadLine();
+            _port = Procesy.WolnyPort();
+            _sql = Procesy.SerwerSql(_port);
+            Procesy.Czekaj(_port);
             Sql($"UPDATE WARTOSCI_DOMYSLNE SET WARTOSC = '{WS.Adres}' WHERE NAZWA = 'EFAKT_ADRES_WEBSERVICE'");
         }
 
@@ -54,9 +44,7 @@ namespace obreRen.eDokumenty.Tests
 
         public void Dispose()
         {
-            if (!_sql.HasExited)
-                _sql.Kill();
-            _sql.WaitForExit(5000);
+            Procesy.Zatrzymaj(_sql);
             WS.Dispose();
         }
     }

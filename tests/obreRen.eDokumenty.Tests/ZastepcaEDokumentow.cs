@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
+using Testy;
 
 namespace obreRen.eDokumenty.Tests
 {
@@ -17,41 +14,10 @@ namespace obreRen.eDokumenty.Tests
 
         public ZastepcaEDokumentow()
         {
-            string katalog = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(katalog, "Dravodor.slnx")))
-                katalog = Path.GetDirectoryName(katalog);
-
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-
-            var psi = new ProcessStartInfo("mono", $"\"{Path.Combine(katalog, "stubs/AsmxHost/bin/Debug/AsmxHost.exe")}\" \"{Path.Combine(katalog, "stubs/eDokumentyWS")}\" {port}")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            _host = Process.Start(psi);
-            _host.OutputDataReceived += (s, e) => { };
-            _host.ErrorDataReceived += (s, e) => { };
-            _host.BeginOutputReadLine();
-            _host.BeginErrorReadLine();
+            int port = Procesy.WolnyPort();
+            _host = Procesy.HostAsmx("stubs/eDokumentyWS", port);
             Adres = $"http://127.0.0.1:{port}/eDokIp.asmx";
-
-            for (int i = 0; i < 300; i++)
-            {
-                try
-                {
-                    using (var c = new TcpClient("127.0.0.1", port)) return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            throw new Exception("Host ASMX nie wystartował");
+            Procesy.Czekaj(port);
         }
 
         public iFKeDokumenty Klient(string adres = null)
@@ -59,11 +25,6 @@ namespace obreRen.eDokumenty.Tests
             return new iFKeDokumenty("JAN", "haslo", adres ?? Adres, null);
         }
 
-        public void Dispose()
-        {
-            if (!_host.HasExited)
-                _host.Kill();
-            _host.WaitForExit(5000);
-        }
+        public void Dispose() => Procesy.Zatrzymaj(_host);
     }
 }
