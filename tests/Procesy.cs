@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace Testy
@@ -54,16 +55,20 @@ namespace Testy
             throw new Exception("Zastępca na porcie " + port + " nie wystartował");
         }
 
-        /// <summary>Zatrzymuje procesy zastępców.</summary>
+        /// <summary>Zatrzymuje procesy zastępców sygnałem SIGTERM (zastępca SQL Server usuwa wtedy swoje bazy z folderu tymczasowego),
+        /// a gdy nie skończą w 5 s, zabija je.</summary>
         public static void Zatrzymaj(params Process[] procesy)
         {
             foreach (var p in procesy)
             {
-                if (!p.HasExited) p.Kill();
-                p.WaitForExit(5000);
+                if (!p.HasExited) kill(p.Id, 15);
+                if (!p.WaitForExit(5000)) p.Kill();
                 p.Dispose();
             }
         }
+
+        [DllImport("libc")]
+        private static extern int kill(int pid, int sygnal);
 
         private static string ZnajdzRepo()
         {
