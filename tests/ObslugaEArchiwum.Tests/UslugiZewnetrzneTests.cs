@@ -26,14 +26,13 @@ namespace ObslugaEArchiwum.Tests
         private const string TypAdresuSiedziba = "727D246D-674F-4491-A19D-B0A7C1DBB479";
         // Własny zastępca SQL Server na teście: testy zakładają te same firmy i użytkowników.
         private readonly SerwerSql sql = new SerwerSql();
-        private readonly int port;
+        private readonly int port = SerwerHttp.WolnyPort(), portCsk = SerwerHttp.WolnyPort(), portWSiFK = SerwerHttp.WolnyPort(), portNbp = SerwerHttp.WolnyPort();
         private readonly IDisposable[] uslugi;
 
         public UslugiZewnetrzneTests()
         {
             XElement dane = XElement.Load(Path.Combine(Procesy.Repo, "stubs/UslugiEArchiwum/Dane.xml"));
-            port = SerwerHttp.WolnyPort();
-            uslugi = new IDisposable[] { new Ldap(port, dane), new Csk(port + 1, dane), new IProdHurt(port + 2, dane), new WSiFK(port + 3, dane), new Nbp(port + 4, dane) };
+            uslugi = new IDisposable[] { new Ldap(port, dane), new Csk(portCsk, dane), new WSiFK(portWSiFK, dane), new Nbp(portNbp, dane) };
             Sql("INSERT INTO FIRMY (NAZWA_SKR, NAZWA, IU_FIRMY, ID_CSK) VALUES ('DRAVO', 'Dravo Serwis Sp. z o.o.', @p0, '000100000000')", IuFirmy);
             Sql("INSERT INTO MPZ (ID_FIRMY, NAZWA, KOD, KOD_FK_MPK) VALUES ((SELECT ID_FIRMY FROM FIRMY WHERE IU_FIRMY = @p0), 'Centrala', 'C', '100')", IuFirmy);
             Sql("INSERT INTO GRUPY_UPRAWNIEN (NAZWA) VALUES ('Grupa bazowa')");
@@ -90,7 +89,7 @@ namespace ObslugaEArchiwum.Tests
         public void LogowanieZPrawamiZCSK_DopisujeUzytkownikaIGrupy()
         {
             Konfig("CSK_RodzajSerwera", "CSK");
-            Konfig("CSK_AdresWebservice", $"http://127.0.0.1:{port + 1}/");
+            Konfig("CSK_AdresWebservice", $"http://127.0.0.1:{portCsk}/");
 
             Zaloguj("jkowalski", "Lato2024!");
             Assert.Equal(1L, Convert.ToInt64(Sql("SELECT CZY_DODANY_Z_CSK FROM UZYTK WHERE LOGIN = 'jkowalski'")));
@@ -106,7 +105,7 @@ namespace ObslugaEArchiwum.Tests
         {
             Uzytkownik("test", "Haslo1!", iuPracownikaCsk: "E1000000-0000-4000-8000-000000000001");
             Konfig("CSK_RodzajSerwera", "CSK");
-            Konfig("CSK_AdresWebservice", $"http://127.0.0.1:{port + 1}/");
+            Konfig("CSK_AdresWebservice", $"http://127.0.0.1:{portCsk}/");
             Konfig("CSK_TypAdresuKontrahenta", TypAdresuSiedziba);
             Zaloguj("test", "Haslo1!");
 
@@ -123,7 +122,7 @@ namespace ObslugaEArchiwum.Tests
             Uzytkownik("test", "Haslo1!");
             Konfig("CSK_RodzajSerwera", "CSKU");
             Konfig("OBREREN_WebService_Wlaczone", "T");
-            Konfig("OBREREN_WebService_Adres", $"http://127.0.0.1:{port + 3}/");
+            Konfig("OBREREN_WebService_Adres", $"http://127.0.0.1:{portWSiFK}/");
             Konfig("OBREREN_WebService_Login", "earchiwum");
             Konfig("OBREREN_WebService_IdFirmy", "1");
             Zaloguj("test", "Haslo1!");
@@ -157,7 +156,7 @@ namespace ObslugaEArchiwum.Tests
         public void SerwerCOMCSK2_KontrahentDopisanyOknaWyboruIDaneUzytkownika()
         {
             Uzytkownik("test", "Haslo1!", iuPracownikaCsk: "E1000000-0000-4000-8000-000000000001");
-            Konfig("CSK_AdresWebservice", $"http://127.0.0.1:{port + 1}/");
+            Konfig("CSK_AdresWebservice", $"http://127.0.0.1:{portCsk}/");
             Konfig("CSK_TypAdresuKontrahenta", TypAdresuSiedziba);
             Zaloguj("test", "Haslo1!");
 
@@ -182,7 +181,7 @@ namespace ObslugaEArchiwum.Tests
             Uzytkownik("kasjer", "Kasa#2024");
             Zaloguj("kasjer", "Kasa#2024");
             IWebProxy proxy = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy($"http://127.0.0.1:{port + 4}/");
+            WebRequest.DefaultWebProxy = new WebProxy($"http://127.0.0.1:{portNbp}/");
             try
             {
                 Assert.Equal(4.3213m, UzytkiNBP.PobierzKursWaluty("EUR", new DateTime(2024, 5, 6)));
