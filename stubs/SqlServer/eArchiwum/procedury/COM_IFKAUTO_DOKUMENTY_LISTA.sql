@@ -1,9 +1,7 @@
 -- Gotowe, nieanulowane dokumenty firmy sesji jako XML; parametry (opcjonalne): IdRodzajuDok (ALT), DataOd, DataDo (data dodania).
 @P_PARAMETRY_XML VARCHAR(MAX) = NULL
 AS
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
-DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 DECLARE @RODZAJ VARCHAR(40) = XML_WARTOSC(@P_PARAMETRY_XML, '/*/IdRodzajuDok');
 DECLARE @OD VARCHAR(30) = XML_WARTOSC(@P_PARAMETRY_XML, '/*/DataOd');
 DECLARE @DO VARCHAR(30) = XML_WARTOSC(@P_PARAMETRY_XML, '/*/DataDo');

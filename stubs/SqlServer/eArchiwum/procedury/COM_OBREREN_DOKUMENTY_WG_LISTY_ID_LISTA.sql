@@ -1,9 +1,7 @@
 -- Dane wybranych dokumentów (<LISTA_ID><ID>id</ID>...</LISTA_ID>) firmy sesji jako XML, w kształcie COM_OBREREN_DOKUMENT_DANE.
 @P_LISTA_ID_XML VARCHAR(MAX)
 AS
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
-DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 SELECT '<Dokumenty>' || ifnull(group_concat('<Dokument idDokumentu="' || d.ALT_DOK || '" rodzajDok="' || replace(r.NAZWA, '"', '&quot;') || '" opis="'
     || replace(replace(ifnull(d.POLE_OPISOWE, ''), '&', '&amp;'), '"', '&quot;') || '" nipKontrahenta="' || ifnull(k.NIP, '') || '" kodMpz="' || ifnull(m.KOD_FK_MPK, '') || '"><Atrybuty>'
     || ifnull((SELECT group_concat('<Atrybut nazwa="' || replace(sa.NAZWA, '"', '&quot;') || '" wartosc="' || replace(replace(ifnull(a.WARTOSC, ''), '&', '&amp;'), '"', '&quot;') || '" />', '')

@@ -1,9 +1,7 @@
 -- Dane dokumentu (parametr IdDokumentu = ALT_DOK) z atrybutami i statusami jako XML; dokument spoza firmy sesji = błąd.
 @P_PARAMETRY_XML VARCHAR(MAX)
 AS
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
-DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 DECLARE @ALT VARCHAR(40) = XML_WARTOSC(@P_PARAMETRY_XML, '/*/IdDokumentu');
 DECLARE @ID INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK WHERE d.ALT_DOK = @ALT AND r.ID_FIRMY = @ID_FIRMY_SESJI);
 IF @ID IS NULL RAISERROR('Nie znaleziono dokumentu %s', 16, 1, @ALT);

@@ -5,8 +5,7 @@
 @P_KOK_SYMBOL_WALUTY VARCHAR(3) = NULL,
 @O_ID DECIMAL(18,0) = NULL OUTPUT
 AS
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @ID_UZYTK_SESJI INT = CAST(NULLIF(substr(@KTX, 1, instr(@KTX, char(59)) - 1), '') AS INT);
+DECLARE @ID_UZYTK_SESJI INT = (SELECT ID_UZYTK FROM SESJA);
 IF ifnull(replace(@P_KOK_NR_KONTA, ' ', ''), '') = '' RAISERROR('Brak numeru rachunku', 16, 1);
 IF EXISTS (SELECT 1 FROM KONTRAH_KONTA WHERE KOK_ID_KONTRAH = @P_KOK_ID_KONTRAH AND KOK_NR_KONTA = replace(@P_KOK_NR_KONTA, ' ', ''))
     RAISERROR('Kontrahent ma już rachunek %s', 16, 1, @P_KOK_NR_KONTA);

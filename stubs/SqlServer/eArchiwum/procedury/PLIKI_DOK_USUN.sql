@@ -1,8 +1,7 @@
 -- Plik staje się nieaktywny; plik podpisany albo dokument z blokadą edycji = błąd.
 @P_ID_PLIKI_DOK INT
 AS
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @ID_UZYTK_SESJI INT = CAST(NULLIF(substr(@KTX, 1, instr(@KTX, char(59)) - 1), '') AS INT);
+DECLARE @ID_UZYTK_SESJI INT = (SELECT ID_UZYTK FROM SESJA);
 IF NOT EXISTS (SELECT 1 FROM PLIKI_DOK WHERE ID_PLIKI_DOK = @P_ID_PLIKI_DOK) RAISERROR('Brak pliku %d', 16, 1, @P_ID_PLIKI_DOK);
 IF EXISTS (SELECT 1 FROM PLIKI_DOK p JOIN DOK d ON d.ID_DOK = p.ID_DOK WHERE p.ID_PLIKI_DOK = @P_ID_PLIKI_DOK AND d.CZY_BLOKADA_EDYCJI = 1)
     RAISERROR('Dokument pliku %d ma zablokowaną edycję', 16, 1, @P_ID_PLIKI_DOK);

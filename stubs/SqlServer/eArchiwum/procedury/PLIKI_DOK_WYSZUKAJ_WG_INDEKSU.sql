@@ -3,9 +3,7 @@
 @P_METODA_XML XML,
 @P_RESULT_XML XML = NULL OUTPUT
 AS
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
-DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 DECLARE @INDEKS VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Indeks'']/Wartosc');
 IF ifnull(@INDEKS, '') = '' RAISERROR('Brak wymaganego parametru: ''Indeks''', 16, 1);
 SET @P_RESULT_XML = (SELECT '<Wynik><WyszukajPlikiDokWgIndeksu><PlikiDok>' || group_concat('<PlikDok idPliku="' || p.ALT_PLIKI_DOK || '" idDokumentu="' || d.ALT_DOK

@@ -3,10 +3,8 @@
 @P_RESULT_XML XML = NULL OUTPUT
 AS
 DECLARE @NAZWA VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/NazwaMetody');
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @ID_UZYTK_SESJI INT = CAST(NULLIF(substr(@KTX, 1, instr(@KTX, char(59)) - 1), '') AS INT);
-DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
-DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+DECLARE @ID_UZYTK_SESJI INT = (SELECT ID_UZYTK FROM SESJA);
+DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 IF @NAZWA = 'PublicDokZmienStatus'
 BEGIN
   -- Zmiana statusu dokumentu: IdDokumentu, NazwaStatusu, WartoscStatusu, Komentarz.

@@ -1,9 +1,7 @@
 -- Prawa użytkownika w firmie sesji (grupa uprawnień); prawo podrzędne dziedziczy z nadrzędnego. Administrator ma wszystko.
 @P_ID_UZYTK INT, @P_ID_S_PRAW VARCHAR(100), @P_ID_S_PRAW_NADRZ VARCHAR(100) = NULL
 AS
-DECLARE @KTX VARCHAR(300) = substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1);
-DECLARE @KTX2 VARCHAR(300) = substr(@KTX, instr(@KTX, char(59)) + 1);
-DECLARE @ID_FIRMY_SESJI INT = CAST(NULLIF(substr(@KTX2, 1, instr(@KTX2, char(59)) - 1), '') AS INT);
+DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 IF (SELECT CZY_SYSADMIN FROM UZYTK WHERE ID_UZYTK = @P_ID_UZYTK) = 1
 BEGIN
   SELECT 1 AS DOSTEP, 1 AS DODAWANIE, 1 AS ZMIANA, 1 AS USUWANIE;
