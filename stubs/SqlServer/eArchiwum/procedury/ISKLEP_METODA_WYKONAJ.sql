@@ -3,17 +3,9 @@
 @P_RESULT_XML XML = NULL OUTPUT
 AS
 DECLARE @NAZWA VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/NazwaMetody');
-DECLARE @ID_UZYTK_SESJI INT = (SELECT ID_UZYTK FROM SESJA);
-DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 IF @NAZWA = 'ISklepDokZmienStatus'
 BEGIN
-  -- Zmiana statusu dokumentu: IdDokumentu, NazwaStatusu, WartoscStatusu, Komentarz.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
-  IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
-  EXEC DOK_ZMIEN_STATUS @P_ID_DOK = @ID_DOK, @P_NAZWA_STATUSU = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''NazwaStatusu'']/Wartosc'), @P_WARTOSC_STATUSU = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''WartoscStatusu'']/Wartosc'),
-    @P_KOMENTARZ = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Komentarz'']/Wartosc');
-  SET @P_RESULT_XML = '<Wynik />';
+  EXEC DOK_ZMIEN_STATUS_WG_METODY @P_METODA_XML, @P_RESULT_XML OUTPUT;
   RETURN 0;
 END;
 RAISERROR('Nieobsługiwana metoda ''%s'' kanału ISklep', 16, 1, @NAZWA);

@@ -5,11 +5,12 @@ AS
 DECLARE @NAZWA VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/NazwaMetody');
 DECLARE @ID_UZYTK_SESJI INT = (SELECT ID_UZYTK FROM SESJA);
 DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
+-- Dokument firmy sesji z parametru IdDokumentu (metody, które go biorą, sprawdzają, czy jest).
+DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
+  WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
 IF @NAZWA = 'ObiegSciezkaPrzypisz'
 BEGIN
   -- Dokument na pierwszy etap ścieżki: IdDokumentu, IdSciezki (ALT ścieżki).
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
   IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
   DECLARE @ID_SC INT = (SELECT s.OBS_ID_OBIEG_SCIEZKI FROM OBIEG_SCIEZKI s JOIN DOK d ON d.ID_S_RODZAJOW_DOK = s.OBS_ID_S_RODZAJOW_DOK
     WHERE s.OBS_ALT_OBIEG_SCIEZKI = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdSciezki'']/Wartosc') AND d.ID_DOK = @ID_DOK);
@@ -22,8 +23,6 @@ END;
 IF @NAZWA = 'ObiegEtapZatwierdz'
 BEGIN
   -- Zatwierdza bieżący etap i przesuwa dokument na następny (po ostatnim: obieg zakończony): IdDokumentu, Komentarz.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
   IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
   DECLARE @ETAP INT = (SELECT OED_ID_OBIEG_ETAPY FROM OBIEG_ETAPY_DOK WHERE OED_ID_DOK = @ID_DOK);
   IF @ETAP IS NULL RAISERROR('Dokument nie jest w obiegu', 16, 1);
@@ -42,8 +41,6 @@ END;
 IF @NAZWA = 'ObiegEtapCofnij'
 BEGIN
   -- Cofa dokument na poprzedni etap: IdDokumentu, Komentarz.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
   IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
   DECLARE @ETAP INT = (SELECT OED_ID_OBIEG_ETAPY FROM OBIEG_ETAPY_DOK WHERE OED_ID_DOK = @ID_DOK);
   IF @ETAP IS NULL RAISERROR('Dokument nie jest w obiegu', 16, 1);
@@ -58,8 +55,6 @@ END;
 IF @NAZWA = 'ObiegPrzywrocDokNaSciezke'
 BEGIN
   -- Dokument wraca na pierwszy etap ścieżki, na której był ostatnio: IdDokumentu, Komentarz.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
   IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
   DECLARE @ID_SC INT = (SELECT e.OBE_ID_OBIEG_SCIEZKI FROM OBIEG_HISTORIA h JOIN OBIEG_ETAPY e ON e.OBE_ID_OBIEG_ETAPY = h.OBH_ID_OBIEG_ETAPY
     WHERE h.OBH_ID_DOK = @ID_DOK ORDER BY h.OBH_ID_OBIEG_HISTORIA DESC LIMIT 1);
@@ -82,8 +77,6 @@ END;
 IF @NAZWA = 'ObiegOpiniowanieZapytaj'
 BEGIN
   -- Prośba o opinię do użytkownika: IdDokumentu, Login, Pytanie.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
   IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
   DECLARE @ID_OP INT = (SELECT ID_UZYTK FROM UZYTK WHERE LOGIN = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Login'']/Wartosc') AND CZY_AKTYWNY = 1);
   IF @ID_OP IS NULL RAISERROR('Brak aktywnego użytkownika ''%s''', 16, 1, XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Login'']/Wartosc'));
@@ -91,49 +84,25 @@ BEGIN
   SET @P_RESULT_XML = '<Wynik />';
   RETURN 0;
 END;
-IF @NAZWA = 'ObiegOpiniowaniePotwierdz'
+IF @NAZWA IN ('ObiegOpiniowaniePotwierdz', 'ObiegOpiniowanieOdrzuc')
 BEGIN
-  -- Odpowiedź użytkownika sesji na otwartą prośbę o opinię: IdDokumentu, Komentarz.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
+  -- Odpowiedź użytkownika sesji na otwartą prośbę o opinię (potwierdzenie albo odrzucenie): IdDokumentu, Komentarz.
   IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
   DECLARE @ID_OBO INT = (SELECT OBO_ID_OBIEG_OPINIE FROM OBIEG_OPINIE WHERE OBO_ID_DOK = @ID_DOK AND OBO_ID_UZYTK_OPINIUJACY = @ID_UZYTK_SESJI AND OBO_STATUS = 'PYTANIE' LIMIT 1);
   IF @ID_OBO IS NULL RAISERROR('Brak prośby o opinię dla użytkownika', 16, 1);
-  UPDATE OBIEG_OPINIE SET OBO_STATUS = 'POTWIERDZONA', OBO_ODPOWIEDZ = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Komentarz'']/Wartosc'), OBO_DATA = GETDATE() WHERE OBO_ID_OBIEG_OPINIE = @ID_OBO;
-  SET @P_RESULT_XML = '<Wynik />';
-  RETURN 0;
-END;
-IF @NAZWA = 'ObiegOpiniowanieOdrzuc'
-BEGIN
-  -- Odpowiedź użytkownika sesji na otwartą prośbę o opinię: IdDokumentu, Komentarz.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
-  IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
-  DECLARE @ID_OBO INT = (SELECT OBO_ID_OBIEG_OPINIE FROM OBIEG_OPINIE WHERE OBO_ID_DOK = @ID_DOK AND OBO_ID_UZYTK_OPINIUJACY = @ID_UZYTK_SESJI AND OBO_STATUS = 'PYTANIE' LIMIT 1);
-  IF @ID_OBO IS NULL RAISERROR('Brak prośby o opinię dla użytkownika', 16, 1);
-  UPDATE OBIEG_OPINIE SET OBO_STATUS = 'ODRZUCONA', OBO_ODPOWIEDZ = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Komentarz'']/Wartosc'), OBO_DATA = GETDATE() WHERE OBO_ID_OBIEG_OPINIE = @ID_OBO;
+  UPDATE OBIEG_OPINIE SET OBO_STATUS = CASE @NAZWA WHEN 'ObiegOpiniowaniePotwierdz' THEN 'POTWIERDZONA' ELSE 'ODRZUCONA' END,
+    OBO_ODPOWIEDZ = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Komentarz'']/Wartosc'), OBO_DATA = GETDATE() WHERE OBO_ID_OBIEG_OPINIE = @ID_OBO;
   SET @P_RESULT_XML = '<Wynik />';
   RETURN 0;
 END;
 IF @NAZWA = 'DokPowiazanePowiazDokumenty'
 BEGIN
-  -- Powiązanie dokumentów: IdDokumentu, IdDokumentuPowiazanego.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
-  IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
-  DECLARE @ID_DOK2 INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentuPowiazanego'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
-  IF @ID_DOK2 IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentuPowiazanego''', 16, 1);
-  IF @ID_DOK = @ID_DOK2 RAISERROR('Nie można powiązać dokumentu z nim samym', 16, 1);
-  INSERT OR IGNORE INTO POW_DOK (ID_DOK1, ID_DOK2) VALUES (@ID_DOK, @ID_DOK2);
-  SET @P_RESULT_XML = '<Wynik />';
+  EXEC POW_DOK_POWIAZ_WG_METODY @P_METODA_XML, @P_RESULT_XML OUTPUT;
   RETURN 0;
 END;
 IF @NAZWA = 'DokPowiazaneUsunDokument'
 BEGIN
   -- Usuwa powiązanie dokumentów: IdDokumentu, IdDokumentuPowiazanego.
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
   IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
   DECLARE @ID_DOK2 INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
     WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentuPowiazanego'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
