@@ -1,4 +1,4 @@
-// Wspólna część usług zastępczych HTTP dla ZalvaLix (HttpListener na 127.0.0.1): pętla żądań i odpowiedzi JSON.
+// Wspólna część usług zastępczych HTTP (HttpListener na 127.0.0.1): pętla żądań i odpowiedzi; JSON dla ZalvaLix, SOAP w stubs/UslugiEArchiwum.
 using System;
 using System.IO;
 using System.Net;
