@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum;
@@ -42,19 +40,7 @@ namespace ObslugaEArchiwum.Tests
 
         private string Serwer => sql.Serwer;
 
-        private object Sql(string polecenie, params object[] wartosci) => SqlW("eArchiwum", polecenie, wartosci);
-
-        private object SqlW(string katalog, string polecenie, params object[] wartosci)
-        {
-            using (var c = new SqlConnection($"Data Source={Serwer};Initial Catalog={katalog};User ID=sa;Password=x;Pooling=false"))
-            using (var cmd = new SqlCommand(polecenie, c))
-            {
-                c.Open();
-                for (int i = 0; i < wartosci.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, wartosci[i] ?? DBNull.Value);
-                return cmd.ExecuteScalar();
-            }
-        }
+        private object Sql(string polecenie, params object[] wartosci) => sql.Sql(polecenie, wartosci);
 
         private void Konfig(string nazwa, string wartosc) => Sql("INSERT OR REPLACE INTO KONFIG (NAZWA, WARTOSC, TYP) VALUES (@p0, @p1, 'N')", nazwa, wartosc);
 
@@ -63,7 +49,7 @@ namespace ObslugaEArchiwum.Tests
         /// </summary>
         private void Uzytkownik(string login, string haslo, bool ldap = false, string iuPracownikaCsk = null)
         {
-            string skrot = haslo == null ? null : string.Concat(Array.ConvertAll(MD5.Create().ComputeHash(Encoding.Unicode.GetBytes(haslo)), b => b.ToString("X2")));
+            string skrot = haslo == null ? null : SerwerSql.Md5(haslo);
             Sql("INSERT INTO UZYTK (LOGIN, HASLO, CZY_LDAP, CSK_IU_PRACOWNIKA) VALUES (@p0, @p1, @p2, @p3)", login, skrot, ldap, iuPracownikaCsk);
             Sql("INSERT INTO UZYTK_FIRMY (ID_UZYTK, ID_FIRMY, ID_GRUPY_UPRAWNIEN) SELECT U.ID_UZYTK, F.ID_FIRMY, 1 FROM UZYTK U, FIRMY F WHERE U.LOGIN = @p0", login);
         }
