@@ -5,7 +5,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -31,11 +30,7 @@ namespace Dravodor.ObslugaKSeF.Tests
 
         public StanowiskoKsef()
         {
-            var gniazdo = new TcpListener(IPAddress.Loopback, 0);
-            gniazdo.Start();
-            int port = ((IPEndPoint)gniazdo.LocalEndpoint).Port;
-            gniazdo.Stop();
-            Serwer = new SerwerKsef(port) { MaksRozmiarStrony = 2, RozmiarCzesciEksportu = 1024 };
+            Serwer = new SerwerKsef(Testy.Procesy.WolnyPort()) { MaksRozmiarStrony = 2, RozmiarCzesciEksportu = 1024 };
             Serwer.Start();
             var (certPem, kluczPem, _) = Pomocnicze.UtworzCertyfikatPem(null);
             Odcisk = new KSeFUzytki().Certyfikat_ImportujDoMagazynu(certPem, kluczPem, "");

@@ -1,7 +1,6 @@
 using Dravodor.Tools;
 using System.Collections.Generic;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
@@ -13,10 +12,7 @@ namespace Dravodor.Tools.Tests
         [Fact]
         public async Task HttpClientZHttpToolsLogujeZadanieIOdpowiedz()
         {
-            var nasluch = new TcpListener(IPAddress.Loopback, 0);
-            nasluch.Start();
-            var port = ((IPEndPoint)nasluch.LocalEndpoint).Port;
-            nasluch.Stop();
+            var port = Testy.Procesy.WolnyPort();
 
             using (var serwer = new HttpListener())
             {
