@@ -88,6 +88,8 @@ namespace ZalvaLixTests
 
                 Assert.Equal(0, Wykonaj("ApMobWersjaAPI", out wynik, out blad, dostep));
                 Assert.Equal(AplikacjaMobilna.Wersja, wynik["ApiVersion"]);
+                Assert.Equal(-1, Wykonaj("ApMobWersjaAPI", out wynik, out blad, "AdresApi", api.Adres, "KluczApi", "zly"));
+                Assert.Contains("401", blad);
 
                 Assert.Equal(0, Wykonaj("ApMobKodSMSUzytkownika", out wynik, out blad, P("NrTelefonu", "48600100200")));
                 Assert.Equal(api.KodySMS["48600100200"], wynik["KodSMS"]);

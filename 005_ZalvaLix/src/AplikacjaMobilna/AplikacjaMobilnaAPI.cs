@@ -422,10 +422,10 @@ namespace ZalvaLix.AplikacjaMobilna
                             throw new Exception("Błąd odpowiedzi usługi (1): " + (int)response.StatusCode + " " + response.StatusCode);
                         }
                     }
-                    else
-                    {
-                        response.EnsureSuccessStatusCode();
-                    }
+                }
+                else
+                {
+                    response.EnsureSuccessStatusCode();
                 }
             }
 
