@@ -49,6 +49,9 @@ namespace melroRia.Tests
             }
         }
 
+        /// <summary>Kolumna wiersza kancelarii FK dokumentu o identyfikatorze id.</summary>
+        public object Kancelaria(string kolumna, string id) => Sql($"SELECT {kolumna} FROM EFAKT_KANCELARIA WHERE ID_FAKTURY_SPRZEDAZY = '{id}'");
+
         /// <summary>Uruchamia automat w nowym katalogu roboczym; zwraca ten katalog.</summary>
         public string Uruchom(XElement konfiguracja)
         {

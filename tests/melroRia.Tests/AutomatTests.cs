@@ -42,8 +42,8 @@ namespace melroRia.Tests
 
     public class AutomatTests : IClassFixture<PrzebiegAutomatu>
     {
-        private const string FV1 = "'10000000-0000-0000-0000-000000000001'", FV2 = "'10000000-0000-0000-0000-000000000004'";
-        private const string FV20 = "'20000000-0000-0000-0000-000000000001'", FK20 = "'20000000-0000-0000-0000-000000000002'", FV21 = "'20000000-0000-0000-0000-000000000003'";
+        private const string FV1 = "10000000-0000-0000-0000-000000000001", FV2 = "10000000-0000-0000-0000-000000000004";
+        private const string FV20 = "20000000-0000-0000-0000-000000000001", FK20 = "20000000-0000-0000-0000-000000000002", FV21 = "20000000-0000-0000-0000-000000000003";
         private readonly PrzebiegAutomatu _p;
 
         public AutomatTests(PrzebiegAutomatu p)
@@ -51,7 +51,7 @@ namespace melroRia.Tests
             _p = p;
         }
 
-        private object Kancelaria(string kolumna, string id) => _p.Sql($"SELECT {kolumna} FROM EFAKT_KANCELARIA WHERE ID_FAKTURY_SPRZEDAZY = {id}");
+        private object Kancelaria(string kolumna, string id) => _p.Kancelaria(kolumna, id);
 
         /// <summary>J1, J2: statusy VAT kontrahentów (jeden NIP z błędną sumą kontrolną) i przebudowa indeksów każdej tabeli.</summary>
         [Fact]
@@ -87,9 +87,9 @@ namespace melroRia.Tests
         {
             Assert.Equal("POTW", Kancelaria("STATUS", FV20));
             Assert.Equal("POTW", Kancelaria("STATUS", FK20));
-            Assert.Equal("ODRZ", _p.Sql($"SELECT STATUS FROM EFAKT_KANCELARIA_HISTORIA WHERE ID_FAKTURY_SPRZEDAZY = {FV20}"));
+            Assert.Equal("ODRZ", _p.Sql($"SELECT STATUS FROM EFAKT_KANCELARIA_HISTORIA WHERE ID_FAKTURY_SPRZEDAZY = '{FV20}'"));
             Assert.Equal(2, Kancelaria("ID_SCIEZKI", FV21));
-            Assert.Equal("Przypisanie automatyczne przez automat pobierający", _p.Sql($"SELECT KOMENTARZ FROM EFAKT_KANCELARIA_ETAPY_HISTORIA WHERE ID_FAKTURY_SPRZEDAZY = {FV21}"));
+            Assert.Equal("Przypisanie automatyczne przez automat pobierający", _p.Sql($"SELECT KOMENTARZ FROM EFAKT_KANCELARIA_ETAPY_HISTORIA WHERE ID_FAKTURY_SPRZEDAZY = '{FV21}'"));
             Assert.Equal(11, Kancelaria("ID_ETAPU", FV1));
             Assert.Equal(11, Kancelaria("ID_ETAPU", FV20));
             Assert.Equal(11, Kancelaria("ID_ETAPU", FK20));

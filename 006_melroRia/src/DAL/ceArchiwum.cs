@@ -91,7 +91,7 @@ namespace melroRia.DAL
         /// connection the procedure and ZwrocListePobranychDokumentow use. It is dropped first so a
         /// second call on the same session starts from an empty table.
         /// </summary>
-        public void DodajDoKancelarii( string dane, int idAutomatu )
+        public void DodajDoKancelarii( string dane, int idAutomatu, string idDokumentu, string numerKSeF )
         {
             SqlCommand cmd = new SqlCommand( " IF EXISTS(SELECT 1 FROM tempdb..sysobjects WHERE id = OBJECT_ID('tempdb..#TMP_E_ARCHIWUM_DOK_POBRANE'))  " +
                                              "  DROP TABLE #TMP_E_ARCHIWUM_DOK_POBRANE", conn );
@@ -112,6 +112,8 @@ namespace melroRia.DAL
             // An empty string is sent rather than NULL.
             cmd.Parameters.Add( "@P_KOMENTARZ", SqlDbType.VarChar, 2000 ).Value = "";
             cmd.Parameters.Add( "@P_ID_AUTOMATU", SqlDbType.Int ).Value = idAutomatu;
+            cmd.Parameters.Add( "@P_ID_DOKUMENTU", SqlDbType.UniqueIdentifier ).Value = new Guid( idDokumentu );
+            cmd.Parameters.Add( "@P_NUMER_KSEF", SqlDbType.VarChar, 100 ).Value = numerKSeF;
 
             cmd.ExecuteNonQuery();
         }

@@ -92,7 +92,7 @@ namespace obreRen.eArchiwum
         /// </summary>
         public string DodajDoKancelarii(string dane, int idAutomatu, string idDokumentu, string numerKSeF)
         {
-            db.DodajDoKancelarii(dane, idAutomatu);
+            db.DodajDoKancelarii(dane, idAutomatu, idDokumentu, numerKSeF);
             return String.Join(",", db.ZwrocListePobranychDokumentow());
         }
 

@@ -142,6 +142,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             public const string OBRERENAtrybutyRodzDokZmienNazwaImport = "OBRERENAtrybutyRodzDokZmienNazwaImport";
             public const string OBRERENDokDodaj = "OBRERENDokDodaj";
             public const string OBRERENDokumentStatusZmien = "OBRERENDokumentStatusZmien";
+            public const string OBRERENDokumentZwroc = "OBRERENDokumentZwroc";
             public const string OBRERENPlikDodaj = "OBRERENPlikDodaj";
             public const string OBRERENPlikZwroc = "OBRERENPlikZwroc";
         }

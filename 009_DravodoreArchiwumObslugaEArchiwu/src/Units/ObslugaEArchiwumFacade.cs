@@ -1164,6 +1164,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                 {
                     return DokumentZmienStatus(xmetoda);
                 }
+                else if (nazwaMetody == OBREREN.MetodaNazwa.OBRERENDokumentZwroc)
+                {
+                    return DokumentZwroc(xmetoda, conn);
+                }
 
                 if (nazwaMetody == OBREREN.MetodaNazwa.OBRERENPlikDodaj)
                 {
@@ -1504,6 +1508,25 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
         }
 
         #endregion
+
+        /// <summary>
+        /// Treść dokumentu w postaci XML zgodnej z eDokumentami: aktywny plik XML dokumentu (IdDokumentu = ALT_DOK),
+        /// bez deklaracji XML; dokumentu, którego nie ma w eArchiwum, albo bez pliku XML nie zwraca (błąd).
+        /// </summary>
+        private string DokumentZwroc(XElement xmetoda, SqlConnection conn)
+        {
+            string id_Dokument = ZwrocZMetody_Parametr(xmetoda, OBREREN.Odpowiedz.Parametr_IdDokumentu, true);
+            int id_Dok = DM_Ogolne.DokZwrocId(conn, id_Dokument.ExtToGuid($@"Nieprawidłowa wartość parametru '{OBREREN.Odpowiedz.Parametr_IdDokumentu}'").Value);
+            var plik = DM_PlikiDok.PlikiDokLista(conn, id_Dok).FirstOrDefault(p => p.ID_S_FORMATOW_PLIKOW == "XML" && p.CZY_NIEAKTYWNY != true);
+            if (plik == null)
+            {
+                throw new Exception($"Dokument {id_Dokument} nie ma pliku XML");
+            }
+            using (var dane = new System.IO.MemoryStream(PlikiDok.PlikZwroc(plik.ID_PLIKI_DOK)))
+            {
+                return XDocument.Load(dane).ToString(SaveOptions.DisableFormatting);
+            }
+        }
 
         /// <summary>
         /// OBREREN status change: three parameters are required and the comment is optional. The

@@ -17,12 +17,28 @@ BEGIN
 END;
 IF @NAZWA = 'OBRERENAutoDokumentyLista'
 BEGIN
-  -- Dokumenty firmy sesji do pobrania przez automat kancelarii FK: gotowe, nieanulowane, bez statusu pobrania/zaksięgowania (P, Z).
+  -- Dokumenty firmy sesji rodzajów automatu IdAutomatu do pobrania przez automat kancelarii FK: gotowe, nieanulowane, bez statusu
+  -- pobrania/zaksięgowania (P, Z); w dokumencie jego atrybuty (NAZWA, WARTOSC, WYROZNIK atrybutu rodzaju, gdy jest).
   SET @P_RESULT_XML = (SELECT '<OBREREN_DOKUMENTY_LISTA>' || ifnull(group_concat('<DOKUMENT ALT_DOK="' || d.ALT_DOK || '" RODZAJ_DOK="'
-      || replace(r.NAZWA, '"', '&quot;') || '" />', ''), '') || '</OBREREN_DOKUMENTY_LISTA>'
+      || replace(r.NAZWA, '"', '&quot;') || '">' || ifnull((SELECT group_concat('<ATRYBUT NAZWA="' || replace(sa.NAZWA, '"', '&quot;') || '" WARTOSC="'
+        || replace(replace(ifnull(a.WARTOSC, ''), '&', '&amp;'), '"', '&quot;') || '"' || ifnull(' WYROZNIK="' || sa.WYROZNIK || '"', '') || ' />', '')
+        FROM ATRYBUTY_DOK a JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK WHERE a.ID_DOK = d.ID_DOK), '') || '</DOKUMENT>', ''), '')
+      || '</OBREREN_DOKUMENTY_LISTA>'
     FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
+    JOIN AUTOMATY_RODZAJE_DOK ar ON ar.ID_S_RODZAJOW_DOK = r.ID_S_RODZAJOW_DOK AND ar.ID_AUTOMATU = CAST(XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdAutomatu'']/Wartosc') AS INT)
     WHERE r.ID_FIRMY = @ID_FIRMY_SESJI AND d.CZY_GOTOWY = 1 AND d.CZY_ANULOWANY = 0 AND d.CZY_USUNIETY = 0
       AND NOT EXISTS (SELECT 1 FROM DOK_STATUSY ds WHERE ds.ID_DOK = d.ID_DOK AND ds.STATUS IN ('P', 'Z')));
+  RETURN 0;
+END;
+IF @NAZWA = 'OBRERENDokumentKSeFZwroc'
+BEGIN
+  -- Numer KSeF dokumentu firmy sesji (IdDokumentu = ALT_DOK): numer z danych KSeF dokumentu, bez niego wartość atrybutu z wyróżnikiem NUMER_KSEF.
+  DECLARE @ALT VARCHAR(40) = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc');
+  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK WHERE d.ALT_DOK = @ALT AND r.ID_FIRMY = @ID_FIRMY_SESJI);
+  IF @ID_DOK IS NULL RAISERROR('Nie znaleziono dokumentu %s', 16, 1, @ALT);
+  SET @P_RESULT_XML = (SELECT '<Wynik>' || replace(replace(ifnull(NULLIF(d.NUMER_KSEF, ''), ifnull((SELECT a.WARTOSC FROM ATRYBUTY_DOK a
+      JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK WHERE a.ID_DOK = d.ID_DOK AND upper(sa.WYROZNIK) = 'NUMER_KSEF'), '')), '&', '&amp;'), '<', '&lt;')
+      || '</Wynik>' FROM DOK d WHERE d.ID_DOK = @ID_DOK);
   RETURN 0;
 END;
 RAISERROR('Nieobsługiwana metoda ''%s'' kanału OBREREN', 16, 1, @NAZWA);
