@@ -27,17 +27,20 @@ class Program
         byte[] fa2 = File.ReadAllBytes(Path.Combine(katalog, "FA2.xml"));
         byte[] fa3 = File.ReadAllBytes(Path.Combine(katalog, "FA3.xml"));
         byte[] fa3Blad = File.ReadAllBytes(Path.Combine(katalog, "FA3_blad.xml"));
+        byte[] fa3Stawki = File.ReadAllBytes(Path.Combine(katalog, "FA3_stawki.xml"));
+        const string nrKsef = "5261040828-20260202-0100A0B1C2D3-4E";
 
         var uzytki = new KSeFUzytki();
         Zadanie("Skrót SHA-256 FA(3)", () => uzytki.Plik_ZwrocHashSha256Base64(fa3));
         Zadanie("Faktura FA(2) → HTML", () => Zapisz(wyniki, "FA2.html", uzytki.Faktura_WygenerujHtml(fa2, null)));
         Zadanie("Faktura FA(3) → HTML", () => Zapisz(wyniki, "FA3.html", uzytki.Faktura_WygenerujHtml(fa3, null)));
+        Zadanie("Faktura FA(3) 23% i 8% → HTML", () => Zapisz(wyniki, "FA3_stawki.html", uzytki.Faktura_WygenerujHtml(fa3Stawki, null)));
         Zadanie("XML → kolorowy HTML", () => Zapisz(wyniki, "FA3_xml.html", uzytki.XmlNaHtml(fa3)));
-        foreach (var (nazwa, xml) in new[] { ("FA2.xml", fa2), ("FA3.xml", fa3), ("FA3_blad.xml", fa3Blad) })
+        foreach (var (nazwa, xml) in new[] { ("FA2.xml", fa2), ("FA3.xml", fa3), ("FA3_blad.xml", fa3Blad), ("FA3_stawki.xml", fa3Stawki) })
             Zadanie("Weryfikacja " + nazwa, () => uzytki.Faktura_Weryfikuj(xml, out var komunikaty) + " " + string.Join(" | ", komunikaty));
         Zadanie("Obiekt FA(2)", () => Opisz((Dravodor.ObslugaKSeF.XmlObj.FakturaKsef)uzytki.Faktura_ZwrocObiekt(fa2)));
         Zadanie("Obiekt FA(3)", () => Opisz((Dravodor.ObslugaKSeF.XmlObj.FakturaKsef)uzytki.Faktura_ZwrocObiekt(fa3)));
-        Zadanie("PDF FA(3) (ksef-pdf.exe)", () => uzytki.Faktura_WygenerujPdf(fa3, "", "https://qr", null).Length + " B");
+        Zadanie("PDF z pliku, który nie jest fakturą", () => uzytki.Faktura_WygenerujPdf(Encoding.UTF8.GetBytes("<Upo xmlns=\"urn:upo\"/>"), nrKsef, "https://qr", null).Length + " B");
 
         var parametry = new ParametryKsef
         {
@@ -50,6 +53,7 @@ class Program
             var data = new DateTime(2026, 2, 2);
             Zadanie("KOD I: link", () => ksef.KodQr_LinkFaktury_Generuj(fa3, "", data));
             Zadanie("KOD I: PNG", () => Zapisz(wyniki, "KOD_I.png", ksef.KodQr_Faktury_Generuj(fa3, "", data, 5, 300)));
+            Zadanie("PDF FA(3) 23% i 8% z numerem KSeF i KODEM I", () => Zapisz(wyniki, "FA3_stawki.pdf", uzytki.Faktura_WygenerujPdf(fa3Stawki, nrKsef, ksef.KodQr_LinkFaktury_Generuj(fa3Stawki, "", data), null)));
             Zadanie("Kod formularza FA/FA (3)/1-0E", () => InvoiceFormCode.ZwrocWgSymboluWersji("FA/FA (3)/1-0E").FormCode_SystemCode);
             Zadanie("Kod formularza FA/FA (9)/1-0E", () => InvoiceFormCode.ZwrocWgSymboluWersji("FA/FA (9)/1-0E").FormCode_SystemCode);
             Zadanie("Metadane pliku", () => ksef.Plik_ZwrocMetadane(fa3).HashSHA + " " + ksef.Plik_ZwrocMetadane(fa3).FileSize + " B");
@@ -67,6 +71,8 @@ class Program
                 Zadanie("Informacje o certyfikacie", () => uzytki.Certyfikat_ZwrocInfo(odcisk)?.Subject + ", klucz prywatny: " + uzytki.Certyfikat_ZwrocInfo(odcisk)?.HasPrivateKey);
                 Zadanie("KOD II: link", () => ksef.KodQr_LinkCertyfikatu_Generuj(fa3, "", odcisk));
                 Zadanie("KOD II: PNG", () => Zapisz(wyniki, "KOD_II.png", ksef.KodQr_Certyfikatu_Generuj(fa3, "", odcisk, 5, 300)));
+                Zadanie("PDF FA(3) 23% i 8% z numerem KSeF, KODEM I i KODEM II", () => Zapisz(wyniki, "FA3_stawki_kody.pdf", uzytki.Faktura_WygenerujPdf(fa3Stawki, nrKsef,
+                    ksef.KodQr_LinkFaktury_Generuj(fa3Stawki, "", data), ksef.KodQr_LinkCertyfikatu_Generuj(fa3Stawki, "", odcisk))));
                 Zadanie("Usunięcie certyfikatu", () => uzytki.Certyfikat_UsunZMagazynu(odcisk) + ", ponownie: " + uzytki.Certyfikat_UsunZMagazynu(odcisk));
                 Zadanie("Import certyfikatu z tekstu PEM", () => odcisk = uzytki.Certyfikat_ImportujDoMagazynu(File.ReadAllText(certPem), File.ReadAllText(kluczPem), haslo));
                 Zadanie("Pobranie z magazynu", () => uzytki.Certyfikat_ZwrocZMagazynu(odcisk)?.Subject + "; usunięto: " + uzytki.Certyfikat_UsunZMagazynu(odcisk));

@@ -98,10 +98,39 @@ namespace Dravodor.ObslugaKSeF.Tests
         }
 
         [Fact]
-        public void Pdf_BezProgramuKsefPdfBladZeSciezka()
+        public void FakturaZeStawkami23I8_PoprawnaAHtmlPokazujeObieStawki()
+        {
+            byte[] faktura = Pomocnicze.Faktura("FA3_stawki.xml");
+            Assert.True(_uzytki.Faktura_Weryfikuj(faktura, out var komunikaty), string.Join("\n", komunikaty));
+            string html = _uzytki.Faktura_WygenerujHtml(faktura, null);
+            foreach (var tekst in new[] { "<td>23% lub 22%</td><td class=\"kwota\">200.00</td><td class=\"kwota\">46.00</td>",
+                "<td>8% lub 7%</td><td class=\"kwota\">150.00</td><td class=\"kwota\">12.00</td>", "408.00" })
+                Assert.Contains(tekst, html);
+        }
+
+        [Fact]
+        public void Pdf_ZastepnikKsefPdfZPodfolderuProgramu_DaneFakturyINumerKsefPodKodamiQr()
+        {
+            const string nrKsef = "5261040828-20260202-0100A0B1C2D3-4E";
+            byte[] pdf = _uzytki.Faktura_WygenerujPdf(Pomocnicze.Faktura("FA3_stawki.xml"), nrKsef,
+                "https://qr-test.ksef.mf.gov.pl/invoice/5261040828/02-02-2026/abc", "https://qr-test.ksef.mf.gov.pl/certificate/Nip/5261040828/5261040828/01/abc/podpis");
+            using (var dokument = UglyToad.PdfPig.PdfDocument.Open(pdf))
+            {
+                string tekst = string.Join("\n", dokument.GetPages().Select(s => s.Text));
+                foreach (var dane in new[] { "Faktura VAT FV/2026/02/003", "Hurtownia Przykładowa Sp. z o.o.", "Sklep Testowy Jan Kowalski", "Książka „Żółw i łódź”",
+                    "8% lub 7%150.0012.00", "23% lub 22%200.0046.00", "408.00 PLN", "KOD I", "KOD II", "CERTYFIKAT", "Numer KSeF: " + nrKsef })
+                    Assert.Contains(dane, tekst);
+            }
+        }
+
+        [Fact]
+        public void Pdf_BezProgramuKsefPdfBladZeSciezkaAPlikNieFakturaPustyPdf()
         {
             var ex = Assert.ThrowsAny<Exception>(() => _uzytki.Faktura_WygenerujPdf(Pomocnicze.Faktura("FA3.xml"), "", "https://qr", null, "/brak/ksef-pdf.exe"));
             Assert.Contains("/brak/ksef-pdf.exe", ex.Message);
+            // Program odmawia pliku, który nie jest fakturą, i nie zapisuje PDF.
+            ex = Assert.ThrowsAny<Exception>(() => _uzytki.Faktura_WygenerujPdf(Encoding.UTF8.GetBytes("<Upo xmlns=\"urn:upo\"/>"), "", "https://qr", null));
+            Assert.Equal("Plik PDF jest pusty!", ex.Message);
         }
 
         [Fact]

@@ -25,15 +25,17 @@ namespace ObslugaEArchiwum.Tests
             return Kontrolka<KontrolkaPodgladPlikow>(pliki, "kontrolkaPodgladPlikow").Controls.Cast<Control>().SingleOrDefault(c => c is IKontrolkaPodgladuIntf);
         }
 
-        /// <summary>Okno dokumentu (podgląd) z krokiem na jego oknie; zwraca treść komunikatu, który pokazał krok (błąd podglądu).</summary>
-        private static string OknoDokumentu(ObslugaEArchiwumFacade fasada, Guid altDok, Action<Form> krok)
+        /// <summary>Okno dokumentu (podgląd) z krokiem na jego oknie; zwraca treść komunikatu, który pokazał krok (błąd podglądu),
+        /// a bez zKomunikatem sprawdza, że krok nie pokazał żadnego.</summary>
+        private static string OknoDokumentu(ObslugaEArchiwumFacade fasada, Guid altDok, Action<Form> krok, bool zKomunikatem = true)
         {
             string komunikat = null;
-            Kroki(("FormObslugaComDokSzczeg", f => { krok(f); f.Close(); }), ("MessageBoxForm", f =>
+            (string, Action<Form>) okno = ("FormObslugaComDokSzczeg", f => { krok(f); f.Close(); });
+            Kroki(zKomunikatem ? new[] { okno, ("MessageBoxForm", f =>
             {
                 komunikat = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 Odpowiedz(f, DialogResult.OK);
-            }));
+            }) } : new[] { okno });
             fasada.DokumentOknoPodglad4($"<Metoda><IdDokumentu>{altDok}</IdDokumentu><IdPliku></IdPliku></Metoda>", out _);
             BezKomunikatow();
             return komunikat;
@@ -88,7 +90,8 @@ namespace ObslugaEArchiwum.Tests
             d.DodajPlik(dok.id, "FA3.xml", faktura, format: "XML", typPliku: "KSEF_FV_SP");
             var fasada = d.Zaloguj();
 
-            string bladPdf = OknoDokumentu(fasada, dok.alt, f =>
+            byte[] pdf = null;
+            OknoDokumentu(fasada, dok.alt, f =>
             {
                 Assert.Equal("Treść pliku", Kontrolka<TextBox>(Podglad(f, "opis.txt"), "textBox1").Text);
                 Assert.Equal(new Size(40, 30), Kontrolka<PictureBox>(Podglad(f, "skan.png"), "pictureBox1").Image.Size);
@@ -98,12 +101,13 @@ namespace ObslugaEArchiwum.Tests
                 // XML i HTML pokazuje przeglądarka WebBrowser (na Mono bez silnika: pusta, bez błędu).
                 Assert.IsType<PodgladXml>(Podglad(f, "dane.xml"));
                 Assert.IsType<PodgladHtml>(Podglad(f, "strona.html"));
-                // Faktura KSeF otwiera się na zakładce PDF (brak ksef-pdf.exe: komunikat błędu); HTML daje arkusz faktury.
+                // Faktura KSeF otwiera się na zakładce PDF (PDF z zastępnika ksef-pdf.exe dla przeglądarki WebBrowser); HTML daje arkusz faktury.
                 Control ksef = Podglad(f, "FA3.xml");
+                pdf = (byte[])typeof(PodgladPdf2).GetField("_dane", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Kontrolka<PodgladPdf2>(ksef, "podgladPdf21"));
                 Kontrolka<TabControl>(ksef, "tcPodglad").SelectedTab = Kontrolka<TabPage>(ksef, "tabPage_PodgladHtml");
                 Assert.Contains("FV/2026/02/002", (string)Kontrolka<PodgladHtml>(ksef, "podgladHtml1").KonwerterDanych_Html.KonwertujDane(faktura));
-            });
-            Assert.Contains("ksef-pdf.exe", bladPdf);
+            }, zKomunikatem: false);
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
         }
 
         /// <summary>Tryb PDF ActiveX bez kontrolki Acrobata: błąd podglądu; wybór trybu "System" zapisuje plik tymczasowy dla programu systemowego.</summary>
