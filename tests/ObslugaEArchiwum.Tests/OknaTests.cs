@@ -121,20 +121,33 @@ namespace ObslugaEArchiwum.Tests
             Assert.Equal(2, wszystkie);
             Assert.Equal(1, poFiltrze);
 
+            // Lista obreRen: komórki wiersza pokazują dane dokumentu; filtr opisu zostawia jeden wiersz; wybór dwóch zwraca ich XML.
+            d.Serwer.Sql("INSERT INTO KONTRAH (ID_KONTRAHENTA, NAZWA_SKR, NIP) VALUES ('K1', 'Alfa', '1111111111'); UPDATE DOK SET ID_KONTRAH = SCOPE_IDENTITY() WHERE ID_DOK = @p0", fv1.id);
+            object[] pokazane = null;
+            poFiltrze = -1;
+            int lewaEtykiety = -1;
             Kroki(("FormObslugaComDokLista", f =>
             {
                 var gv = Kontrolka<DataGridView>(f, "gv");
-                foreach (DataGridViewRow w in gv.Rows)
-                {
-                    var dok = (Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.COM_OBREREN_DOKUMENTY_LISTA)w.DataBoundItem;
-                    if (dok.ID_DOK == fv1.id) dok.X_ZAZNACZENIE = true;
-                }
+                var w = gv.Rows.Cast<DataGridViewRow>().First(r => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.COM_OBREREN_DOKUMENTY_LISTA)r.DataBoundItem).ID_DOK == fv1.id);
+                pokazane = new[] { "RODZAJ_DOK", "OPIS_DOK", "KTH_NAZWA", "KTH_NIP", "DATA_DOD" }.Select(k => w.Cells["col" + k].Value).ToArray();
+                lewaEtykiety = Kontrolka<CheckBox>(Kontrolka<Control>(f, "filtrOd"), "ceNazwa").Left;
+                Kontrolka<Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Controls.UCFiltrTekst>(f, "filtrOpis").UstawWartosc("FV/2");
+                Klik(f, "btnSzukaj");
+                poFiltrze = gv.Rows.Count;
+                Klik(f, "btnCzyscFiltry");
+                foreach (DataGridViewRow r in gv.Rows)
+                    r.Cells["colX_ZAZNACZENIE"].Value = true;
                 Klik(f, "btOk");
             }));
             string lista = fasada.OBRERENDokumentyLista("<Parametry/>", out bool sciezka);
             BezKomunikatow();
+            Assert.Equal(new object[] { "Faktura", "FV/1/2026", "Alfa", "1111111111" }, pokazane.Take(4));
+            Assert.IsType<DateTime>(pokazane[4]);
+            Assert.True(lewaEtykiety >= 0, "etykieta daty dodania obcięta z lewej");
+            Assert.Equal(1, poFiltrze);
             Assert.Contains(fv1.alt.ToString().ToUpper(), lista.ToUpper());
-            Assert.DoesNotContain(fv2.alt.ToString().ToUpper(), lista.ToUpper());
+            Assert.Contains(fv2.alt.ToString().ToUpper(), lista.ToUpper());
             Assert.False(sciezka);
         }
 

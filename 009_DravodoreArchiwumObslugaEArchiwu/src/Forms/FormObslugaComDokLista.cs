@@ -37,9 +37,9 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
         {
             _ParametryXml = parametryXml;
             InitializeComponent();
-            KonfigurujGrid(gv);
             filtry.Szukaj += (s, e) => Wczytaj();
-            Load += (s, e) => { if (!Units.Uzytki.DesignMode) Wczytaj(); };
+            // Siatka konfigurowana po wczytaniu, gdy okno ma już kontekst wiązania (pod Mono wiąże wtedy kolumny).
+            Load += (s, e) => { if (!Units.Uzytki.DesignMode) Wczytaj(); KonfigurujGrid(gv); };
         }
 
         private void Wczytaj()
@@ -116,12 +116,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
             this.btAnuluj.Location = new Point(1117, 3);
             this.btAnuluj.Name = "btAnuluj";
             this.btAnuluj.Text = "&Anuluj";
+            this.pnPrzyciski.Size = new Size(1200, 30);
             this.pnPrzyciski.Controls.Add(this.chkPrzypiszSciezke);
             this.pnPrzyciski.Controls.Add(this.btOk);
             this.pnPrzyciski.Controls.Add(this.btAnuluj);
             this.pnPrzyciski.Dock = DockStyle.Bottom;
             this.pnPrzyciski.Name = "pnPrzyciski";
-            this.pnPrzyciski.Size = new Size(1200, 30);
             this.CancelButton = this.btAnuluj;
             this.ClientSize = new Size(1200, 760);
             this.Controls.Add(this.gv);

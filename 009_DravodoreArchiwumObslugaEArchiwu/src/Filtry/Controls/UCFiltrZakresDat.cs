@@ -61,6 +61,14 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Controls
         [Category("_Dravodor"), DefaultValue(null)]
         public DateTime? DataDoPoczatkowa { get { return filtrDo.DataPoczatkowa; } set { filtrDo.DataPoczatkowa = value; } }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // Pola od i do zadokowane u góry mają szerokość tej kontrolki: mieści ona opis i datę szerszego z nich.
+            if (!Units.Uzytki.DesignMode)
+                Width = Math.Max(filtrOd.ZwrocSzerokosc(), filtrDo.ZwrocSzerokosc()) + ZwrocSzerokoscKontrolekDziedziczonych();
+        }
+
         public override void CzyscFiltry()
         {
             filtrOd.CzyscFiltry();
