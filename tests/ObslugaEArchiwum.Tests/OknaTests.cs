@@ -182,6 +182,35 @@ namespace ObslugaEArchiwum.Tests
             Assert.Equal("FV/9/2026", d.Serwer.Sql("SELECT WARTOSC FROM ATRYBUTY_DOK WHERE ID_DOK = @p0", fv1.id));
         }
 
+        /// <summary>Zakładka podpisów pokazuje podpisy bieżącego pliku z zakładki plików (drugi plik bez podpisów: pusta lista).</summary>
+        [Fact]
+        public void OknoDokumentu_PodpisyBiezacegoPliku()
+        {
+            Dane d = _serwer.UtworzDane();
+            var dok = d.DodajDokument("FV/1/2026");
+            Guid podpisany = d.DodajPlik(dok.id, "faktura.pdf", new byte[] { 1 });
+            d.DodajPlik(dok.id, "zalacznik.pdf", new byte[] { 2 });
+            d.Serwer.Sql("INSERT INTO PLIKI_DOK_PODPISY (PDP_ID_PLIKI_DOK, PDP_ID_UZYTK, PDP_PODPIS, PDP_DATA_PODPISU) SELECT p.ID_PLIKI_DOK, u.ID_UZYTK, 0x01, @p1 " +
+                "FROM PLIKI_DOK p, UZYTK u WHERE p.ALT_PLIKI_DOK = @p0 AND u.LOGIN IN (@p2, @p3) ORDER BY u.ID_UZYTK", podpisany, "2026-12-10 12:00:00.000", d.Login, d.Login2);
+            var fasada = d.Zaloguj();
+
+            var pokazane = new List<string>();
+            Kroki(("FormObslugaComDokSzczeg", f =>
+            {
+                var podpisy = Kontrolka<Control>(f, "podpisyCtl");
+                var lista = Kontrolka<ListBox>(podpisy, "listBox1");
+                foreach (string plik in new[] { "faktura.pdf", "zalacznik.pdf" })
+                {
+                    Wskaz(Kontrolka<DataGridView>(f, "gcPlikiDok"), w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.PLIKI_DOK_LISTA)w).NAZWA == plik);
+                    pokazane.Add(Kontrolka<GroupBox>(podpisy, "groupBox1").Text + ": " + string.Join(" | ", lista.Items.Cast<object>().Select(lista.GetItemText)));
+                }
+                f.Close();
+            }));
+            fasada.DokumentOknoPodglad4($"<Metoda><IdDokumentu>{dok.alt}</IdDokumentu><IdPliku></IdPliku></Metoda>", out _);
+            BezKomunikatow();
+            Assert.Equal(new[] { $"Podpisy dla: faktura.pdf: {d.Login} 2026-12-10 12:00:00.000 | {d.Login2} 2026-12-10 12:00:00.000", "Podpisy dla: zalacznik.pdf: " }, pokazane);
+        }
+
         [Fact]
         public void OknoDokumentu_PowiazanieDokumentuIWartoscStatusuWEdycji()
         {

@@ -17,7 +17,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
 {
     /// <summary>
     /// Okno dokumentu: dane nagłówka, atrybuty (edytory z FA_AtrybutyDok) oraz zakładki plików z podglądem, obiegu,
-    /// dokumentów powiązanych i statusów. W podglądzie przycisk "Edytuj" zamyka okno z WybranoPrzelaczenieWTrybEdycji,
+    /// dokumentów powiązanych, statusów i podpisów bieżącego pliku. W podglądzie przycisk "Edytuj" zamyka okno z WybranoPrzelaczenieWTrybEdycji,
     /// a wołający otwiera dokument ponownie w trybie edycji; w edycji OK zapisuje zmienione atrybuty.
     /// </summary>
     public class FormObslugaComDokSzczeg : WzorObslugaComSzczegolyForm
@@ -40,6 +40,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
         private DokObiegCtl dokObiegCtl;
         private DokPowDokCtl dokPowDokCtl;
         private DokStatusyCtl dokStatusyCtl;
+        private PodpisyCtl podpisyCtl;
         private Button btWlaczEdycje;
 
         public FormObslugaComDokSzczeg(Dokument dokument)
@@ -103,11 +104,11 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
         }
 
         /// <summary>
-        /// Zakładka plików tylko wyświetla pliki i ich podgląd, więc w trybie podglądu dokumentu zostaje włączona.
+        /// Zakładki plików i podpisów tylko wyświetlają pliki, ich podgląd i podpisy, więc w trybie podglądu dokumentu zostają włączone.
         /// </summary>
         protected override bool WylaczKontrolki_Pomijanie(Control control)
         {
-            return control == dokPlikiCtl || base.WylaczKontrolki_Pomijanie(control);
+            return control == dokPlikiCtl || control == podpisyCtl || base.WylaczKontrolki_Pomijanie(control);
         }
 
         private string ZwrocOpisKontrahenta()
@@ -124,8 +125,12 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
         private void FormObslugaComDokSzczeg_Shown(object sender, EventArgs e)
         {
             // Zakładki wczytują dane dopiero przy pokazaniu okna (podgląd plików potrzebuje ParentForm).
+            // Podpisy pokazują bieżący plik listy plików.
+            BindingSource bsPliki = (BindingSource)SiatkaPlikow.DataSource;
+            bsPliki.CurrentChanged += (s, a) => PokazPodpisy(bsPliki.Current as PLIKI_DOK_LISTA);
             dokPlikiCtl.KonfigurujWyglad();
             dokPlikiCtl.IdDok = _Dokument.IdDok;
+            PokazPodpisy(bsPliki.Current as PLIKI_DOK_LISTA);
             dokObiegCtl.IdDok = _Dokument.IdDok;
             dokPowDokCtl.IdKontrahenta = ZwrocIdKontrahenta();
             dokPowDokCtl.PominDok = true;
@@ -140,13 +145,24 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
                 UstawPlikDoPodgladu(AltPlikuDoDomyslnegoPodgladu.Value);
         }
 
+        private DataGridView SiatkaPlikow => dokPlikiCtl.Controls.Find("gcPlikiDok", true).FirstOrDefault() as DataGridView;
+
+        /// <summary>
+        /// Podpisy wybranego pliku; bez pliku lista jest pusta, a nagłówek podpowiada wybór pliku.
+        /// </summary>
+        private void PokazPodpisy(PLIKI_DOK_LISTA plik)
+        {
+            podpisyCtl.IdPlikiDok = plik?.ID_PLIKI_DOK;
+            podpisyCtl.Opis = plik?.NAZWA;
+        }
+
         /// <summary>
         /// Ustawia na liście plików wskazany plik (przy włączonym automatycznym podglądzie lista od razu go pokazuje).
         /// </summary>
         private void UstawPlikDoPodgladu(Guid altPliku)
         {
             tabs.SelectedTab = tabs.TabPages[0];
-            DataGridView grid = dokPlikiCtl.Controls.Find("gcPlikiDok", true).FirstOrDefault() as DataGridView;
+            DataGridView grid = SiatkaPlikow;
             if (grid == null)
                 return;
             foreach (DataGridViewRow wiersz in grid.Rows)
@@ -232,6 +248,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
             this.dokObiegCtl = new DokObiegCtl();
             this.dokPowDokCtl = new DokPowDokCtl();
             this.dokStatusyCtl = new DokStatusyCtl();
+            this.podpisyCtl = new PodpisyCtl();
             this.btWlaczEdycje = new Button();
             this.panelControl2.SuspendLayout();
             this.SuspendLayout();
@@ -255,6 +272,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
             DodajZakladke("Obieg", this.dokObiegCtl, "dokObiegCtl");
             DodajZakladke("Dokumenty powiązane", this.dokPowDokCtl, "dokPowDokCtl");
             DodajZakladke("Statusy", this.dokStatusyCtl, "dokStatusyCtl");
+            DodajZakladke("Podpisy", this.podpisyCtl, "podpisyCtl");
             this.btWlaczEdycje.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btWlaczEdycje.Location = new Point(542, 2);
             this.btWlaczEdycje.Name = "btWlaczEdycje";
