@@ -121,20 +121,33 @@ namespace ObslugaEArchiwum.Tests
             Assert.Equal(2, wszystkie);
             Assert.Equal(1, poFiltrze);
 
+            // Lista obreRen: komórki wiersza pokazują dane dokumentu; filtr opisu zostawia jeden wiersz; wybór dwóch zwraca ich XML.
+            d.Serwer.Sql("INSERT INTO KONTRAH (ID_KONTRAHENTA, NAZWA_SKR, NIP) VALUES ('K1', 'Alfa', '1111111111'); UPDATE DOK SET ID_KONTRAH = SCOPE_IDENTITY() WHERE ID_DOK = @p0", fv1.id);
+            object[] pokazane = null;
+            poFiltrze = -1;
+            int lewaEtykiety = -1;
             Kroki(("FormObslugaComDokLista", f =>
             {
                 var gv = Kontrolka<DataGridView>(f, "gv");
-                foreach (DataGridViewRow w in gv.Rows)
-                {
-                    var dok = (Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.COM_OBREREN_DOKUMENTY_LISTA)w.DataBoundItem;
-                    if (dok.ID_DOK == fv1.id) dok.X_ZAZNACZENIE = true;
-                }
+                var w = gv.Rows.Cast<DataGridViewRow>().First(r => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.COM_OBREREN_DOKUMENTY_LISTA)r.DataBoundItem).ID_DOK == fv1.id);
+                pokazane = new[] { "RODZAJ_DOK", "OPIS_DOK", "KTH_NAZWA", "KTH_NIP", "DATA_DOD" }.Select(k => w.Cells["col" + k].Value).ToArray();
+                lewaEtykiety = Kontrolka<CheckBox>(Kontrolka<Control>(f, "filtrOd"), "ceNazwa").Left;
+                Kontrolka<Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Controls.UCFiltrTekst>(f, "filtrOpis").UstawWartosc("FV/2");
+                Klik(f, "btnSzukaj");
+                poFiltrze = gv.Rows.Count;
+                Klik(f, "btnCzyscFiltry");
+                foreach (DataGridViewRow r in gv.Rows)
+                    r.Cells["colX_ZAZNACZENIE"].Value = true;
                 Klik(f, "btOk");
             }));
             string lista = fasada.OBRERENDokumentyLista("<Parametry/>", out bool sciezka);
             BezKomunikatow();
+            Assert.Equal(new object[] { "Faktura", "FV/1/2026", "Alfa", "1111111111" }, pokazane.Take(4));
+            Assert.IsType<DateTime>(pokazane[4]);
+            Assert.True(lewaEtykiety >= 0, "etykieta daty dodania obcięta z lewej");
+            Assert.Equal(1, poFiltrze);
             Assert.Contains(fv1.alt.ToString().ToUpper(), lista.ToUpper());
-            Assert.DoesNotContain(fv2.alt.ToString().ToUpper(), lista.ToUpper());
+            Assert.Contains(fv2.alt.ToString().ToUpper(), lista.ToUpper());
             Assert.False(sciezka);
         }
 
@@ -167,6 +180,35 @@ namespace ObslugaEArchiwum.Tests
             Assert.True(statusy >= 1);
             Assert.True(edycja);
             Assert.Equal("FV/9/2026", d.Serwer.Sql("SELECT WARTOSC FROM ATRYBUTY_DOK WHERE ID_DOK = @p0", fv1.id));
+        }
+
+        /// <summary>Zakładka podpisów pokazuje podpisy bieżącego pliku z zakładki plików (drugi plik bez podpisów: pusta lista).</summary>
+        [Fact]
+        public void OknoDokumentu_PodpisyBiezacegoPliku()
+        {
+            Dane d = _serwer.UtworzDane();
+            var dok = d.DodajDokument("FV/1/2026");
+            Guid podpisany = d.DodajPlik(dok.id, "faktura.pdf", new byte[] { 1 });
+            d.DodajPlik(dok.id, "zalacznik.pdf", new byte[] { 2 });
+            d.Serwer.Sql("INSERT INTO PLIKI_DOK_PODPISY (PDP_ID_PLIKI_DOK, PDP_ID_UZYTK, PDP_PODPIS, PDP_DATA_PODPISU) SELECT p.ID_PLIKI_DOK, u.ID_UZYTK, 0x01, @p1 " +
+                "FROM PLIKI_DOK p, UZYTK u WHERE p.ALT_PLIKI_DOK = @p0 AND u.LOGIN IN (@p2, @p3) ORDER BY u.ID_UZYTK", podpisany, "2026-12-10 12:00:00.000", d.Login, d.Login2);
+            var fasada = d.Zaloguj();
+
+            var pokazane = new List<string>();
+            Kroki(("FormObslugaComDokSzczeg", f =>
+            {
+                var podpisy = Kontrolka<Control>(f, "podpisyCtl");
+                var lista = Kontrolka<ListBox>(podpisy, "listBox1");
+                foreach (string plik in new[] { "faktura.pdf", "zalacznik.pdf" })
+                {
+                    Wskaz(Kontrolka<DataGridView>(f, "gcPlikiDok"), w => ((Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM.PLIKI_DOK_LISTA)w).NAZWA == plik);
+                    pokazane.Add(Kontrolka<GroupBox>(podpisy, "groupBox1").Text + ": " + string.Join(" | ", lista.Items.Cast<object>().Select(lista.GetItemText)));
+                }
+                f.Close();
+            }));
+            fasada.DokumentOknoPodglad4($"<Metoda><IdDokumentu>{dok.alt}</IdDokumentu><IdPliku></IdPliku></Metoda>", out _);
+            BezKomunikatow();
+            Assert.Equal(new[] { $"Podpisy dla: faktura.pdf: {d.Login} 2026-12-10 12:00:00.000 | {d.Login2} 2026-12-10 12:00:00.000", "Podpisy dla: zalacznik.pdf: " }, pokazane);
         }
 
         [Fact]
