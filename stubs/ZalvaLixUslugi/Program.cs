@@ -1,4 +1,5 @@
-// Start wszystkich usług zastępczych ZalvaLix na 127.0.0.1 (porty stałe poniżej) z danymi w podanym folderze.
+// Start wszystkich usług zastępczych ZalvaLix na 127.0.0.1 (porty stałe poniżej, SMTP z argumentu) z danymi w podanym folderze.
+// Argumenty: [folder] [port SMTP] [użytkownik SMTP] [hasło SMTP]; użytkownik bez hasła: serwer SMTP przyjmuje każde jego hasło.
 using System;
 using System.IO;
 using System.Threading;
@@ -10,6 +11,8 @@ namespace ZalvaLixUslugi
         private static void Main(string[] args)
         {
             string folder = Path.GetFullPath(args.Length > 0 ? args[0] : "dane");
+            int portSmtp = args.Length > 1 ? int.Parse(args[1]) : 2525;
+            string uzytkownikSmtp = args.Length > 2 ? args[2] : "poczta", hasloSmtp = args.Length > 3 ? args[3] : args.Length > 2 ? null : "haslo";
             if (!Directory.Exists(Path.Combine(folder, "drukarki")))
             {
                 // Urządzenia stanowiska: dwie drukarki i dwa skanery z dokumentem w podajniku
@@ -35,7 +38,7 @@ namespace ZalvaLixUslugi
                 Tomra.Sesja("s3", "2024-05-02T10:00:00Z", "RVM-1", "L2", "5901234123460"),
                 Tomra.Sesja("s4", "2024-05-03T11:00:00Z", "RVM-1", "L1", "5901234123461", "5901234123462", "5901234123463"),
             });
-            new SerwerSmtp(2525, folder, "poczta", "haslo");
+            new SerwerSmtp(portSmtp, folder, uzytkownikSmtp, hasloSmtp);
             new SerwerFtp(2121, Path.Combine(folder, "ftp"), "ftp", "haslo");
 
             Console.WriteLine("Usługi zastępcze ZalvaLix, dane w " + folder);
@@ -44,7 +47,7 @@ namespace ZalvaLixUslugi
             Console.WriteLine("  Bramka SMS         http://127.0.0.1:5557/  klucz-sms");
             Console.WriteLine("  Aplikacja mobilna  http://127.0.0.1:5558/  klucz-apmob");
             Console.WriteLine("  TOMRA              http://127.0.0.1:5559/oauth2/token, /consumer-sessions  klient/sekret, klucz-tomra");
-            Console.WriteLine("  SMTP               127.0.0.1:2525  poczta/haslo");
+            Console.WriteLine("  SMTP               127.0.0.1:" + portSmtp + "  " + uzytkownikSmtp + "/" + (hasloSmtp ?? "(każde hasło)"));
             Console.WriteLine("  FTP                127.0.0.1:2121  ftp/haslo");
             Thread.Sleep(Timeout.Infinite);
         }

@@ -1,5 +1,5 @@
 // Zastępstwo serwera poczty (SMTP bez TLS, AUTH LOGIN/PLAIN): przyjmuje wiadomości i zapisuje każdą jako poczta/<n>.eml
-// (z kopertą: nadawca i odbiorcy w nagłówkach X-Koperta-*).
+// (z kopertą: nadawca i odbiorcy w nagłówkach X-Koperta-*). Hasło null: przyjmuje każde hasło danego użytkownika.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,7 +26,8 @@ namespace ZalvaLixUslugi
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(() => { try { while (true) { TcpClient c = listener.AcceptTcpClient(); ThreadPool.QueueUserWorkItem(_ => Sesja(c)); } } catch { } }) { IsBackground = true }.Start();
+            // błąd jednej sesji (np. klient rozłączony bez polecenia) kończy tylko tę sesję
+            new Thread(() => { try { while (true) { TcpClient c = listener.AcceptTcpClient(); ThreadPool.QueueUserWorkItem(_ => { try { Sesja(c); } catch { } }); } } catch { } }) { IsBackground = true }.Start();
         }
 
         private void Sesja(TcpClient c)
@@ -60,7 +61,7 @@ namespace ZalvaLixUslugi
                             w.WriteLine("334 VXNlcm5hbWU6"); u = Z64(r.ReadLine());
                             w.WriteLine("334 UGFzc3dvcmQ6"); h = Z64(r.ReadLine());
                         }
-                        zalogowany = u == uzytkownik && h == haslo;
+                        zalogowany = u == uzytkownik && (haslo == null || h == haslo);
                         w.WriteLine(zalogowany ? "235 Zalogowano" : "535 Bledny uzytkownik lub haslo");
                     }
                     else if (cmd == "MAIL")
