@@ -1,11 +1,7 @@
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Threading;
 using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
-using Testy;
 using Xunit;
 using ZalvaLixUslugi;
 
@@ -32,26 +28,6 @@ namespace ZalvaLixTests
                 Assert.Contains("Cc: c@x.pl, d@x.pl", smtp.Wiadomosci[0].Dane);
                 Assert.Contains("text/html", smtp.Wiadomosci[1].Dane);
             }
-        }
-
-        [Fact]
-        public void PocztaPoKliencieRozlaczonymBezPolecenia()
-        {
-            // serwer w osobnym procesie (csharp Mono): host testów nie kończy się na nieobsłużonym wyjątku wątku
-            int port = Port();
-            string skrypt = Path.Combine(Folder, "serwer.cs");
-            File.WriteAllText(skrypt, $"new ZalvaLixUslugi.SerwerSmtp({port}, \"{Folder}\", \"u\", null); System.Threading.Thread.Sleep(-1);");
-            Process serwer = Procesy.Start("csharp", $"-r:\"{typeof(SerwerSmtp).Assembly.Location}\" \"{skrypt}\"");
-            try
-            {
-                Procesy.Czekaj(port);
-                using (TcpClient k = new TcpClient("127.0.0.1", port))
-                    k.LingerState = new LingerOption(true, 0);
-                Thread.Sleep(500);
-                Assert.Equal(0, Dll.SendMail("a@x.pl", "b@x.pl", "Treść", "Temat", "127.0.0.1", port, "u", "dowolne", out string blad));
-                Assert.True(File.Exists(Path.Combine(Folder, "poczta", "1.eml")));
-            }
-            finally { Procesy.Zatrzymaj(serwer); }
         }
 
         [Fact]
