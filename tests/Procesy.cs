@@ -39,8 +39,8 @@ namespace Testy
             return p;
         }
 
-        /// <summary>Zastępca SQL Server (stubs/SqlServer) na porcie.</summary>
-        public static Process SerwerSql(int port) => Start("dotnet", $"\"{Path.Combine(Repo, "stubs/SqlServer/bin/Debug/SqlServer.dll")}\" {port}");
+        /// <summary>Zastępca SQL Server (stubs/SqlServer) na porcie; dalsze argumenty np. "eArchiwum=plik.sql" (dane dołączane do katalogu).</summary>
+        public static Process SerwerSql(int port, string argumenty = "") => Start("dotnet", $"\"{Path.Combine(Repo, "stubs/SqlServer/bin/Debug/SqlServer.dll")}\" {port} {argumenty}");
 
         /// <summary>Host ASMX (stubs/AsmxHost) z usługami z folderu (względem repozytorium) na porcie.</summary>
         public static Process HostAsmx(string folder, int port) =>

@@ -5,7 +5,7 @@
 // (Initial Catalog) to jedna baza SQLite zbudowana przy starcie z folderu stubs/SqlServer/<Katalog>/:
 // skrypty *.sql (tabele, wiersze konfiguracji) i procedury/<NAZWA>.sql. Zasady katalogów: KATALOGI.md.
 //
-// Start: dotnet run --project stubs/SqlServer -- <port> [folder z katalogami]
+// Start: dotnet run --project stubs/SqlServer -- <port> [folder z katalogami] [<katalog>=<plik .sql>]...
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -47,7 +47,7 @@ namespace Zastepcy.SqlServer
                 if (Directory.Exists(proc)) pliki.AddRange(Directory.GetFiles(proc, "*.sql").OrderBy(x => x, StringComparer.Ordinal));
                 var skrypty = new List<(string, string)>();
                 foreach (var f in pliki)
-                    foreach (var partia in Regex.Split(File.ReadAllText(f), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                    foreach (var partia in Partie(f))
                     {
                         plik = f;
                         var t = Tsql.Tokeny(partia);
@@ -69,9 +69,37 @@ namespace Zastepcy.SqlServer
             }
             catch (Exception e)
             {
-                var b = BladSql.Z(e);
-                throw new Exception($"{plik}, wiersz {b.Linia}: {b.Message}");
+                throw Blad(plik, e);
             }
+        }
+
+        /// <summary>Skrypt dodatkowy (np. dane przykładowe) wykonany na zbudowanej bazie katalogu.</summary>
+        public void Dolacz(string plik)
+        {
+            var wyk = new Wykonawca(this, "SqlServer", "sa");
+            try
+            {
+                foreach (var partia in Partie(plik))
+                    if (Tsql.Tokeny(partia).Count > 0) wyk.Skrypt(partia);
+            }
+            catch (Exception e)
+            {
+                throw Blad(plik, e);
+            }
+            finally
+            {
+                wyk.Zamknij();
+            }
+        }
+
+        /// <summary>Partie pliku .sql, oddzielone wierszem GO.</summary>
+        static string[] Partie(string plik) =>
+            Regex.Split(File.ReadAllText(plik), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+
+        static Exception Blad(string plik, Exception e)
+        {
+            var b = BladSql.Z(e);
+            return new Exception($"{plik}, wiersz {b.Linia}: {b.Message}");
         }
     }
 
@@ -83,10 +111,13 @@ namespace Zastepcy.SqlServer
         {
             if (args.Length < 1 || !int.TryParse(args[0], out int port))
             {
-                Console.Error.WriteLine("Użycie: SqlServer <port> [folder z katalogami]");
+                Console.Error.WriteLine("Użycie: SqlServer <port> [folder z katalogami] [<katalog>=<plik .sql>]...");
                 return 2;
             }
-            string folder = args.Length > 1 ? Path.GetFullPath(args[1]) : FolderProjektu();
+            // <katalog>=<plik .sql>: skrypt (np. dane przykładowe) wykonany na katalogu po jego zbudowaniu
+            var dane = args.Skip(1).Where(x => x.Contains('=')).ToList();
+            var foldery = args.Skip(1).Where(x => !x.Contains('=')).ToList();
+            string folder = foldery.Count > 0 ? Path.GetFullPath(foldery[0]) : FolderProjektu();
             string tmp = Path.Combine(Path.GetTempPath(), "SqlServer-" + Environment.ProcessId);
             Usun(tmp); // folder zabitego (SIGKILL) procesu o tym samym numerze: stare bazy psułyby budowę katalogów
             Directory.CreateDirectory(tmp);
@@ -98,6 +129,12 @@ namespace Zastepcy.SqlServer
                 foreach (var d in Directory.GetDirectories(folder).OrderBy(x => x, StringComparer.Ordinal))
                     if (Directory.GetFiles(d, "*.sql").Length > 0 || Directory.Exists(Path.Combine(d, "procedury")))
                         katalogi[Path.GetFileName(d)] = Katalog.Zbuduj(d, tmp);
+                foreach (var x in dane)
+                {
+                    string nazwa = x.Substring(0, x.IndexOf('='));
+                    if (!katalogi.TryGetValue(nazwa, out var k)) throw new Exception("nie ma katalogu " + nazwa);
+                    k.Dolacz(x.Substring(x.IndexOf('=') + 1));
+                }
             }
             catch (Exception e)
             {

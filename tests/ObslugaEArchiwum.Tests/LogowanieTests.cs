@@ -1,8 +1,12 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Xml.Linq;
 using Dravodor.eArchiwum.ObslugaEArchiwum;
+using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
+using Testy;
 using Xunit;
 using EA = Dravodor.eArchiwum.ObslugaEArchiwum.ObslugaEArchiwum;
 
@@ -60,6 +64,30 @@ namespace ObslugaEArchiwum.Tests
             finally
             {
                 _serwer.Sql("UPDATE KONFIG SET WARTOSC = '67' WHERE NAZWA = 'WersjaProtokołu'");
+            }
+        }
+
+        /// <summary>Dane przykładowe przykładu 009 wczytane przez zastępcę: logowanie użytkownika jan, plik dokumentu, firma bez uprawnień.</summary>
+        [Fact]
+        public void DanePrzykladowe_LogowanieIPlikDokumentu()
+        {
+            int port = Procesy.WolnyPort();
+            var sql = Procesy.SerwerSql(port, $"\"eArchiwum={Path.Combine(Procesy.Repo, "examples/eArchiwum/DanePrzykladowe.sql")}\"");
+            try
+            {
+                Procesy.Czekaj(port);
+                var parLog = new ParametryLogowania { Serwer = "127.0.0.1," + port, Baza = "eArchiwum", Login = "jan", Haslo = "Tajne#Haslo1",
+                    FirmaKontekstowaID = "11111111-1111-1111-1111-111111111111", AplikacjaNazwa = "Testy" };
+                ObslugaEArchiwumFacade f = new ObslugaEArchiwumCOM().StartCOM(parLog, true, false);
+                var plik = XElement.Parse(f.IAPIWykonaj(Dane.Metoda("IAPIPlikZwroc", ("IdPliku", "66666666-6666-6666-6666-666666666662")))).Element("Dane");
+                Assert.Equal("skan.png", plik.Attribute("nazwaPliku").Value);
+                Assert.Equal(152, Convert.FromBase64String(plik.Value).Length);
+                parLog.FirmaKontekstowaID = "22222222-2222-2222-2222-222222222222";
+                Assert.Contains("nie ma uprawnień do firmy", Assert.ThrowsAny<Exception>(() => new ObslugaEArchiwumCOM().StartCOM(parLog, true, false)).Message);
+            }
+            finally
+            {
+                Procesy.Zatrzymaj(sql);
             }
         }
 
