@@ -137,3 +137,7 @@ CREATE VIEW SESJA AS
 SELECT CAST(NULLIF(substr(k, 1, instr(k, char(59)) - 1), '') AS INT) AS ID_UZYTK,
   CAST(NULLIF(substr(substr(k, instr(k, char(59)) + 1), 1, instr(substr(k, instr(k, char(59)) + 1), char(59)) - 1), '') AS INT) AS ID_FIRMY
 FROM (SELECT substr(APP_NAME(), instr(APP_NAME(), char(59)) + 1) AS k) t;
+
+-- Dokumenty firmy sesji: procedury kanałów szukają w nim dokumentu po ALT_DOK z parametrów metody.
+CREATE VIEW DOK_FIRMY_SESJI AS
+SELECT d.ID_DOK, d.ALT_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK JOIN SESJA s ON r.ID_FIRMY = s.ID_FIRMY;

@@ -1,9 +1,8 @@
 -- Dane dokumentu (parametr IdDokumentu = ALT_DOK) z atrybutami i statusami jako XML; dokument spoza firmy sesji = błąd.
 @P_PARAMETRY_XML VARCHAR(MAX)
 AS
-DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 DECLARE @ALT VARCHAR(40) = XML_WARTOSC(@P_PARAMETRY_XML, '/*/IdDokumentu');
-DECLARE @ID INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK WHERE d.ALT_DOK = @ALT AND r.ID_FIRMY = @ID_FIRMY_SESJI);
+DECLARE @ID INT = (SELECT ID_DOK FROM DOK_FIRMY_SESJI WHERE ALT_DOK = @ALT);
 IF @ID IS NULL RAISERROR('Nie znaleziono dokumentu %s', 16, 1, @ALT);
 SELECT '<Dokument idDokumentu="' || d.ALT_DOK || '" rodzajDok="' || replace(r.NAZWA, '"', '&quot;') || '" czyGotowy="' || d.CZY_GOTOWY || '" czyAnulowany="'
     || d.CZY_ANULOWANY || '" nipKontrahenta="' || ifnull(k.NIP, '') || '" kodMpz="' || ifnull(m.KOD_FK_MPK, '') || '"><Atrybuty>'

@@ -6,8 +6,8 @@ DECLARE @NAZWA VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/NazwaMetody');
 DECLARE @ID_UZYTK_SESJI INT = (SELECT ID_UZYTK FROM SESJA);
 DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 -- Dokument firmy sesji z parametru IdDokumentu (metody, które go biorą, sprawdzają, czy jest).
-DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-  WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
+DECLARE @ID_DOK INT = (SELECT ID_DOK FROM DOK_FIRMY_SESJI
+  WHERE ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc'));
 IF @NAZWA = 'ObiegSciezkaPrzypisz'
 BEGIN
   -- Dokument na pierwszy etap ścieżki: IdDokumentu, IdSciezki (ALT ścieżki).
@@ -104,8 +104,8 @@ IF @NAZWA = 'DokPowiazaneUsunDokument'
 BEGIN
   -- Usuwa powiązanie dokumentów: IdDokumentu, IdDokumentuPowiazanego.
   IF @ID_DOK IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentu''', 16, 1);
-  DECLARE @ID_DOK2 INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
-    WHERE d.ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentuPowiazanego'']/Wartosc') AND r.ID_FIRMY = @ID_FIRMY_SESJI);
+  DECLARE @ID_DOK2 INT = (SELECT ID_DOK FROM DOK_FIRMY_SESJI
+    WHERE ALT_DOK = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentuPowiazanego'']/Wartosc'));
   IF @ID_DOK2 IS NULL RAISERROR('Brak lub nieprawidłowa wartość parametru ''IdDokumentuPowiazanego''', 16, 1);
   DELETE FROM POW_DOK WHERE (ID_DOK1 = @ID_DOK AND ID_DOK2 = @ID_DOK2) OR (ID_DOK1 = @ID_DOK2 AND ID_DOK2 = @ID_DOK);
   SET @P_RESULT_XML = '<Wynik />';

@@ -34,7 +34,7 @@ IF @NAZWA = 'OBRERENDokumentKSeFZwroc'
 BEGIN
   -- Numer KSeF dokumentu firmy sesji (IdDokumentu = ALT_DOK): numer z danych KSeF dokumentu, bez niego wartość atrybutu z wyróżnikiem NUMER_KSEF.
   DECLARE @ALT VARCHAR(40) = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc');
-  DECLARE @ID_DOK INT = (SELECT d.ID_DOK FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK WHERE d.ALT_DOK = @ALT AND r.ID_FIRMY = @ID_FIRMY_SESJI);
+  DECLARE @ID_DOK INT = (SELECT ID_DOK FROM DOK_FIRMY_SESJI WHERE ALT_DOK = @ALT);
   IF @ID_DOK IS NULL RAISERROR('Nie znaleziono dokumentu %s', 16, 1, @ALT);
   SET @P_RESULT_XML = (SELECT '<Wynik>' || replace(replace(ifnull(NULLIF(d.NUMER_KSEF, ''), ifnull((SELECT a.WARTOSC FROM ATRYBUTY_DOK a
       JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK WHERE a.ID_DOK = d.ID_DOK AND upper(sa.WYROZNIK) = 'NUMER_KSEF'), '')), '&', '&amp;'), '<', '&lt;')
