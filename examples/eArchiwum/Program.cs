@@ -52,7 +52,7 @@ namespace eArchiwumPrzyklad
                         Console.WriteLine($"{a[i]}: {okno.ShowDialog()}");
                         continue;
                     }
-                    var m = typeof(ObslugaEArchiwumFacade).GetMethod(a[i]);
+                    var m = typeof(ObslugaEArchiwumFacade).GetMethod(a[i]) ?? throw new MissingMethodException(nameof(ObslugaEArchiwumFacade), a[i]);
                     var argumenty = new object[m.GetParameters().Length];
                     argumenty[0] = arg;
                     object wynik = m.Invoke(fasada, argumenty);

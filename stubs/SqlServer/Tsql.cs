@@ -219,7 +219,7 @@ namespace Zastepcy.SqlServer
             "FROM", "INTO", "WHERE", "GROUP", "ORDER", "UNION", "HAVING", "LIMIT", "EXCEPT", "INTERSECT" };
         static readonly HashSet<string> FunkcjeNapisowe = new HashSet<string> {
             "LTRIM", "RTRIM", "TRIM", "UPPER", "LOWER", "SUBSTRING", "SUBSTR", "T_LEFT", "T_RIGHT", "REPLACE", "REPLICATE",
-            "SPACE", "APP_NAME", "NEWID", "DB_NAME", "SUSER_SNAME", "XML_WARTOSC" };
+            "SPACE", "APP_NAME", "NEWID", "DB_NAME", "SUSER_SNAME", "XML_WARTOSC", "XML_TEKST" };
         static readonly HashSet<string> TypyNapisowe = new HashSet<string> { "VARCHAR", "NVARCHAR", "CHAR", "NCHAR", "TEXT", "NTEXT", "XML", "UNIQUEIDENTIFIER" };
         const string TabeleTymczasowe = "( SELECT name AS id FROM sqlite_temp_master WHERE type = 'table' )";
         const string Tabele = "( SELECT name AS TABLE_NAME , 'BASE TABLE' AS TABLE_TYPE , 'dbo' AS TABLE_SCHEMA FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%' )";

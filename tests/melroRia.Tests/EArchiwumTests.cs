@@ -13,7 +13,8 @@ namespace melroRia.Tests
     /// <summary>
     /// Jeden przebieg automatu z krokami eArchiwum; usługi 002 na hoście ASMX, katalog eArchiwum na tym samym zastępcy SQL co FK.
     /// Firma eArchiwum jedna dla firm FK 1 i 2, każda z własnym automatem kancelarii (5 i 6) i jego rodzajem dokumentów: A z numerem KSeF
-    /// (automat 5), B bez numeru (automat 6); C z plikiem XML już w kancelarii firmy 1 do zaksięgowania, obok dokumentu, którego eArchiwum nie ma.
+    /// (automat 5), B bez numeru (automat 6), w rodzaju z &amp; w nazwie i z &lt; w wartości atrybutu; C z plikiem XML już w kancelarii
+    /// firmy 1 do zaksięgowania, obok dokumentu, którego eArchiwum nie ma.
     /// </summary>
     public sealed class PrzebiegEArchiwum : Automat
     {
@@ -30,11 +31,11 @@ namespace melroRia.Tests
             Archiwum("INSERT INTO FIRMY (NAZWA_SKR, IU_FIRMY, NIP) VALUES ('FIRMA', @p0, '5260250274')", iuFirmy);
             Archiwum("INSERT INTO UZYTK (LOGIN, HASLO, CZY_DOSTEP_IMA) VALUES ('JAN', @p0, 1)", haslo);
             Archiwum("INSERT INTO GRUPY_UPRAWNIEN (NAZWA) VALUES ('Wszystko'); INSERT INTO UZYTK_FIRMY (ID_UZYTK, ID_FIRMY, ID_GRUPY_UPRAWNIEN) VALUES (1, 1, 1)");
-            Archiwum("INSERT INTO S_RODZAJOW_DOK (NAZWA, ID_FIRMY) VALUES ('Faktury KSeF', 1), ('Faktury', 1), ('Faktury do księgowania', 1)");
+            Archiwum("INSERT INTO S_RODZAJOW_DOK (NAZWA, ID_FIRMY) VALUES ('Faktury KSeF', 1), ('Faktury B&R', 1), ('Faktury do księgowania', 1)");
             Archiwum("INSERT INTO S_ATRYBUTOW_DOK (ID_S_RODZAJOW_DOK, NAZWA, WYROZNIK) VALUES (1, 'Numer KSeF', 'NUMER_KSEF'), (2, 'Numer', NULL)");
             Archiwum("INSERT INTO AUTOMATY_RODZAJE_DOK VALUES (5, 1), (6, 2)");
             Archiwum("INSERT INTO DOK (ALT_DOK, ID_S_RODZAJOW_DOK, ID_UZYTK, ID_UZYTK_UTW, CZY_GOTOWY) VALUES (@p0, 1, 1, 1, 1), (@p1, 2, 1, 1, 1), (@p2, 3, 1, 1, 1)", AltA, AltB, AltC);
-            Archiwum("INSERT INTO ATRYBUTY_DOK (ID_S_ATRYBUTOW_DOK, ID_DOK, WARTOSC) VALUES (1, 1, @p0), (2, 2, 'FV/2/2024')", NumerKSeF);
+            Archiwum("INSERT INTO ATRYBUTY_DOK (ID_S_ATRYBUTOW_DOK, ID_DOK, WARTOSC) VALUES (1, 1, @p0), (2, 2, 'cena < 100')", NumerKSeF);
             Archiwum("INSERT INTO DANE_BIN (ALT_DANE_BIN, DANE, TYP_KOMPR) VALUES (@p0, @p1, 'BRAK')", Guid.NewGuid(), Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><DocumentInvoice><Number>FV/3/2024</Number></DocumentInvoice>"));
             Archiwum("INSERT INTO PLIKI_DOK (ALT_PLIKI_DOK, NAZWA, ROZMIAR, ID_DOK, ID_DANE_BIN, ID_UZYTK_UTW, ID_S_FORMATOW_PLIKOW) VALUES (@p0, 'FV_3.xml', 90, 3, 1, 1, 'XML')", Guid.NewGuid());
             Archiwum("INSERT INTO S_RODZ_STATUSOW (NAZWA) VALUES ('Pobranie do FK'); INSERT INTO S_WARTOSCI_STATUSOW (ID_S_RODZ_STATUSOW, STATUS, NAZWA) VALUES (1, 'P', 'Pobrany'), (1, 'Z', 'Zaksięgowany')");

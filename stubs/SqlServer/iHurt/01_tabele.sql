@@ -20,19 +20,19 @@ GO
 -- Kontrahent jako element XML (wartości atrybutów z zamienionymi znakami specjalnymi)
 CREATE VIEW KONTRAHENCI_XML AS
 SELECT ID_KONTRAHENTA, ID_CSK, NIP, '<KONTRAHENT'
-    || ' ID_KONTRAHENTA="' || replace(replace(replace(ifnull(ID_KONTRAHENTA, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' ID_CSK="' || replace(replace(replace(ifnull(ID_CSK, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' SKROT="' || replace(replace(replace(ifnull(SKROT, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' NAZWA_PELNA="' || replace(replace(replace(ifnull(NAZWA_PELNA, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' NAZWA_PELNA_2="' || replace(replace(replace(ifnull(NAZWA_PELNA_2, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' NIP="' || replace(replace(replace(ifnull(NIP, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' REGON="' || replace(replace(replace(ifnull(REGON, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' EURONIP="' || replace(replace(replace(ifnull(EURONIP, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' KOD_POCZT="' || replace(replace(replace(ifnull(KOD_POCZT, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' MIASTO="' || replace(replace(replace(ifnull(MIASTO, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' PANSTWO="' || replace(replace(replace(ifnull(PANSTWO, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' ADRES_1="' || replace(replace(replace(ifnull(ADRES_1, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
-    || ' ADRES_2="' || replace(replace(replace(ifnull(ADRES_2, ''), '&', '&amp;'), '<', '&lt;'), '"', '&quot;') || '"'
+    || ' ID_KONTRAHENTA="' || XML_TEKST(ifnull(ID_KONTRAHENTA, '')) || '"'
+    || ' ID_CSK="' || XML_TEKST(ifnull(ID_CSK, '')) || '"'
+    || ' SKROT="' || XML_TEKST(ifnull(SKROT, '')) || '"'
+    || ' NAZWA_PELNA="' || XML_TEKST(ifnull(NAZWA_PELNA, '')) || '"'
+    || ' NAZWA_PELNA_2="' || XML_TEKST(ifnull(NAZWA_PELNA_2, '')) || '"'
+    || ' NIP="' || XML_TEKST(ifnull(NIP, '')) || '"'
+    || ' REGON="' || XML_TEKST(ifnull(REGON, '')) || '"'
+    || ' EURONIP="' || XML_TEKST(ifnull(EURONIP, '')) || '"'
+    || ' KOD_POCZT="' || XML_TEKST(ifnull(KOD_POCZT, '')) || '"'
+    || ' MIASTO="' || XML_TEKST(ifnull(MIASTO, '')) || '"'
+    || ' PANSTWO="' || XML_TEKST(ifnull(PANSTWO, '')) || '"'
+    || ' ADRES_1="' || XML_TEKST(ifnull(ADRES_1, '')) || '"'
+    || ' ADRES_2="' || XML_TEKST(ifnull(ADRES_2, '')) || '"'
     || ' />' AS XML
 FROM KONTRAHENCI;
 GO

@@ -8,5 +8,5 @@ DECLARE @NAZWA_STATUSU VARCHAR(100) = (SELECT WD.WARTOSC FROM WARTOSCI_DOMYSLNE 
   WHERE EK.ID_FAKTURY_SPRZEDAZY = @P_ID_DOK AND WD.NAZWA = 'EARCHIWUM_NAZWA_STATUSU');
 IF @NAZWA_STATUSU IS NULL RAISERROR('Brak nazwy statusu eArchiwum dla dokumentu %s', 16, 1, @P_ID_DOK);
 SET @P_WYNIK = '<Metoda><NazwaMetody>OBRERENDokumentStatusZmien</NazwaMetody><Parametry><Parametr><Nazwa>IdDokumentu</Nazwa><Wartosc>' || @P_ID_DOK
-  || '</Wartosc></Parametr><Parametr><Nazwa>NazwaStatusu</Nazwa><Wartosc>' || @NAZWA_STATUSU
-  || '</Wartosc></Parametr><Parametr><Nazwa>WartoscStatusu</Nazwa><Wartosc>' || @P_WARTOSC_STATUSU || '</Wartosc></Parametr></Parametry></Metoda>';
+  || '</Wartosc></Parametr><Parametr><Nazwa>NazwaStatusu</Nazwa><Wartosc>' || XML_TEKST(@NAZWA_STATUSU)
+  || '</Wartosc></Parametr><Parametr><Nazwa>WartoscStatusu</Nazwa><Wartosc>' || XML_TEKST(@P_WARTOSC_STATUSU) || '</Wartosc></Parametr></Parametry></Metoda>';

@@ -12,7 +12,7 @@ BEGIN
 END;
 SELECT ID_DOK, NAZWA INTO #DOK_POBRANE FROM DOK WHERE ID_DOK = @O_ID_DOK;
 SELECT @O_ID_DOK = MAX(ID_DOK) + 100 FROM DOK;
-SET @P_RESULT_XML = '<Wynik metoda="' + @NAZWA + '" uzytkownik="' + substr(APP_NAME(), instr(APP_NAME(), ';') + 1) + '"/>';
+SET @P_RESULT_XML = '<Wynik metoda="' + XML_TEKST(@NAZWA) + '" uzytkownik="' + XML_TEKST(substr(APP_NAME(), instr(APP_NAME(), ';') + 1)) + '"/>';
 SET @O_CZY_OK = 1;
 PRINT 'wykonano ' + @NAZWA;
 SELECT CAST(GETDATE() AS DATETIME) AS TERAZ, CAST(SUM(KWOTA) AS DECIMAL(18,2)) AS SUMA, NEWID() AS NOWY, CAST(1 AS BIT) AS PRAWDA FROM DOK;

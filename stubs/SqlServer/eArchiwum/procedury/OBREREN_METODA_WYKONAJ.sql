@@ -20,8 +20,8 @@ BEGIN
   -- Dokumenty firmy sesji rodzajów automatu IdAutomatu do pobrania przez automat kancelarii FK: gotowe, nieanulowane, bez statusu
   -- pobrania/zaksięgowania (P, Z); w dokumencie jego atrybuty (NAZWA, WARTOSC, WYROZNIK atrybutu rodzaju, gdy jest).
   SET @P_RESULT_XML = (SELECT '<OBREREN_DOKUMENTY_LISTA>' || ifnull(group_concat('<DOKUMENT ALT_DOK="' || d.ALT_DOK || '" RODZAJ_DOK="'
-      || replace(r.NAZWA, '"', '&quot;') || '">' || ifnull((SELECT group_concat('<ATRYBUT NAZWA="' || replace(sa.NAZWA, '"', '&quot;') || '" WARTOSC="'
-        || replace(replace(ifnull(a.WARTOSC, ''), '&', '&amp;'), '"', '&quot;') || '"' || ifnull(' WYROZNIK="' || sa.WYROZNIK || '"', '') || ' />', '')
+      || XML_TEKST(r.NAZWA) || '">' || ifnull((SELECT group_concat('<ATRYBUT NAZWA="' || XML_TEKST(sa.NAZWA) || '" WARTOSC="'
+        || XML_TEKST(ifnull(a.WARTOSC, '')) || '"' || ifnull(' WYROZNIK="' || XML_TEKST(sa.WYROZNIK) || '"', '') || ' />', '')
         FROM ATRYBUTY_DOK a JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK WHERE a.ID_DOK = d.ID_DOK), '') || '</DOKUMENT>', ''), '')
       || '</OBREREN_DOKUMENTY_LISTA>'
     FROM DOK d JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK
@@ -36,8 +36,8 @@ BEGIN
   DECLARE @ALT VARCHAR(40) = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''IdDokumentu'']/Wartosc');
   DECLARE @ID_DOK INT = (SELECT ID_DOK FROM DOK_FIRMY_SESJI WHERE ALT_DOK = @ALT);
   IF @ID_DOK IS NULL RAISERROR('Nie znaleziono dokumentu %s', 16, 1, @ALT);
-  SET @P_RESULT_XML = (SELECT '<Wynik>' || replace(replace(ifnull(NULLIF(d.NUMER_KSEF, ''), ifnull((SELECT a.WARTOSC FROM ATRYBUTY_DOK a
-      JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK WHERE a.ID_DOK = d.ID_DOK AND upper(sa.WYROZNIK) = 'NUMER_KSEF'), '')), '&', '&amp;'), '<', '&lt;')
+  SET @P_RESULT_XML = (SELECT '<Wynik>' || XML_TEKST(ifnull(NULLIF(d.NUMER_KSEF, ''), ifnull((SELECT a.WARTOSC FROM ATRYBUTY_DOK a
+      JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK WHERE a.ID_DOK = d.ID_DOK AND upper(sa.WYROZNIK) = 'NUMER_KSEF'), '')))
       || '</Wynik>' FROM DOK d WHERE d.ID_DOK = @ID_DOK);
   RETURN 0;
 END;

@@ -7,7 +7,7 @@ DECLARE @ID_FIRMY_SESJI INT = (SELECT ID_FIRMY FROM SESJA);
 DECLARE @INDEKS VARCHAR(100) = XML_WARTOSC(@P_METODA_XML, '/*/Parametry/Parametr[Nazwa=''Indeks'']/Wartosc');
 IF ifnull(@INDEKS, '') = '' RAISERROR('Brak wymaganego parametru: ''Indeks''', 16, 1);
 SET @P_RESULT_XML = (SELECT '<Wynik><WyszukajPlikiDokWgIndeksu><PlikiDok>' || group_concat('<PlikDok idPliku="' || p.ALT_PLIKI_DOK || '" idDokumentu="' || d.ALT_DOK
-    || '" nazwa="' || replace(replace(p.NAZWA, '&', '&amp;'), '"', '&quot;') || '" />', '') || '</PlikiDok></WyszukajPlikiDokWgIndeksu></Wynik>'
+    || '" nazwa="' || XML_TEKST(p.NAZWA) || '" />', '') || '</PlikiDok></WyszukajPlikiDokWgIndeksu></Wynik>'
   FROM ATRYBUTY_DOK a JOIN S_ATRYBUTOW_DOK sa ON sa.ID_S_ATRYBUTOW_DOK = a.ID_S_ATRYBUTOW_DOK JOIN DOK d ON d.ID_DOK = a.ID_DOK
   JOIN S_RODZAJOW_DOK r ON r.ID_S_RODZAJOW_DOK = d.ID_S_RODZAJOW_DOK JOIN PLIKI_DOK p ON p.ID_DOK = d.ID_DOK
   WHERE (sa.WYROZNIK = 'INDEKS' OR sa.NAZWA = 'Indeks') AND a.WARTOSC = @INDEKS AND r.ID_FIRMY = @ID_FIRMY_SESJI AND d.CZY_GOTOWY = 1
