@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Security;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
@@ -81,8 +82,8 @@ namespace Zastepcy.SqlServer
             c.CreateFunction("SPACE", (object n) => new string(' ', Convert.ToInt32(n)));
             c.CreateFunction<object>("RAISERROR", a => { bladFunkcji = Komunikat(a); throw bladFunkcji; });
             c.CreateFunction("XML_WARTOSC", (object[] a) => XmlWartosc(a));
-            // XML_TEKST(napis): napis do XML budowanego tekstem (atrybut lub element), z &, <, > i " zamienionymi jak w FOR XML
-            c.CreateFunction("XML_TEKST", (object s) => Pusta(s) ? null : Tekst(s).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;"));
+            // XML_TEKST(napis): napis do XML budowanego tekstem (atrybut lub element), ze znakami specjalnymi XML zamienionymi na encje
+            c.CreateFunction("XML_TEKST", (object s) => Pusta(s) ? null : SecurityElement.Escape(Tekst(s)));
             // OBJECT_ID('tempdb..#T') = nazwa tabeli (id w tempdb..sysobjects)
             c.CreateFunction("OBJECT_ID", (object n) => Pusta(n) ? null : Tekst(n).Substring(Tekst(n).LastIndexOf('.') + 1));
             c.CreateFunction("DATEADD", (object cz, object n, object d) => Pusta(d) || Pusta(n) ? null : Tekst(DodajDate(Tekst(cz), Convert.ToInt32(n), Data(d))));
