@@ -186,8 +186,8 @@ namespace obreRen.eDokumenty
             this.eDokumentyCOM.eDok_OknoDokumentyPowiazane(idDokumentu);
         }
         /// <summary>
-        /// The client reports errors through isError and errorMessage, but this method ignores them
-        /// and returns whatever status comes back.
+        /// The client reports errors through isError and errorMessage; if an error is reported,
+        /// this method throws instead of returning a status.
         /// </summary>
         private EnumStatusEObiegu ZwrocStatusWeDokumentach(string idDokumentu)
         {
@@ -195,7 +195,12 @@ namespace obreRen.eDokumenty
             bool isError = false;
             string errorMessage = string.Empty;
 
-            return eDokumentyCOM.FakturaZwrocStatusObiegu(idDokumentu, out isError, out errorMessage);
+            EnumStatusEObiegu status = eDokumentyCOM.FakturaZwrocStatusObiegu(idDokumentu, out isError, out errorMessage);
+            if (isError)
+            {
+                throw new Exception(errorMessage);
+            }
+            return status;
         }
 
         /// <summary>

@@ -123,10 +123,10 @@ namespace obreRen.eDokumenty.Tests
             o.SprawdzCzyPobrana_UsunLubZmienStatus(FV2);
             Assert.Null(Kancelaria("LP", FV2));
 
-            // nie pobrana (brak w eDokumentach): przeniesienie do zaksięgowanych jako odrzucona
-            o.SprawdzCzyOdrzucona_OdrzucLubPrzeniesDoHistorii(PRO, "");
-            Assert.Equal("T", _z.Sql($"SELECT ODRZUCONA FROM EFAKT_KANCELARIA_HISTORIA WHERE ID_FAKTURY_SPRZEDAZY = '{PRO}'"));
-            Assert.Equal(3, _komunikaty.Count);
+            // brak w eDokumentach: błąd zapytania o status, faktura zostaje w kancelarii
+            Assert.Contains("Nie znaleziono dokumentu", Assert.ThrowsAny<Exception>(() => o.SprawdzCzyOdrzucona_OdrzucLubPrzeniesDoHistorii(PRO, "")).Message);
+            Assert.NotNull(Kancelaria("LP", PRO));
+            Assert.Equal(2, _komunikaty.Count);
         }
     }
 }
