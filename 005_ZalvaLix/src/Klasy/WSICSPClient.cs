@@ -41,7 +41,12 @@ namespace ZalvaLix.Klasy
 
     ~WSICSPClient()
     {
-      WS.Close();
+      try
+      {
+        if (WS.State == CommunicationState.Faulted) WS.Abort();
+        else WS.Close();
+      }
+      catch (Exception) { }
       WS = null;
     }
 
