@@ -323,7 +323,7 @@ namespace melroRia.DAL
 
                 SqlParameter paramP_FAKTURA = myCommand.Parameters.Add("@P_FAKTURA", SqlDbType.Image);
                 paramP_FAKTURA.Direction = ParameterDirection.Input;
-                paramP_FAKTURA.Value = SqlBinary.Null;
+                paramP_FAKTURA.Value = P_FAKTURA.IsNull ? SqlBinary.Null : new SqlBinary(System.Text.Encoding.UTF8.GetBytes(P_FAKTURA.Value));
 
                 SqlParameter paramP_STATUS = myCommand.Parameters.Add("@P_STATUS", SqlDbType.VarChar);
                 paramP_STATUS.Direction = ParameterDirection.Input;
