@@ -217,6 +217,7 @@ namespace melroRia.DAL {
 				// so only the one assigned last is used.
 				if (_sqlTransaction != null)
 				{
+					cmd.Connection = this._sqlTransaction.Connection;
 					cmd.Transaction = this._sqlTransaction;
 				}
 				else
