@@ -514,6 +514,7 @@ namespace melroRia.DAL {
 				// other, so only the one assigned last is used.
 				if (_sqlTransaction != null)
 				{
+					cmd.Connection = this._sqlTransaction.Connection;
 					cmd.Transaction = this._sqlTransaction;
 				}
 				else
