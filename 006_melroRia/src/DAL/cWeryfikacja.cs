@@ -52,7 +52,7 @@ namespace melroRia.DAL
                 "  FROM EFAKT_KANCELARIA EK INNER JOIN EFAKT_SCIEZKI ES ON EK.ID_SCIEZKI = ES.ID_SCIEZKI " +
                 "WHERE EK.ID_FIRMY = {0} AND ES.CZY_WERYFIKACJA_STATUSOW = 'T'  AND EFK_EARCHIWUM = 0 ", id_firmy), this.conn);
             coms.CommandType = CommandType.Text;
-            SqlDataReader myReader = coms.ExecuteReader();
+            using (SqlDataReader myReader = coms.ExecuteReader())
             // With no rows the loop is skipped and an empty list, never null, is returned.
             if (myReader.HasRows == true)
             {
