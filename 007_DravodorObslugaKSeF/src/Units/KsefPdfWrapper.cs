@@ -72,8 +72,9 @@ namespace Dravodor.ObslugaKSeF.Units
 				p.Start();
 
 				// Both streams are read in full so their text can go into the error message below.
+				var stderrTask = p.StandardError.ReadToEndAsync();
 				string stdout = p.StandardOutput.ReadToEnd();
-				string stderr = p.StandardError.ReadToEnd();
+				string stderr = stderrTask.Result;
 
 				p.WaitForExit();
 
