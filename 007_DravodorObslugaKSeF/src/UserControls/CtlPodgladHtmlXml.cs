@@ -14,6 +14,7 @@ namespace Dravodor.ObslugaKSeF.UserControls
 			// With navigation and drops off, the browser only shows HTML assigned through Html.
 			webBrowser_html.AllowNavigation = false;
 			webBrowser_html.AllowWebBrowserDrop = false;
+			webBrowser_html.DocumentCompleted += (s, e) => webBrowser_html.AllowNavigation = false;
 		}
 
 		public byte[] Xml
@@ -34,6 +35,7 @@ namespace Dravodor.ObslugaKSeF.UserControls
 			set
 			{
 				_html = value;
+				webBrowser_html.AllowNavigation = true;
 				webBrowser_html.DocumentText = _html;
 			}
 		}
