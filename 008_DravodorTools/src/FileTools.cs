@@ -11,6 +11,10 @@ namespace Dravodor.Tools
         public string ZwrocUnikalnaNazwePliku(string nazwaPlikuZeSciezka)
         {
             var path = Path.GetDirectoryName(nazwaPlikuZeSciezka);
+            if (string.IsNullOrEmpty(path))
+            {
+                path = ".";
+            }
             var nazwaPliku = Path.GetFileName(nazwaPlikuZeSciezka);
 
             return ZwrocUnikalnaNazwePliku(path, nazwaPliku);
