@@ -410,6 +410,9 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
 
                             // A null list stays null, so no parameters are added.
                             tekst = __ExecuteToString(sql, czyProcedura, parametry == null ? null : parametry.ToArray(), con, trans);
+
+                            if (transZNull)
+                                trans.Commit();
                         }
                         finally
                         {
