@@ -94,7 +94,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
         },
         new SqlParameter("@P_ID_DOK_ZEWN", SqlDbType.UniqueIdentifier)
         {
-          Value = idDokZewn
+          Value = idDokZewn ?? (object) DBNull.Value
         }
       };
 
