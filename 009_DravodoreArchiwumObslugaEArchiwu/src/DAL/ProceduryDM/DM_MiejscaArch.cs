@@ -254,7 +254,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM
 		{
 			string query = @"  SELECT COUNT(*) FROM MIEJSCA_ARCH mar join S_MIEJSC_ARCH sma on mar.MAR_ID_S_MIEJSC_ARCH = sma.SMA_ID_S_MIEJSC_ARCH " +
 						   "  WHERE mar.MAR_WARTOSC = @MAR_WARTOSC AND sma.SMA_ID_FIRMY = @SMA_ID_FIRMY " +
-						   "  AND @MAR_ID_MIEJSCA_ARCH != mar.MAR_ID_MIEJSCA_ARCH";
+						   "  AND (@MAR_ID_MIEJSCA_ARCH IS NULL OR @MAR_ID_MIEJSCA_ARCH != mar.MAR_ID_MIEJSCA_ARCH)";
 
 			SqlParameter[] parameters = new[]
 			{
