@@ -4,6 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.KlasyDM;
 using Dravodor.eArchiwum.ObslugaEArchiwum.DAL.ProceduryDM;
+using Dravodor.eArchiwum.ObslugaEArchiwum.Filtry;
+using Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Controls;
+using Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Wzorcowe;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units;
 using Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok;
 using Xunit;
@@ -117,6 +120,20 @@ namespace ObslugaEArchiwum.Tests
                 Assert.Equal(poprawna, edytor.WalidacjaOK);
                 Assert.Equal(wynik, poprawna ? (wynik == null ? null : edytor.Wartosc) : edytor.KomunikatWalidacji);
             }
+        }
+
+        /// <summary>Filtr kwoty atrybutu porównuje tekst zapisany przez edytor (z dwoma lub czterema miejscami po przecinku).</summary>
+        [Theory]
+        [InlineData(false, "12.5", "'12.50'")]
+        [InlineData(true, "3.5", "'3.5000'")]
+        public void FiltrKwotyAtrybutu_WartoscJakZapisana(bool czteryMiejsca, string wpisana, string warunek)
+        {
+            UCWzorFiltr filtr = czteryMiejsca
+                ? (UCWzorFiltr)new UCFiltrKwota4("ATRYBUTY_DOK", "Kwota", "Kwota") { CzyAtrybutDokumentu = true }
+                : new UCFiltrKwota("ATRYBUTY_DOK", "Kwota", "Kwota") { CzyAtrybutDokumentu = true };
+            Kontrolka<TextBox>(filtr, "edWartosc").Text = wpisana;
+            var kolumny = filtr.DaneZFiltrow.KOLUMNY.__KOLUMNACollection;
+            Assert.Equal(warunek, ((KOLUMNA)kolumny[kolumny.Count - 1]).WARTOSC);
         }
     }
 }

@@ -70,13 +70,14 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Controls
         protected override FILTR ZwrocObiektXMLDanych()
         {
             FILTR filtr = new FILTR { TABELA = this.Tabela };
-            // The raw text is sent unformatted; only the displayed value and the description are
-            // padded to four decimals.
-            if (!string.IsNullOrWhiteSpace(edWartosc.Text))
+            // The text is padded to four decimals, as the value is stored; a lone "." or "-" adds
+            // no condition.
+            string kwota = string.IsNullOrWhiteSpace(edWartosc.Text) ? "" : SprawdzKwote(edWartosc);
+            if (kwota != "")
             {
                 if (!CzyAtrybutDokumentu)
                 {
-                    KOLUMNA k = new KOLUMNA { NAZWA = this.Pole, WARTOSC = edWartosc.Text.ExtQuoteString("'"), WARUNEK = "=" };
+                    KOLUMNA k = new KOLUMNA { NAZWA = this.Pole, WARTOSC = kwota.ExtQuoteString("'"), WARUNEK = "=" };
                     filtr.KOLUMNY.Add(k);
                 }
                 else
@@ -93,7 +94,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Filtry.Controls
                     {
                         nazwaWartosci = "WARTOSC_WYSWIETLANA";
                     }
-                    KOLUMNA k2 = new KOLUMNA { NAZWA = nazwaWartosci, WARTOSC = edWartosc.Text.ExtQuoteString("'"), WARUNEK = "=" };
+                    KOLUMNA k2 = new KOLUMNA { NAZWA = nazwaWartosci, WARTOSC = kwota.ExtQuoteString("'"), WARUNEK = "=" };
                     filtr.KOLUMNY.Add(k1);
                     filtr.KOLUMNY.Add(k2);
                 }
