@@ -137,8 +137,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 
 		private void UstawPrawaDoPrzyciskow()
 		{
-			// Permissions are applied only when there is a current row; with an empty list the
-			// states set by UstawPrzyciskiListy are kept.
+			// Permissions are applied in full only when there is a current row; with an empty list
+			// only Add follows them, and the other states set by UstawPrzyciskiListy are kept.
 			bool puste_dane = RekordBiezacy() == null;
 			if (uprawnienia != null && !puste_dane)
 			{
@@ -147,6 +147,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 				this.btEdytuj.Enabled = uprawnienia.Zmiana;
 				this.btUsun.Enabled = uprawnienia.Usuwanie;
 			}
+			else if (uprawnienia != null)
+				this.btDodaj.Enabled = this._dodanieEnabled && uprawnienia.Dodawanie;
 		}
 
 		private DataRow RekordBiezacy()
@@ -210,7 +212,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 				{
 					// The key is compared as text against kluczNazwa, so the key passed in must be
 					// the ToString form of the key column value, e.g. "42" for an int 42.
-					for (int i = 0; i < this.dvTabela.Table.Rows.Count; i++)
+					for (int i = 0; i < this.dvTabela.Count; i++)
 					{
 						if (this.dvTabela[i][this.kluczNazwa].ToString() == klucz)
 						{
@@ -298,7 +300,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 			//jeżeli są uprawnienia
 			if (bPuste)
 			{
-				this.btDodaj.Enabled = this._dodanieEnabled;
+				this.btDodaj.Enabled = this._dodanieEnabled && uprawnienia.Dodawanie;
 				this.btEdytuj.Enabled = false;
 				this.btPrzegladaj.Enabled = false;
 				this.btUsun.Enabled = false;
@@ -495,12 +497,9 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 		protected void GridDodajKolumneTekst(string headerText, string columnName, bool readOnly = true, bool widoczna = true)
 		{
 			GridDodajKolumneTekst(gridView1, headerText, columnName, readOnly, widoczna);
-
-			GridDodajKolumneTekst(gridView1, headerText, columnName, readOnly, widoczna);
 		}
 		protected void GridDodajKolumneCheckBox(string headerText, string columnName, bool readOnly = true, bool widoczna = true)
 		{
-			GridDodajKolumneTekst(gridView1, headerText, columnName, readOnly, widoczna);
 
 			GridDodajKolumneCheckBox(gridView1, headerText, columnName, readOnly, widoczna);
 		}
@@ -605,7 +604,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 				// the preview when that is allowed and shown.
 				if (this.WyborMozliwy)
 					this.DialogResult = DialogResult.OK;
-				if (!this._wybor && this.PrzegladanieEnabled && this.PrzegladanieVisible)
+				if (!this._wybor && this.PrzegladanieEnabled && this.PrzegladanieVisible && this.btPrzegladaj.Enabled)
 					this.Przegladaj();
 			}
 		}
@@ -620,7 +619,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 				//musi być w KeyDown
 				if (!this._wybor)
 				{
-					if (this.PrzegladanieEnabled && this.PrzegladanieVisible)
+					if (this.PrzegladanieEnabled && this.PrzegladanieVisible && this.btPrzegladaj.Enabled && this.RekordBiezacy() != null)
 						this.Przegladaj();
 				}
 				else
