@@ -281,6 +281,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
                 {
                     uprawnienia = ObslugaEArchiwum.eA.Konfig.Uprawnienia.OdczytajUprawnieniePrzyciskowWgIdSPrawNadrz(
                         _idSPrawaPrefiks, _idSPrawaNadrz);
+                    UstawPrzyciskiListy(uprawnienia);
 
                 }
                 
