@@ -171,7 +171,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 			_czyEdycja = true;
 			_czyNowy = true;
 			if (czyOknoNiemodalne)
+			{
+				btOK.Click += btOK_Click;
 				Show();
+			}
 			else
 				ShowDialog();
 
@@ -625,7 +628,10 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 
 		private void btAnuluj_Click(object sender, EventArgs e)
 		{
-
+			// A form opened with Show is not closed by the button's DialogResult, so it is closed
+			// here; FormClosing still asks before discarding an edit.
+			if (_CzyOknoNiemodalne)
+				Close();
 		}
 
 		protected override void Dispose(bool disposing)
