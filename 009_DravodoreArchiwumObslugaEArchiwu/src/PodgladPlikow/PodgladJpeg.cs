@@ -179,7 +179,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.PodgladPlikow
         {
             _clickPosn.X = e.X;
             _clickPosn.Y = e.Y;
-            _scrollPosn = OuterPanel.AutoScrollPosition;
+            _scrollPosn = new Point(-OuterPanel.AutoScrollPosition.X, -OuterPanel.AutoScrollPosition.Y);
         }
 
         // Handler for MouseMove event.
