@@ -89,6 +89,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.Data
                 if (value == c_DataBiezaca)
                 {
                     // The fixed text loads as today's date without time.
+                    dateEdit1.CustomFormat = "yyyy-MM-dd";
+                    dateEdit1.Format = DateTimePickerFormat.Custom;
                     dateEdit1.Value = DateTime.Now.Date;
                 }
                 else
@@ -136,7 +138,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.Data
                 dateEdit1.CustomFormat = " ";
                 e.Handled = false;
             }
-            else
+            else if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
+                || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {
                 dateEdit1.CustomFormat = "yyyy-MM-dd";
                 dateEdit1.Format = DateTimePickerFormat.Custom;

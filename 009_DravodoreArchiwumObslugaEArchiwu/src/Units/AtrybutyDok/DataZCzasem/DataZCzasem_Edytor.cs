@@ -158,8 +158,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.DataZCzasem
         }
 
         /// <summary>
-        /// Delete or Backspace blanks the display, and any other key restores the date format so an
-        /// edited date becomes visible again.
+        /// Delete or Backspace blanks the display, and a digit or an arrow key restores the date
+        /// format so an edited date becomes visible again.
         /// </summary>
         private void dateEdit1_KeyUp(object sender, KeyEventArgs e)
         {
@@ -175,7 +175,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.DataZCzasem
                 dateEdit1.CustomFormat = " ";
                 e.Handled = false;
             }
-            else
+            else if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
+                || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {
                 dateEdit1.CustomFormat = "yyyy-MM-dd";
                 dateEdit1.Format = DateTimePickerFormat.Custom;
