@@ -92,6 +92,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.DataZCzasem
                 if (value == c_DataBiezaca) // Wybrano bieżącą datę
                 {
                     DateTime dt = DateTime.Now;
+                    dateEdit1.CustomFormat = "yyyy-MM-dd";
+                    dateEdit1.Format = DateTimePickerFormat.Custom;
                     dateEdit1.Value = dt.Date;
                     godzina_Edytor1.Wartosc = dt.ToString("HH:mm:ss");
                     return;
