@@ -60,7 +60,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.Godzina
                     atrybut = DAL.ProceduryDM.DM_AtrybutyDok.STypowAtrybutowRekordPoNazwie(conn, "Godzina");
 
                     if (atrybut != null)
-                        return atrybut.REGEXP;
+                        return atrybut.REGEXP ?? "";
                 }
             }
             return "";

@@ -94,8 +94,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.LiczbaRzeczywist
                 string s = textEdit1.Text.Trim();
                 if (!string.IsNullOrWhiteSpace(s))
                 {
-                    // The text must match the pattern and also parse as a decimal.
-                    if (!_regex.IsMatch(s))
+                    // The text must match the pattern, when one is set, and also parse as a decimal.
+                    if (_regex != null && !_regex.IsMatch(s))
                     {
                         KomunikatWalidacji = "Błędna liczba rzeczywista";
                         e.Cancel = true;
