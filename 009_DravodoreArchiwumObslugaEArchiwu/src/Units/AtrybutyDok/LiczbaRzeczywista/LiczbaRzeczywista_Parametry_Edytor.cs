@@ -32,11 +32,11 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.LiczbaRzeczywist
         {
             get
             {
-                return this.panel1.Enabled;
+                return !this.panel1.Enabled;
             }
             set
             {
-                this.panel1.Enabled = value;
+                this.panel1.Enabled = !value;
             }
         }
 
