@@ -143,9 +143,6 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             {
                 idPracownikaAlt = "";
             }
-            // The COM reference is dropped after one selection, so any later call on this instance
-            // would use a null reference.
-            csk2 = null;
             return idPracownikaAlt;
         }
 
