@@ -183,6 +183,10 @@ namespace ObslugaEArchiwum.Tests
             Assert.True(EA.eA.Konfig.Uprawnienia.OdczytajUprawnienieWgIdSPraw("DOKUMENTY").Dodawanie);
             Assert.False(EA.eA.Konfig.Uprawnienia.OdczytajUprawnienieWgIdSPraw("DOKUMENTY").Usuwanie);
             Assert.False(EA.eA.Konfig.Uprawnienia.OdczytajUprawnienieWgIdSPraw("ADMINISTRACJA").Dostep);
+            // prawa przycisków listy: każde prawo nadrzędne osobno, także przy tym samym prefiksie
+            string prefiks = "LISTA_TESTU_" + d.IdFirmy;
+            Assert.True(EA.eA.Konfig.Uprawnienia.OdczytajUprawnieniePrzyciskowWgIdSPrawNadrz(prefiks, "DOKUMENTY").Dodawanie);
+            Assert.False(EA.eA.Konfig.Uprawnienia.OdczytajUprawnieniePrzyciskowWgIdSPrawNadrz(prefiks, "ADMINISTRACJA").Dodawanie);
         }
 
         [Fact]

@@ -70,7 +70,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
         public Uprawnienie OdczytajUprawnieniePrzyciskowWgIdSPrawNadrz(string id_s_praw_prefiks, string id_s_praw_nadrz)
         {
 
-            var tmp = UprawnieniaLista.SingleOrDefault(x => x.Key == id_s_praw_prefiks + "/WZOR_LISTA").Value;
+            var tmp = UprawnieniaLista.SingleOrDefault(x => x.Key == id_s_praw_prefiks + "/WZOR_LISTA|" + id_s_praw_nadrz).Value;
             if (tmp == null)
             {
                 var prawa = new Uprawnienie();
@@ -82,8 +82,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
                     prawa.Zmiana = Convert.ToBoolean(dane.ZMIANA.GetValueOrDefault());
                     prawa.Usuwanie = Convert.ToBoolean(dane.USUWANIE.GetValueOrDefault());
                 }
-                UprawnieniaLista.Add(id_s_praw_prefiks + "/WZOR_LISTA", prawa);
-                tmp = UprawnieniaLista.SingleOrDefault(x => x.Key == id_s_praw_prefiks + "/WZOR_LISTA").Value;
+                UprawnieniaLista.Add(id_s_praw_prefiks + "/WZOR_LISTA|" + id_s_praw_nadrz, prawa);
+                tmp = UprawnieniaLista.SingleOrDefault(x => x.Key == id_s_praw_prefiks + "/WZOR_LISTA|" + id_s_praw_nadrz).Value;
             }
             if (tmp != null)
                 return new Uprawnienie() { Dodawanie = tmp.Dodawanie, Dostep = tmp.Dostep, Usuwanie = tmp.Usuwanie, Zmiana = tmp.Zmiana };
