@@ -635,16 +635,21 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
                         // Rollback
                         try
                         {
+                            var idPlikowDoUsuniecia = new List<int>();
+                            foreach (var plikDokDodany in plikiDokDodane)
+                            {
+                                // Passing true makes a missing file throw, which is turned
+                                // into the outer exception below while keeping the original
+                                // error text.
+                                int? idPliku_int = DM_PlikiDok.PlikDokZwrocId(dbctx, new Guid(plikDokDodany.IdPliku), true);
+                                if (idPliku_int != null)
+                                    idPlikowDoUsuniecia.Add(idPliku_int.Value);
+                            }
                             using (var trans = dbctx.BeginTransaction())
                             {
-                                foreach (var plikDokDodany in plikiDokDodane)
+                                foreach (int idPlikuDoUsuniecia in idPlikowDoUsuniecia)
                                 {
-                                    // Passing true makes a missing file throw, which is turned
-                                    // into the outer exception below while keeping the original
-                                    // error text.
-                                    int? idPliku_int = DM_PlikiDok.PlikDokZwrocId(trans.Connection, new Guid(plikDokDodany.IdPliku), true);
-                                    if (idPliku_int != null)
-                                        DM_PlikiDok.PlikiDokUsun(trans, idPliku_int.Value);
+                                    DM_PlikiDok.PlikiDokUsun(trans, idPlikuDoUsuniecia);
                                 }
                                 trans.Commit();
                             }
