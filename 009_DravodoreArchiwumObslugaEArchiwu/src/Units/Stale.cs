@@ -35,7 +35,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 		public static class RozszerzeniaNazwPlikow
 		{
 			public static string RodzajDokXml_eArchRdXml = ".eArchRdXml";
-			public static string RegexAtrybutow_eArchRdRgx = ".eArchRdXml";
+			public static string RegexAtrybutow_eArchRdRgx = ".eArchRdRgx";
 			public static string KluczPrywatny_eArchPK = ".eArchPK";
 		}
 
