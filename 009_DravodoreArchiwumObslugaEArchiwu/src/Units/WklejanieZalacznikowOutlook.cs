@@ -71,19 +71,26 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
             if (!clipboardData.GetDataPresent("FileGroupDescriptorW"))
                 return new List<string>();
 
-            // A null stream when the data is not a MemoryStream makes the StreamReader constructor
-            // throw.
             using (var stream = clipboardData.GetData("FileGroupDescriptorW", true) as MemoryStream)
             {
-                using (var streamReader = new StreamReader(stream, System.Text.Encoding.Unicode))
-                {
-                    // Skip the first 76 bytes of the structure, containing other file group data
-                    stream.Position = 76;
+                // The structure starts with a 4-byte count of the file descriptors that follow
+                byte[] data = stream.ToArray();
+                int count = BitConverter.ToInt32(data, 0);
+                var names = new List<string>();
 
-                    // The rest of the data streams are Unicode strings containing file names, 
-                    // separated by 0 bytes
-                    return new List<string>(streamReader.ReadToEnd().Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries));
+                // Each 592-byte descriptor holds 72 bytes of other file data followed by
+                // a 520-byte Unicode file name, terminated by 0 characters
+                for (int i = 0; i < count; i++)
+                {
+                    int offset = 4 + i * 592 + 72;
+                    string name = Encoding.Unicode.GetString(data, offset, 520);
+                    int end = name.IndexOf('\0');
+                    if (end >= 0)
+                        name = name.Substring(0, end);
+                    if (name.Length > 0)
+                        names.Add(name);
                 }
+                return names;
             }
         }
 
