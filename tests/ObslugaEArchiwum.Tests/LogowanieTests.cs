@@ -56,7 +56,7 @@ namespace ObslugaEArchiwum.Tests
             Assert.Contains("nie ma uprawnień do firmy", Assert.ThrowsAny<Exception>(() => d.Zaloguj(d.ParLog(firma: inna.IuFirmy))).Message);
             Assert.Equal(1L, Convert.ToInt64(_serwer.Sql("SELECT COUNT(*) FROM LOGI WHERE OPER = 'StartCOM' AND LOGIN = @p0 AND TRESC LIKE '%nie ma uprawnień%'", d.Login)));
 
-            _serwer.Sql("UPDATE KONFIG SET WARTOSC = '66' WHERE NAZWA = 'WersjaProtokołu'");
+            _serwer.Sql("UPDATE KONFIG SET WARTOSC = '68' WHERE NAZWA = 'WersjaProtokołu'");
             try
             {
                 Assert.Contains("Niezgodny protokół", Assert.ThrowsAny<Exception>(() => d.Zaloguj()).Message);
@@ -99,6 +99,12 @@ namespace ObslugaEArchiwum.Tests
             Assert.Contains("IUFIRMY=\"" + d.IuFirmy.ToString().ToUpper(), lista.ToUpper());
             Assert.Equal("<UzytkFirmyLista />", new ObslugaEArchiwumCOM().SprawdzUzytkownika(d.ParLog(login: "nieznany")));
             Assert.ThrowsAny<Exception>(() => new ObslugaEArchiwumCOM().SprawdzUzytkownika(d.ParLog(haslo: "zle")));
+
+            // użytkownik praw bez dostępu WWW: pusta lista, nie lista firm
+            var parLog = d.ParLog();
+            parLog.LoginPrawa = d.Login2;
+            _serwer.Sql("UPDATE UZYTK SET CZY_DOSTEP_WWW = 0 WHERE LOGIN = @p0", d.Login2);
+            Assert.Equal("<UzytkFirmyLista />", new ObslugaEArchiwumCOM().SprawdzUzytkownika(parLog));
         }
     }
 }

@@ -107,7 +107,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 		{
 			string wApk1 = Wersja_PrzygotujDoPorownania(wersjaProtokoluCom);
 			string wApk2 = Wersja_PrzygotujDoPorownania(wersjaProtokoluBazy);
-			return wApk1.CompareTo(wApk2) <= 0;
+			return wApk1.CompareTo(wApk2) >= 0;
 		}
 
 		private string Wersja_PrzygotujDoPorownania(string wersjaAplikacji)
@@ -282,6 +282,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units
 					if (uzytk == null || !uzytk.CZY_AKTYWNY || !uzytk.CZY_DOSTEP_WWW)
 					{
 						listaFirm = "<UzytkFirmyLista />";
+						return;
 					}
 					uzytk2 = zaloguj.ZalogujUzytkownika2(ctx, parLog, true, false);
 				}
