@@ -222,7 +222,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.UserControls
         {
             // ColumnIndex is -1 for the row header, so it is checked before Columns is indexed.
             // The column is matched by reference, not by position.
-            if (e.ColumnIndex != -1 && gcDokPowDok.Columns[e.ColumnIndex] == gridColumnUsuwanie)
+            if (e.RowIndex >= 0 && e.ColumnIndex != -1 && gcDokPowDok.Columns[e.ColumnIndex] == gridColumnUsuwanie)
             {
                 UsunPowDok();
             }

@@ -126,7 +126,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.UserControls
         {
             // A column index of -1 means the row header was clicked, so it is skipped before the
             // column lookup.
-            if (e.ColumnIndex != -1 && gcStatusy.Columns[e.ColumnIndex] == gridColumnEdycja && !gridColumnEdycja.ReadOnly)
+            if (e.RowIndex >= 0 && e.ColumnIndex != -1 && gcStatusy.Columns[e.ColumnIndex] == gridColumnEdycja && !gridColumnEdycja.ReadOnly)
             {
                 using (Forms.FormObslugaComSWartosciStatusowLista frm = new Forms.FormObslugaComSWartosciStatusowLista())
                 {

@@ -210,7 +210,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.AtrybutyDok.StopkaVat
         private void gridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // ColumnIndex is -1 for the row header, which would fail the column lookup.
-            if(e.ColumnIndex != -1 && gcStawkiVat.Columns[e.ColumnIndex] == gridColumnUsuwanie && !TylkoOdczyt)
+            if(e.RowIndex >= 0 && e.ColumnIndex != -1 && gcStawkiVat.Columns[e.ColumnIndex] == gridColumnUsuwanie && !TylkoOdczyt)
             {
                 if (bindingSourceStawkiVat.Current != null)
                     bindingSourceStawkiVat.RemoveCurrent();
