@@ -292,9 +292,9 @@ namespace Dravodor.eDokumenty.ObslugaEDokumenty.Forms
                     var column = kDataGridView1.Columns[e.ColumnIndex];
                     if (column is DataGridViewCheckBoxColumn && column.Name == "__ZAZNACZANIE") {
                         var cell = kDataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                        // A row that was never ticked holds DBNull, which Convert.ToBoolean turns
-                        // into false, so the first click sets it to true.
-                        var wartosc = Convert.ToBoolean(cell.Value);
+                        // A row that was never ticked holds DBNull, which is treated as false, so
+                        // the first click sets it to true.
+                        var wartosc = cell.Value != DBNull.Value && Convert.ToBoolean(cell.Value);
                         cell.Value = wartosc == false;
                         // Posted so the value set above is committed, pushed through the
                         // BindingSource and redrawn only after the click processing that triggered
