@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using Dravodor.Tools;
@@ -56,9 +57,18 @@ namespace Dravodor.eDokumenty.ObslugaEDokumenty
 			// reach the proxy.
 			_WS = new eDokumentyWS.eDokumentyWS();
 			_WS.ParametryLogowaniaValue = _ParametryLogowania;
-			// Proxy_Adres, Proxy_Uzytkownik and Proxy_Haslo are never read in this constructor.
-			// Only the URL is copied to the proxy.
+			// The URL is copied to the proxy. Proxy_Adres, Proxy_Uzytkownik and Proxy_Haslo are
+			// applied when an address is given.
 			_WS.Url = parametry.WS_Url;
+			if (!string.IsNullOrEmpty(parametry.Proxy_Adres))
+			{
+				WebProxy proxy = new WebProxy(parametry.Proxy_Adres);
+				if (!string.IsNullOrEmpty(parametry.Proxy_Uzytkownik))
+				{
+					proxy.Credentials = new NetworkCredential(parametry.Proxy_Uzytkownik, parametry.Proxy_Haslo);
+				}
+				_WS.Proxy = proxy;
+			}
 		}
 
 		public string Execute(string methodId, string methodData)

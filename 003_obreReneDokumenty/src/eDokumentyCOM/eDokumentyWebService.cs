@@ -5,7 +5,6 @@ namespace eDokumentyCOM
 {
 	using System;
 	using System.IO;
-	using System.Net;
 	using System.Runtime.InteropServices;
 	using ComTypes = System.Runtime.InteropServices.ComTypes;
 	using Dravodor.Tools;
@@ -48,13 +47,6 @@ namespace eDokumentyCOM
 						Proxy_Uzytkownik = Proxy_Uzytkownik,
 						Proxy_Haslo = Proxy_Haslo
 					});
-					if (!string.IsNullOrEmpty(Proxy_Adres))
-					{
-						WebProxy proxy = new WebProxy(Proxy_Adres.Contains("://") ? Proxy_Adres : "http://" + Proxy_Adres);
-						if (!string.IsNullOrEmpty(Proxy_Uzytkownik))
-							proxy.Credentials = new NetworkCredential(Proxy_Uzytkownik, Proxy_Haslo);
-						WSProxy.Proxy = proxy;
-					}
 				}
 				return _eDokWS;
 			}
