@@ -1,5 +1,5 @@
 // Przykład biblioteki 010: tworzy eDokWS i eDok i uruchamia ich zadania na usłudze eDokumentyWS
-// (zastępnik stubs/eDokumentyWS na hoście stubs/AsmxHost). Z argumentem "okna" otwiera też okna J1-J3.
+// (zastępnik stubs/eDokumentyWS na hoście stubs/AsmxHost). Z argumentem "okna" otwiera też okna wyboru faktur, dokumentów powiązanych i podglądu dokumentu.
 // Start: MONO_IOMAP=all xvfb-run -a mono examples/eDokumenty/bin/Debug/eDokumentyPrzyklad.exe http://127.0.0.1:8091/eDokIp.asmx [okna]
 using System;
 using System.Linq;
@@ -56,36 +56,36 @@ namespace eDokumentyPrzyklad
             });
             var dok = new eDok(ws);
 
-            Krok("J5 Ping", () => ws.Ping());
-            Krok("J5 Test połączenia", () => ws.TestPolaczeniaZWebservice("Dzień dobry"));
-            Krok("J6 Dodanie dokumentu (ZLIB)", () =>
+            Krok("Ping", () => ws.Ping());
+            Krok("Test połączenia", () => ws.TestPolaczeniaZWebservice("Dzień dobry"));
+            Krok("Dodanie dokumentu (ZLIB)", () =>
             {
                 ws.DokumentDodaj(Encoding.UTF8.GetBytes("<Faktura NR_DOK=\"FV/9/2024\" TYP_DOKUMENTU=\"FV\"><Razem>9.99</Razem></Faktura>"), "C1", "C2", "");
                 return "wysłano FV/9/2024";
             });
-            Krok("J7 Treść faktury", () => Encoding.UTF8.GetString(ws.FakturaZwrocTresc(FV1)));
-            Krok("J8 Dane dokumentów", () => ws.DokumentyZwrocDaneXML(FV1 + "," + FV2));
-            Krok("J8 Status zgodności", () => ws.DokumentZwrocStatusZgodnosci(FV1));
-            Krok("J8 Status obiegu", () => ws.FakturaZwrocStatusObiegu(FV1));
-            Krok("J8 Czy papier", () => $"{ws.FakturaZwrocCzyPapier(FV1)} / {ws.FakturaZwrocCzyPapier(FV2)}");
-            Krok("J8 Załączniki", () => ws.FakturaPelnaListaZalacznikowXML(FV1, "C2", ""));
-            Krok("J9 Zmiana statusu (enum)", () =>
+            Krok("Treść faktury", () => Encoding.UTF8.GetString(ws.FakturaZwrocTresc(FV1)));
+            Krok("Dane dokumentów", () => ws.DokumentyZwrocDaneXML(FV1 + "," + FV2));
+            Krok("Status zgodności", () => ws.DokumentZwrocStatusZgodnosci(FV1));
+            Krok("Status obiegu", () => ws.FakturaZwrocStatusObiegu(FV1));
+            Krok("Czy papier", () => $"{ws.FakturaZwrocCzyPapier(FV1)} / {ws.FakturaZwrocCzyPapier(FV2)}");
+            Krok("Załączniki", () => ws.FakturaPelnaListaZalacznikowXML(FV1, "C2", ""));
+            Krok("Zmiana statusu (enum)", () =>
             {
                 ws.FakturaZmienStatusObiegu(FV1, EnumDokumentStatusObiegu.Pobrany, "pobrano w przykładzie");
                 return ws.FakturaZwrocStatusObiegu(FV1);
             });
-            Krok("J9 Zmiana statusu (id)", () =>
+            Krok("Zmiana statusu (id)", () =>
             {
                 ws.DokumentZmienStatusObiegu(FV2, "00000004-0000-0000-0000-000000000000", "zaksięgowano");
                 return ws.FakturaZwrocStatusObiegu(FV2);
             });
-            Krok("J10 Execute PutDocument", () => ws.Execute("PutDocument", "<Nota NR_DOK=\"NO/9/2024\" ID_FIRMY_CSK_NAD=\"C1\" ID_FIRMY_CSK_ODB=\"C3\"/>"));
+            Krok("Execute PutDocument", () => ws.Execute("PutDocument", "<Nota NR_DOK=\"NO/9/2024\" ID_FIRMY_CSK_NAD=\"C1\" ID_FIRMY_CSK_ODB=\"C3\"/>"));
 
             var idUzytkownika = Guid.NewGuid();
             var podpisany = dok.PodpiszDokument("Jan Kowalski", "jan", idUzytkownika.ToString(), null, UtworzKlucz(idUzytkownika, null), Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><Nota/>"));
-            Krok("J4 Podpis (klucz jawny)", () => Encoding.UTF8.GetString(podpisany));
+            Krok("Podpis (klucz jawny)", () => Encoding.UTF8.GetString(podpisany));
             var drugi = Guid.NewGuid();
-            Krok("J4 Podpis (klucz z hasłem)", () => Encoding.UTF8.GetString(dok.PodpiszDokument("Anna Nowak", "anna", drugi.ToString(), "tajne", UtworzKlucz(drugi, "tajne"), podpisany)));
+            Krok("Podpis (klucz z hasłem)", () => Encoding.UTF8.GetString(dok.PodpiszDokument("Anna Nowak", "anna", drugi.ToString(), "tajne", UtworzKlucz(drugi, "tajne"), podpisany)));
 
             // Pomyłki, które kod sprawdza
             Krok("Pomyłka: status nieistniejącego dokumentu", () => ws.FakturaZwrocStatusObiegu("brak-takiego"));
@@ -93,10 +93,10 @@ namespace eDokumentyPrzyklad
 
             if (args.Contains("okna"))
             {
-                Krok("J1 Wybór faktur wg NIP", () => dok.OknoWybierzFakturyDoPobraniaWgNip("2222222222", "Wybierz faktury do pobrania"));
-                Krok("J1 Wybór faktur wg CSK", () => dok.OknoWybierzFakturyDoPobrania("<FIRMY><FIRMA ID_CSK=\"C2\"/><FIRMA ID_CSK=\"C3\"/></FIRMY>", "Wybierz faktury do pobrania"));
-                Krok("J2 Dokumenty powiązane", () => { dok.OknoDokumentyPowiazane(FV1); return "zamknięto"; });
-                Krok("J3 Podgląd dokumentu", () => { dok.OknoPodgladDokumentu(FV1); return "zamknięto"; });
+                Krok("Wybór faktur wg NIP", () => dok.OknoWybierzFakturyDoPobraniaWgNip("2222222222", "Wybierz faktury do pobrania"));
+                Krok("Wybór faktur wg CSK", () => dok.OknoWybierzFakturyDoPobrania("<FIRMY><FIRMA ID_CSK=\"C2\"/><FIRMA ID_CSK=\"C3\"/></FIRMY>", "Wybierz faktury do pobrania"));
+                Krok("Dokumenty powiązane", () => { dok.OknoDokumentyPowiazane(FV1); return "zamknięto"; });
+                Krok("Podgląd dokumentu", () => { dok.OknoPodgladDokumentu(FV1); return "zamknięto"; });
             }
         }
     }

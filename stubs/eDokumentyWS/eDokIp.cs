@@ -74,7 +74,7 @@ namespace eDokumentyWS
             return true;
         }
 
-        // ---- J1: listy faktur do pobrania ----
+        // ---- listy faktur do pobrania ----
         private string ListaFaktur(Func<Dokument, bool> odbiorca, string statusObiegu, DateTime? od, DateTime? @do)
         {
             var korzen = Lista("FAKTURY_LISTA_PELNA", out var x);
@@ -119,7 +119,7 @@ namespace eDokumentyWS
             lock (Magazyn.Blokada) return ListaFaktur(d => d.Odb != null && csk.Contains(d.Odb.Csk), statusObiegu, dataWpisuOd, dataWpisuDo);
         }
 
-        // ---- J2, J8: dane dokumentu, powiązane, załączniki ----
+        // ---- dane dokumentu, powiązane, załączniki ----
         private static void DopiszDaneDokumentu(XmlElement korzen, Dokument d)
         {
             var e = Element(korzen, "DOKUMENT", "ID_DOKUMENTU", d.Id, "NR_DOK", d.Nr, "DATA_WYSTAWIENIA", Magazyn.Data(d.DataWystawienia));
@@ -289,7 +289,7 @@ namespace eDokumentyWS
             }
         }
 
-        // ---- J3, J7: treść i szablony ----
+        // ---- treść i szablony ----
         [WebMethod]
         [SoapHeader("ParametryLogowania")]
         [SoapDocumentMethod(GI + "DokumentZwrocTresc", RequestNamespace = GI, ResponseNamespace = GI)]
@@ -338,7 +338,7 @@ namespace eDokumentyWS
             return Magazyn.Kompresuj(Magazyn.SzablonPodgladXml, typKompresji);
         }
 
-        // ---- J5: połączenie ----
+        // ---- połączenie ----
         [WebMethod]
         [SoapDocumentMethod(DO + "Ping", RequestNamespace = DO, ResponseNamespace = DO)]
         public string Ping()
@@ -355,7 +355,7 @@ namespace eDokumentyWS
             return $"{parametr} (użytkownik {u}, aplikacja {ParametryLogowania.AplikacjaKlienta_Nazwa})";
         }
 
-        // ---- J6, J10: dodanie dokumentu ----
+        // ---- dodanie dokumentu ----
         [WebMethod]
         [SoapHeader("ParametryLogowania")]
         [SoapDocumentMethod(WE + "DokumentDodaj", RequestNamespace = WE, ResponseNamespace = WE)]
@@ -391,7 +391,7 @@ namespace eDokumentyWS
                     Magazyn.ZnajdzFirme(x.DocumentElement.GetAttribute("ID_FIRMY_CSK_ODB")), u).Id;
         }
 
-        // ---- J8, J9: statusy ----
+        // ---- statusy ----
         [WebMethod]
         [SoapHeader("ParametryLogowania")]
         [SoapDocumentMethod(SD + "DokumentZwrocStatusZgodnosci", RequestNamespace = SD, ResponseNamespace = SD)]

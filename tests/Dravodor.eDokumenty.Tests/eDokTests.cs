@@ -17,7 +17,7 @@ namespace Dravodor.eDokumenty.Tests
         public void Dispose() => _z.Dispose();
 
         [Fact]
-        public void J1_WyborFakturWgNipIWgListyCsk()
+        public void WyborFakturWgNipIWgListyCsk()
         {
             // Wg NIP: nic nie zaznaczono, więc wraca bieżący wiersz
             Zastepnik.Robot(("FormFakturyPobierzLista", f => Zastepnik.Kliknij(f, "button_Pobierz")));
@@ -41,7 +41,7 @@ namespace Dravodor.eDokumenty.Tests
         }
 
         [Fact]
-        public void J2_DokumentyPowiazaneINumerSegregatoraZapisanyWSerwisie()
+        public void DokumentyPowiazaneINumerSegregatoraZapisanyWSerwisie()
         {
             int powiazane = 0, zalaczniki = 0;
             Zastepnik.Robot(
@@ -73,7 +73,7 @@ namespace Dravodor.eDokumenty.Tests
         }
 
         [Fact]
-        public void J3_PodgladWgSzablonuDokumentuLubOgolnegoIWydruk()
+        public void PodgladWgSzablonuDokumentuLubOgolnegoIWydruk()
         {
             string tekst = null;
             int strony = 0;
@@ -116,7 +116,7 @@ namespace Dravodor.eDokumenty.Tests
         }
 
         [Fact]
-        public void J4_PodpisKluczemJawnymIZHaslemDajeSprawdzalnePodpisy()
+        public void PodpisKluczemJawnymIZHaslemDajeSprawdzalnePodpisy()
         {
             var dokument = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><Nota><Kwota>5</Kwota></Nota>");
             Guid jan = Guid.NewGuid(), anna = Guid.NewGuid();

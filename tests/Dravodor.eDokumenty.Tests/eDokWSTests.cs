@@ -15,14 +15,14 @@ namespace Dravodor.eDokumenty.Tests
         public void Dispose() => _z.Dispose();
 
         [Fact]
-        public void J5_PingITestPolaczeniaZNaglowkiemLogowania()
+        public void PingITestPolaczeniaZNaglowkiemLogowania()
         {
             Assert.StartsWith("Pong ", WS.Ping());
             Assert.Equal("abc (użytkownik jan, aplikacja Testy)", WS.TestPolaczeniaZWebservice("abc"));
         }
 
         [Fact]
-        public void J6_DodanyDokumentWidacNaLiscieOdbiorcyZTaSamaTrescia()
+        public void DodanyDokumentWidacNaLiscieOdbiorcyZTaSamaTrescia()
         {
             var tresc = "<Faktura NR_DOK=\"FV/77/2024\" TYP_DOKUMENTU=\"FV\"><Uwagi>" + new string('ż', 500) + "</Uwagi></Faktura>";
             WS.DokumentDodaj(Encoding.UTF8.GetBytes(tresc), "C1", "C3", "");
@@ -33,13 +33,13 @@ namespace Dravodor.eDokumenty.Tests
         }
 
         [Fact]
-        public void J7_TrescFakturyRozpakowanaWgTypuKompresjiSerwera()
+        public void TrescFakturyRozpakowanaWgTypuKompresjiSerwera()
         {
             Assert.Contains("<Nazwa>Mąka pszenna</Nazwa>", Encoding.UTF8.GetString(WS.FakturaZwrocTresc(Zastepnik.FV1)));
         }
 
         [Fact]
-        public void J8_DaneStatusyPapierIZalacznikiDokumentu()
+        public void DaneStatusyPapierIZalacznikiDokumentu()
         {
             var dane = WS.DokumentyZwrocDaneXML(Zastepnik.FV1 + "," + Zastepnik.FV2);
             Assert.Equal(2, System.Xml.Linq.XElement.Parse(dane).Elements("DOKUMENT").Count());
@@ -52,7 +52,7 @@ namespace Dravodor.eDokumenty.Tests
         }
 
         [Fact]
-        public void J9_ZmianaStatusuObieguEnumemIIdentyfikatorem()
+        public void ZmianaStatusuObieguEnumemIIdentyfikatorem()
         {
             WS.FakturaZmienStatusObiegu(Zastepnik.FV1, EnumDokumentStatusObiegu.DoPoprawy, "popraw NIP");
             Assert.Equal(EnumDokumentStatusObiegu.DoPoprawy, WS.FakturaZwrocStatusObiegu(Zastepnik.FV1));
@@ -62,7 +62,7 @@ namespace Dravodor.eDokumenty.Tests
         }
 
         [Fact]
-        public void J10_ExecutePutDocumentDodajeDokument()
+        public void ExecutePutDocumentDodajeDokument()
         {
             var id = WS.Execute("PutDocument", "<Nota NR_DOK=\"NO/5/2024\" ID_FIRMY_CSK_NAD=\"C1\" ID_FIRMY_CSK_ODB=\"C2\"/>");
             Assert.Contains("NR_DOK=\"NO/5/2024\"", WS.DokumentyZwrocDaneXML(id));

@@ -75,7 +75,7 @@ namespace ObslugaEArchiwum.Tests
             return ms.ToArray();
         }
 
-        /// <summary>Zadanie 3: podglądy plików z zakładki plików okna dokumentu (przycisk "Podgląd").</summary>
+        /// <summary>Podglądy plików z zakładki plików okna dokumentu (przycisk "Podgląd").</summary>
         [Fact]
         public void PodgladyPlikow_TekstObrazyXmlHtmlIFakturaKsef()
         {

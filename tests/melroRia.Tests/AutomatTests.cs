@@ -53,7 +53,7 @@ namespace melroRia.Tests
 
         private object Kancelaria(string kolumna, string id) => _p.Kancelaria(kolumna, id);
 
-        /// <summary>J1, J2: statusy VAT kontrahentów (jeden NIP z błędną sumą kontrolną) i przebudowa indeksów każdej tabeli.</summary>
+        /// <summary>Statusy VAT kontrahentów (jeden NIP z błędną sumą kontrolną) i przebudowa indeksów każdej tabeli.</summary>
         [Fact]
         public void StatusyVatIPrzebudowaIndeksow()
         {
@@ -62,7 +62,7 @@ namespace melroRia.Tests
             Assert.Equal(_p.Sql("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE'"), _p.Sql("SELECT COUNT(DISTINCT TABELA) FROM ADM_REINDEX_LOG"));
         }
 
-        /// <summary>J3: korekta potwierdzona w eDokumentach zostaje potwierdzona w rejestrze; brak dokumentu daje znacznik w temacie; rejestr wykluczony pominięty.</summary>
+        /// <summary>Korekta potwierdzona w eDokumentach zostaje potwierdzona w rejestrze; brak dokumentu daje znacznik w temacie; rejestr wykluczony pominięty.</summary>
         [Fact]
         public void PotwierdzanieKorekt()
         {
@@ -72,7 +72,7 @@ namespace melroRia.Tests
             Assert.Contains("[Brak faktur(y) w eDokumentach]", _p.Listy());
         }
 
-        /// <summary>J4, J5: zmiana statusu zgodności wg reguły firmy; weryfikacja przepisuje status zgodności i kompletność z eDokumentów.</summary>
+        /// <summary>Zmiana statusu zgodności wg reguły firmy; weryfikacja przepisuje status zgodności i kompletność z eDokumentów.</summary>
         [Fact]
         public void StatusyZgodnosciIWeryfikacja()
         {
@@ -81,7 +81,7 @@ namespace melroRia.Tests
             Assert.Equal("T", Kancelaria("KOMPLET_EDOK_ODBIORU", FV1));
         }
 
-        /// <summary>J6, J7: pobranie faktur z korektą (faktura korygowana zwrócona i pobrana ponownie), przypisanie ścieżki, przeniesienie etapów.</summary>
+        /// <summary>Pobranie faktur z korektą (faktura korygowana zwrócona i pobrana ponownie), przypisanie ścieżki, przeniesienie etapów.</summary>
         [Fact]
         public void PobieranieIPrzenoszenieFaktur()
         {
@@ -95,7 +95,7 @@ namespace melroRia.Tests
             Assert.Equal(11, Kancelaria("ID_ETAPU", FK20));
         }
 
-        /// <summary>J8, J10: lista zmian akceptacji zapisana; korekty potwierdzone w eDokumentach i znacznik zmian przesunięty dla firmy.</summary>
+        /// <summary>Lista zmian akceptacji zapisana; korekty potwierdzone w eDokumentach i znacznik zmian przesunięty dla firmy.</summary>
         [Fact]
         public void AkceptacjeIPotwierdzanieKorektWeDokumentach()
         {
@@ -104,7 +104,7 @@ namespace melroRia.Tests
             Assert.Equal("6", _p.Sql("SELECT WARTOSC FROM WARTOSCI_DOMYSLNE WHERE ID_FIRMY = 1 AND NAZWA = 'KOREKTY_DO_EDOKUMENTOW_ODCZYTANY_NR_ZMIANY'"));
         }
 
-        /// <summary>J9: odpisy rozwiązane tylko w firmie, dla której działa krok.</summary>
+        /// <summary>Odpisy rozwiązane tylko w firmie, dla której działa krok.</summary>
         [Fact]
         public void RozwiazywanieOdpisow()
         {
@@ -112,7 +112,7 @@ namespace melroRia.Tests
             Assert.Equal("N", _p.Sql("SELECT ROZWIAZANY FROM ODPISY WHERE ID_ODPISU = 3"));
         }
 
-        /// <summary>J12, J13, J14: pro forma przeniesiona, statusy GM z eDokumentów, komentarze z dokumentów magazynowych.</summary>
+        /// <summary>Pro forma przeniesiona, statusy GM z eDokumentów, komentarze z dokumentów magazynowych.</summary>
         [Fact]
         public void ProformyStatusyGMIKomentarzeDM()
         {
@@ -121,7 +121,7 @@ namespace melroRia.Tests
             Assert.Equal("Przyjęto bez uwag", Kancelaria("KOMENTARZ_DM", FV1));
         }
 
-        /// <summary>J15: księgowanie po kolei (firma 1) i na 4 wątkach (firma 2), z treścią z eDokumentów.</summary>
+        /// <summary>Księgowanie po kolei (firma 1) i na 4 wątkach (firma 2), z treścią z eDokumentów.</summary>
         [Fact]
         public void KsiegowanieAutomatyczne()
         {
@@ -140,7 +140,7 @@ namespace melroRia.Tests
             Assert.Contains("ksiegowosc@firma.example", _p.Listy());
         }
 
-        /// <summary>J16: usługa wyłączona - log w Log.txt i raport mailem ze znacznikiem.</summary>
+        /// <summary>Usługa wyłączona - log w Log.txt i raport mailem ze znacznikiem.</summary>
         [Fact]
         public void RaportMailemPrzyWylaczonejUsludze()
         {

@@ -94,7 +94,7 @@ namespace melroRia.Tests
             _p = p;
         }
 
-        /// <summary>J11: każdy dokument w kancelarii firmy swojego automatu, z numerem KSeF tylko przy atrybucie z wyróżnikiem NUMER_KSEF; w eArchiwum status pobrania.</summary>
+        /// <summary>Każdy dokument w kancelarii firmy swojego automatu, z numerem KSeF tylko przy atrybucie z wyróżnikiem NUMER_KSEF; w eArchiwum status pobrania.</summary>
         [Fact]
         public void PobieranieDokumentowZEArchiwum()
         {
@@ -106,7 +106,7 @@ namespace melroRia.Tests
             Assert.Equal("P,P", _p.Archiwum("SELECT group_concat(STATUS) FROM DOK_STATUSY WHERE ID_DOK IN (1, 2)"));
         }
 
-        /// <summary>J15: dokument z eArchiwum zaksięgowany z treścią jego pliku XML, w eArchiwum status zaksięgowania; dokumentu spoza eArchiwum nie księguje (błąd w logu).</summary>
+        /// <summary>Dokument z eArchiwum zaksięgowany z treścią jego pliku XML, w eArchiwum status zaksięgowania; dokumentu spoza eArchiwum nie księguje (błąd w logu).</summary>
         [Fact]
         public void KsiegowanieDokumentuZEArchiwum()
         {
