@@ -27,10 +27,10 @@ namespace ZalvaLix.Klasy
       string wsAdress = @"http://{0}:{1}/WSZalvaLix";
 
       BasicHttpBinding bin = new BasicHttpBinding();
-      // int.MaxValue, so scanned files of any size fit in one message.
-      bin.MaxReceivedMessageSize = 2147483647;
-      bin.MaxBufferPoolSize = 2147483647;
-      bin.MaxBufferSize = 2147483647;
+      // Scanned files of any size fit in one message.
+      bin.MaxReceivedMessageSize = int.MaxValue;
+      bin.MaxBufferPoolSize = int.MaxValue;
+      bin.MaxBufferSize = int.MaxValue;
       bin.SendTimeout = new TimeSpan(0, 0, 2, 0);
       bin.ReceiveTimeout = new TimeSpan(0, 0, 2, 0);
       bin.Security = new BasicHttpSecurity() { Mode = BasicHttpSecurityMode.None };
