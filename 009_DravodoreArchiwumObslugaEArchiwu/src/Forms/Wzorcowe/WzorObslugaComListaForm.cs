@@ -500,7 +500,6 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 		}
 		protected void GridDodajKolumneCheckBox(string headerText, string columnName, bool readOnly = true, bool widoczna = true)
 		{
-
 			GridDodajKolumneCheckBox(gridView1, headerText, columnName, readOnly, widoczna);
 		}
 
