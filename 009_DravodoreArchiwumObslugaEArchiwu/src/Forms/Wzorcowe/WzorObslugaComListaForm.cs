@@ -137,8 +137,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 
 		private void UstawPrawaDoPrzyciskow()
 		{
-			// Permissions are applied in full only when there is a current row; with an empty list
-			// only Add follows them, and the other states set by UstawPrzyciskiListy are kept.
+			// Permissions are applied in full only when there is a current row; an empty list gets
+			// the states UstawPrzyciskiListy sets for it, now with the permissions read.
 			bool puste_dane = RekordBiezacy() == null;
 			if (uprawnienia != null && !puste_dane)
 			{
@@ -148,7 +148,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms.Wzorcowe
 				this.btUsun.Enabled = uprawnienia.Usuwanie;
 			}
 			else if (uprawnienia != null)
-				this.btDodaj.Enabled = this._dodanieEnabled && uprawnienia.Dodawanie;
+				UstawPrzyciskiListy();
 		}
 
 		private DataRow RekordBiezacy()
