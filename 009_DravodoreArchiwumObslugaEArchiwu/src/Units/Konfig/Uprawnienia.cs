@@ -69,8 +69,9 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
 
         public Uprawnienie OdczytajUprawnieniePrzyciskowWgIdSPrawNadrz(string id_s_praw_prefiks, string id_s_praw_nadrz)
         {
-
-            var tmp = UprawnieniaLista.SingleOrDefault(x => x.Key == id_s_praw_prefiks + "/WZOR_LISTA|" + id_s_praw_nadrz).Value;
+            // Rights are cached per prefix and parent right.
+            string klucz = id_s_praw_prefiks + "/WZOR_LISTA|" + id_s_praw_nadrz;
+            var tmp = UprawnieniaLista.SingleOrDefault(x => x.Key == klucz).Value;
             if (tmp == null)
             {
                 var prawa = new Uprawnienie();
@@ -82,8 +83,8 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Units.Konfig
                     prawa.Zmiana = Convert.ToBoolean(dane.ZMIANA.GetValueOrDefault());
                     prawa.Usuwanie = Convert.ToBoolean(dane.USUWANIE.GetValueOrDefault());
                 }
-                UprawnieniaLista.Add(id_s_praw_prefiks + "/WZOR_LISTA|" + id_s_praw_nadrz, prawa);
-                tmp = UprawnieniaLista.SingleOrDefault(x => x.Key == id_s_praw_prefiks + "/WZOR_LISTA|" + id_s_praw_nadrz).Value;
+                UprawnieniaLista.Add(klucz, prawa);
+                tmp = UprawnieniaLista.SingleOrDefault(x => x.Key == klucz).Value;
             }
             if (tmp != null)
                 return new Uprawnienie() { Dodawanie = tmp.Dodawanie, Dostep = tmp.Dostep, Usuwanie = tmp.Usuwanie, Zmiana = tmp.Zmiana };
