@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Dravodor.eDokumenty.ObslugaEDokumenty;
+using Microsoft.Win32;
 using Testy;
 using Xunit;
 
@@ -23,6 +24,8 @@ namespace Dravodor.eDokumenty.Tests
 
         public Zastepnik()
         {
+            // Położenie okien i kolumn zapisane przez poprzednie przebiegi (rejestr Mono w plikach) nie wpływa na testy
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Dravodor\INSIGNUM\eDokumenty", false);
             var port = Procesy.WolnyPort();
             _host = Procesy.HostAsmx("stubs/eDokumentyWS", port);
             Procesy.Czekaj(port);

@@ -1,4 +1,5 @@
 using System.Linq;
+using Microsoft.Win32;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +16,8 @@ namespace obreRen.eDokumenty.Tests
         public OknaComTests(ZastepcaEDokumentow ws)
         {
             _ws = ws;
+            // Położenie okien i kolumn zapisane przez poprzednie przebiegi (rejestr Mono w plikach) nie wpływa na testy
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Dravodor\INSIGNUM\eDokumenty", false);
         }
 
         [Fact]
