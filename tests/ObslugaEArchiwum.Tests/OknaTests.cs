@@ -347,6 +347,20 @@ namespace ObslugaEArchiwum.Tests
             Dane d = _serwer.UtworzDane();
             d.Zaloguj();
             d.Serwer.Sql("INSERT INTO SLOWNIK_WARTOSCI_ATRYBUTOW_DOK (WAD_ID_FIRMY, WAD_NAZWA_SLOWNIKA, WAD_WARTOSC) VALUES (@p0, 'Działy', 'Księgowość')", d.IdFirmy);
+            // Bez praw ATRYBUTY_DOK/DODAWANIE i ATRYBUTY_DOK/USUWANIE przyciski wartości są wyłączone.
+            bool dodawanieBezPrawa = true, usuwanieBezPrawa = true;
+            Kroki(("FormObslugaComSlownikWartAtrybutowDokLista", f =>
+            {
+                dodawanieBezPrawa = Kontrolka<Button>(f, "btEDodaj").Enabled;
+                usuwanieBezPrawa = Kontrolka<Button>(f, "btEUsun").Enabled;
+                f.Close();
+            }));
+            new FormObslugaComSlownikWartAtrybutowDokLista("Działy").ShowDialog();
+            BezKomunikatow();
+            Assert.False(dodawanieBezPrawa);
+            Assert.False(usuwanieBezPrawa);
+            d.Serwer.Sql("INSERT INTO GRUPY_UPRAWNIEN_PRAWA SELECT ID_GRUPY_UPRAWNIEN, 'ATRYBUTY_DOK/DODAWANIE', 1, 0, 0, 0 FROM UZYTK_FIRMY WHERE ID_UZYTK = @p0", d.IdUzytk);
+            d.Zaloguj();
             object pokazana = null;
             Kroki(("FormObslugaComSlownikWartAtrybutowDokLista", f =>
                 {

@@ -180,12 +180,13 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.Forms
             WartosciUstawPrzyciski();
         }
         /// <summary>
-        /// Adding needs a dictionary to add into; deleting needs at least one value row.
+        /// Adding needs a dictionary to add into; deleting needs at least one value row. Both also
+        /// need the user's right read in the constructor.
         /// </summary>
         void WartosciUstawPrzyciski()
         {
-            btEDodaj.Enabled = bsSlowniki.Count > 0;
-            btEUsun.Enabled = bsSlownikiWartosci.Count > 0;
+            btEDodaj.Enabled = bsSlowniki.Count > 0 && uprawnieniDodawanie.Dostep;
+            btEUsun.Enabled = bsSlownikiWartosci.Count > 0 && uprawnienieUsuwanie.Dostep;
         }
 
         private void FormSlownikWartAtrybutowDokLista_OnRekordZmiana(object sender, EventArgs e)
