@@ -94,6 +94,10 @@ namespace ObslugaEArchiwum.Tests
             string link = XElement.Parse(f.ISDWykonaj(Dane.Metoda("KsefKodQrLinkFakturyGeneruj", ("IdDok", alt)))).Element("Link").Value;
             string skrot = Uzytki.ZwrocSHA256Base64(Encoding.UTF8.GetBytes(Faktura)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
             Assert.EndsWith("/5260250274/01-12-2026/" + skrot, link);
+            // Przeciążenia DAL bez kontekstu wykonują procedurę na połączeniu zalogowanego użytkownika.
+            decimal? idDok = null;
+            Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dal.DOK_ZWROC_ID_DOK(alt, ref idDok);
+            Assert.Equal("5260250274", Dravodor.eArchiwum.ObslugaEArchiwum.DAL.Dal.KSEF2_DOK_DANE__WTransakcji(idDok).Single().NIP_FIRMY);
 
             var magazyn = new Dravodor.CertificateStore.CertificateStore();
             string odcisk = CertyfikatDoMagazynu(magazyn);

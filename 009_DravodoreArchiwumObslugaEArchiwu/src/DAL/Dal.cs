@@ -304,7 +304,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
             // incoming OIdDok is therefore also sent, and it is then replaced by the returned
             // value, or by null on DBNull.
             sp_param.Add(new SqlParameter("@O_ID_DOK", OIdDok) { Direction = ParameterDirection.InputOutput, Size = 4, DbType = System.Data.DbType.Decimal });
-            ctx.Dal.__ExecuteNonQuery(sp_nazwa, sql, sp_param, ctx, wTransakcji);
+            (ctx?.Dal ?? new DalInternals()).__ExecuteNonQuery(sp_nazwa, sql, sp_param, ctx, wTransakcji);
             SqlParameter p = sp_param.FirstOrDefault(x => x.ParameterName == "@O_ID_DOK");
             // A missing id maps to null, so a caller can tell "no document for this alternate key"
             // from any real id.
@@ -443,7 +443,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.DAL
             bool sql = true;
             var sp_param = new List<SqlParameter>();
             sp_param.Add(new SqlParameter("@P_ID_DOK", IdDok));
-            return ctx.Dal.__ExecuteReader<KSEF2_DOK_DANE>(sp_nazwa, sql, sp_param, ctx, wTransakcji);
+            return (ctx?.Dal ?? new DalInternals()).__ExecuteReader<KSEF2_DOK_DANE>(sp_nazwa, sql, sp_param, ctx, wTransakcji);
         } 
   
         public static IList<KSEF2_SESJE_UPO_DANE> KSEF2_SESJE_UPO_DANE__ZCtx(SqlCtx ctx, decimal? KsuIdKsefSesje, decimal? KsuIdKsefSesjeUpo)
