@@ -202,8 +202,8 @@ namespace Dravodor.Tools
 
         /// <summary>
         /// Picks the compressor by an exact, case-sensitive match of the code, with no trimming. An
-        /// empty code gives deflate. Null, whitespace-only codes and lowercase spellings such as
-        /// "zlib" all fall to the default branch and throw.
+        /// empty code gives deflate. Null and whitespace-only codes, which CzySkompresowane reports
+        /// as uncompressed, give no compression; lowercase spellings such as "zlib" throw.
         /// </summary>
         private static IKompresor UtworzKompresor(string typKompresji)
         {
@@ -219,6 +219,8 @@ namespace Dravodor.Tools
                 case TypyKompresji.ZLIB:
                     return new KompresorZLIB();
                 default:
+                    if (!TypyKompresji.CzySkompresowane(typKompresji))
+                        return new KompresorBRAK();
                     // Any unknown code stops the call here, before either stream or array is
                     // touched.
                     throw new Exception("Nieobsługiwany typ kompresora");

@@ -11,7 +11,7 @@ namespace Dravodor.Tools.Klasy.Kompresory
     {
         public void Dekompresuj(Stream inStream, Stream outStream)
         {
-            using (InflaterInputStream iis = new InflaterInputStream(inStream))
+            using (InflaterInputStream iis = new InflaterInputStream(inStream) { IsStreamOwner = false })
             {
                 iis.CopyTo(outStream);
             }
@@ -19,7 +19,7 @@ namespace Dravodor.Tools.Klasy.Kompresory
 
         public void Kompresuj(Stream inStream, Stream outStream)
         {
-            using (var dstream = new DeflaterOutputStream(outStream))
+            using (var dstream = new DeflaterOutputStream(outStream) { IsStreamOwner = false })
             {
                 inStream.CopyTo(dstream);
             }
