@@ -375,9 +375,9 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.XMLSchemas.obreRenFirmy {
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public bool __ID_MPZSpecified;
 		
-		[XmlElement(ElementName="ID_MPZ_PRZODKA", IsNullable=false, Form=System.Xml.Schema.XmlSchemaForm.Qualified, DataType="unsignedByte")]
+		[XmlElement(ElementName="ID_MPZ_PRZODKA", IsNullable=false, Form=System.Xml.Schema.XmlSchemaForm.Qualified, DataType="unsignedShort")]
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
-		public System.Byte __ID_MPZ_PRZODKA;
+		public System.UInt16 __ID_MPZ_PRZODKA;
 		
 		[XmlIgnore()]
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -439,7 +439,7 @@ namespace Dravodor.eArchiwum.ObslugaEArchiwum.XMLSchemas.obreRenFirmy {
 		}
 		
 		[XmlIgnore()]
-		public System.Byte ID_MPZ_PRZODKA {
+		public System.UInt16 ID_MPZ_PRZODKA {
 			get {
 				return this.__ID_MPZ_PRZODKA;
 			}
