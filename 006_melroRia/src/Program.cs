@@ -1875,9 +1875,9 @@ namespace melroRia
             return wynik;
         }
         /// <summary>
-        /// Both outputs start at -1. They keep that value when there is no result table, and the
-        /// caller uses -1 to fall back to the configured path and stage. If the table exists but
-        /// has no rows, Rows[0] throws, and the exception is logged and rethrown.
+        /// Both outputs start at -1. They keep that value when the invoice has no office row, and
+        /// the caller uses -1 to fall back to the configured path and stage. A failed query is
+        /// logged and rethrown.
         /// </summary>
         private void ZwrocSciezkeIEtapFaktury(string IdFaktury, ref int IdSciezki, ref int IdEtapu)
         {
@@ -1891,7 +1891,7 @@ namespace melroRia
             try
             {
                 new SqlDataAdapter(objCommand).Fill(ds);
-                if (!ds.Tables.Count.Equals(0))
+                if (!ds.Tables.Count.Equals(0) && !ds.Tables[0].Rows.Count.Equals(0))
                 {
                     IdSciezki = Convert.ToInt32(ds.Tables[0].Rows[0]["ID_SCIEZKI"].ToString());
                     IdEtapu = Convert.ToInt32(ds.Tables[0].Rows[0]["ID_ETAPU"].ToString());

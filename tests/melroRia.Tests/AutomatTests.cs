@@ -30,12 +30,12 @@ namespace melroRia.Tests
             Log = File.Exists(Path.Combine(katalog, "Log.txt")) ? File.ReadAllText(Path.Combine(katalog, "Log.txt")) : Wyjscie;
         }
 
-        private static XAttribute T(string flaga) => new XAttribute(flaga, "T");
+        internal static XAttribute T(string flaga) => new XAttribute(flaga, "T");
 
-        private static XElement Firma(int id, string csk, params object[] zawartosc) =>
+        internal static XElement Firma(int id, string csk, params object[] zawartosc) =>
             new XElement("Firma", new XAttribute("IdFirmy", id), new XAttribute("IdFirmyCSK", csk), new XAttribute("DataRozpoczecia", "2024-01-01T00:00:00"), zawartosc);
 
-        private static XElement Kolejny(string statusZgodnosci, int idEtapu, string tylkoKorekty) =>
+        internal static XElement Kolejny(string statusZgodnosci, int idEtapu, string tylkoKorekty) =>
             new XElement("EtapKolejny", new XAttribute("StatusZgodnosci", statusZgodnosci), new XAttribute("IdEtapu", idEtapu), new XAttribute("IdSciezki", 1),
                 new XAttribute("TylkoKorekty", tylkoKorekty));
     }
@@ -149,6 +149,31 @@ namespace melroRia.Tests
 
             Assert.Contains("Usługa wyłączona", File.ReadAllText(Path.Combine(katalog, "Log.txt")));
             Assert.Contains("[Usluga wylaczona]", _p.Listy());
+        }
+    }
+
+    /// <summary>Osobny przebieg na świeżej bazie: korekta, której faktura korygowana nie ma wiersza w kancelarii, idzie na etap z konfiguracji.</summary>
+    public class PrzenoszenieKorektTests : IClassFixture<Automat>
+    {
+        private readonly Automat _a;
+
+        public PrzenoszenieKorektTests(Automat a)
+        {
+            _a = a;
+        }
+
+        [Fact]
+        public void KorektaBezFakturyKorygowanejWKancelarii()
+        {
+            _a.Sql("DELETE FROM EFAKT_KANCELARIA WHERE ID_FAKTURY_SPRZEDAZY = '10000000-0000-0000-0000-000000000004'");
+            XElement firma = PrzebiegAutomatu.Firma(2, "C3", PrzebiegAutomatu.T("PrzenoszenieFaktur"), new XElement("Etapy", new XElement("Etap",
+                new XAttribute("IdEtapu", 20), new XAttribute("IdSciezki", 2), PrzebiegAutomatu.Kolejny("PO", 11, "T"))), new XElement("WykluczeniaPobierania"));
+            _a.Uruchom(new XElement("Konfiguracja", new XAttribute("UslugaWlaczona", "T"), new XAttribute("EDokumentyWebService", ""),
+                new XElement("Serwery", new XElement("Serwer", new XAttribute("NazwaSerwera", "127.0.0.1," + _a.PortSql), new XAttribute("NazwaBazy", "FK"),
+                    new XElement("Firmy", firma))), new XElement("AdresyEMail")));
+
+            Assert.Equal(1, _a.Kancelaria("ID_SCIEZKI", "20000000-0000-0000-0000-000000000004"));
+            Assert.Equal(11, _a.Kancelaria("ID_ETAPU", "20000000-0000-0000-0000-000000000004"));
         }
     }
 }
