@@ -1611,10 +1611,15 @@ namespace melroRia
                             item2.Add(a1);
                             idrej.Add(item2);
 
-                            // The error flag from this call is not checked before parsing. An
-                            // error text that is not XML makes Parse throw, which ends the whole
-                            // run for the company; PotwierdzanieKorekt then logs it.
-                            idrej = System.Xml.Linq.XElement.Parse(eDokumentyCOM.DokumentyZwrocDaneXML(idrej.ToString(), out CzyBlad, out blad));
+                            // On error the answer is empty, so the error is logged and the
+                            // document skipped; the remaining documents are still processed.
+                            string daneXml = eDokumentyCOM.DokumentyZwrocDaneXML(idrej.ToString(), out CzyBlad, out blad);
+                            if (CzyBlad)
+                            {
+                                ObslugaBledu("PrzetworzListeKorekt [" + Convert.ToString(item.IdRejestruAlt) + "] -->" + blad);
+                                continue;
+                            }
+                            idrej = System.Xml.Linq.XElement.Parse(daneXml);
                             foreach (System.Xml.Linq.XElement xdokument in idrej.Elements())
                             {
                                 DateTime? dataPotwierdzenia;

@@ -1,5 +1,10 @@
+using System;
 using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
 using System.Xml.Linq;
+using Testy;
 using Xunit;
 
 namespace melroRia.Tests
@@ -174,6 +179,78 @@ namespace melroRia.Tests
 
             Assert.Equal(1, _a.Kancelaria("ID_SCIEZKI", "20000000-0000-0000-0000-000000000004"));
             Assert.Equal(11, _a.Kancelaria("ID_ETAPU", "20000000-0000-0000-0000-000000000004"));
+        }
+    }
+
+    /// <summary>Osobny przebieg na świeżej bazie: usługa zwraca błąd na żądanie danych jednej korekty; błąd w logu, dalsze korekty przetworzone.</summary>
+    public class PotwierdzanieKorektPrzyBledzieUslugiTests : IClassFixture<Automat>
+    {
+        private readonly Automat _a;
+
+        public PotwierdzanieKorektPrzyBledzieUslugiTests(Automat a)
+        {
+            _a = a;
+        }
+
+        [Fact]
+        public void BladDanychJednejKorektyNieKonczyListy()
+        {
+            string adres = (string)_a.Sql("SELECT WARTOSC FROM WARTOSCI_DOMYSLNE WHERE NAZWA = 'EFAKT_ADRES_WEBSERVICE' AND ID_FIRMY = 2");
+            int port = Procesy.WolnyPort();
+            using (var posrednik = new HttpListener())
+            {
+                posrednik.Prefixes.Add($"http://127.0.0.1:{port}/");
+                posrednik.Start();
+                new Thread(() => Posrednicz(posrednik, adres)) { IsBackground = true }.Start();
+                _a.Sql($"UPDATE WARTOSCI_DOMYSLNE SET WARTOSC = 'http://127.0.0.1:{port}/eDokIp.asmx' WHERE NAZWA = 'EFAKT_ADRES_WEBSERVICE' AND ID_FIRMY = 2");
+                XElement firma = PrzebiegAutomatu.Firma(2, "C3", PrzebiegAutomatu.T("PotwierdzanieKorekt"), new XElement("WykluczeniaPobierania"));
+                string katalog = _a.Uruchom(new XElement("Konfiguracja", new XAttribute("UslugaWlaczona", "T"), new XAttribute("EDokumentyWebService", ""),
+                    new XElement("Serwery", new XElement("Serwer", new XAttribute("NazwaSerwera", "127.0.0.1," + _a.PortSql), new XAttribute("NazwaBazy", "FK"),
+                        new XElement("Firmy", firma))), new XElement("AdresyEMail")));
+                string log = File.ReadAllText(Path.Combine(katalog, "Log.txt"));
+
+                Assert.Contains("PrzetworzListeKorekt [20000000-0000-0000-0000-000000000004] -->", log);
+                Assert.Contains("Nie znaleziono faktury [bbbbbbbb-0000-0000-0000-000000000001]", log);
+            }
+        }
+
+        /// <summary>Przekazuje żądania SOAP do zastępcy eDokumentów, a na DokumentyZwrocDaneXML odpowiada błędem serwera.</summary>
+        private static void Posrednicz(HttpListener posrednik, string adres)
+        {
+            while (true)
+            {
+                HttpListenerContext k;
+                try { k = posrednik.GetContext(); } catch (Exception) { return; }
+                string akcja = k.Request.Headers["SOAPAction"] ?? "";
+                byte[] odpowiedz;
+                if (akcja.Contains("DokumentyZwrocDaneXML"))
+                {
+                    k.Response.StatusCode = 500;
+                    k.Response.ContentType = "text/xml; charset=utf-8";
+                    odpowiedz = Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><soap:Fault>" +
+                        "<faultcode>soap:Server</faultcode><faultstring>Usługa niedostępna</faultstring></soap:Fault></soap:Body></soap:Envelope>");
+                }
+                else
+                {
+                    var zadanie = (HttpWebRequest)WebRequest.Create(adres);
+                    zadanie.Method = "POST";
+                    zadanie.ContentType = k.Request.ContentType;
+                    zadanie.Headers["SOAPAction"] = akcja;
+                    using (Stream s = zadanie.GetRequestStream()) k.Request.InputStream.CopyTo(s);
+                    HttpWebResponse o;
+                    try { o = (HttpWebResponse)zadanie.GetResponse(); } catch (WebException ex) { o = (HttpWebResponse)ex.Response; }
+                    using (o)
+                    using (var ms = new MemoryStream())
+                    {
+                        o.GetResponseStream().CopyTo(ms);
+                        k.Response.StatusCode = (int)o.StatusCode;
+                        k.Response.ContentType = o.ContentType;
+                        odpowiedz = ms.ToArray();
+                    }
+                }
+                k.Response.OutputStream.Write(odpowiedz, 0, odpowiedz.Length);
+                k.Response.Close();
+            }
         }
     }
 }
