@@ -80,6 +80,12 @@ namespace melroRia.Tests
             return katalog;
         }
 
+        /// <summary>Uruchamia automat dla jednej firmy w bazie FK zastępcy, bez adresów e-mail; zwraca katalog roboczy.</summary>
+        public string UruchomFirme(XElement firma) =>
+            Uruchom(new XElement("Konfiguracja", new XAttribute("UslugaWlaczona", "T"), new XAttribute("EDokumentyWebService", ""),
+                new XElement("Serwery", new XElement("Serwer", new XAttribute("NazwaSerwera", "127.0.0.1," + PortSql), new XAttribute("NazwaBazy", "FK"),
+                    new XElement("Firmy", firma))), new XElement("AdresyEMail")));
+
         public string Wyjscie { get; private set; }
 
         /// <summary>Zapisane listy (ostatni na końcu).</summary>

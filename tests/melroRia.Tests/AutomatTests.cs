@@ -173,9 +173,7 @@ namespace melroRia.Tests
             _a.Sql("DELETE FROM EFAKT_KANCELARIA WHERE ID_FAKTURY_SPRZEDAZY = '10000000-0000-0000-0000-000000000004'");
             XElement firma = PrzebiegAutomatu.Firma(2, "C3", PrzebiegAutomatu.T("PrzenoszenieFaktur"), new XElement("Etapy", new XElement("Etap",
                 new XAttribute("IdEtapu", 20), new XAttribute("IdSciezki", 2), PrzebiegAutomatu.Kolejny("PO", 11, "T"))), new XElement("WykluczeniaPobierania"));
-            _a.Uruchom(new XElement("Konfiguracja", new XAttribute("UslugaWlaczona", "T"), new XAttribute("EDokumentyWebService", ""),
-                new XElement("Serwery", new XElement("Serwer", new XAttribute("NazwaSerwera", "127.0.0.1," + _a.PortSql), new XAttribute("NazwaBazy", "FK"),
-                    new XElement("Firmy", firma))), new XElement("AdresyEMail")));
+            _a.UruchomFirme(firma);
 
             Assert.Equal(1, _a.Kancelaria("ID_SCIEZKI", "20000000-0000-0000-0000-000000000004"));
             Assert.Equal(11, _a.Kancelaria("ID_ETAPU", "20000000-0000-0000-0000-000000000004"));
@@ -204,9 +202,7 @@ namespace melroRia.Tests
                 new Thread(() => Posrednicz(posrednik, adres)) { IsBackground = true }.Start();
                 _a.Sql($"UPDATE WARTOSCI_DOMYSLNE SET WARTOSC = 'http://127.0.0.1:{port}/eDokIp.asmx' WHERE NAZWA = 'EFAKT_ADRES_WEBSERVICE' AND ID_FIRMY = 2");
                 XElement firma = PrzebiegAutomatu.Firma(2, "C3", PrzebiegAutomatu.T("PotwierdzanieKorekt"), new XElement("WykluczeniaPobierania"));
-                string katalog = _a.Uruchom(new XElement("Konfiguracja", new XAttribute("UslugaWlaczona", "T"), new XAttribute("EDokumentyWebService", ""),
-                    new XElement("Serwery", new XElement("Serwer", new XAttribute("NazwaSerwera", "127.0.0.1," + _a.PortSql), new XAttribute("NazwaBazy", "FK"),
-                        new XElement("Firmy", firma))), new XElement("AdresyEMail")));
+                string katalog = _a.UruchomFirme(firma);
                 string log = File.ReadAllText(Path.Combine(katalog, "Log.txt"));
 
                 Assert.Contains("PrzetworzListeKorekt [20000000-0000-0000-0000-000000000004] -->", log);
